@@ -30,7 +30,7 @@ namespace VLoad
 
 		public static ProfileDb cdb = new ProfileDb();
 
-		public static Evidence evidence = new Evidence(project: null);
+		public static Evidence evidence = new Evidence(wf: null);
 
 		public static string programName = "VLoad";
 

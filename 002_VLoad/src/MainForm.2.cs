@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Newtonsoft.Json;
-using Report;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -3,11 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 
-using Concrete;
-using ExpositionClass;
-using LoadClass;
-using Member;
-using VException;
 using DBEdit;
 using reportGeneration;
 

@@ -1,0 +1,10 @@
+#!/usr/bin/env bash
+# Builds everything and runs the tests under Mono (with Xvfb where there is no display).
+set -eo pipefail
+cd "$(dirname "$0")"
+dotnet build VLoad.slnx -nologo -v q
+pkgs=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+runner="$pkgs/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+run=(mono "$runner" tests/VLoad.Tests/bin/Debug/net48/VLoad.Tests.dll -noshadow -parallel none)
+export MONO_IOMAP=all
+if [ -z "$DISPLAY" ]; then xvfb-run -a "${run[@]}"; else "${run[@]}"; fi
