@@ -50,12 +50,12 @@ namespace VLoad
 				// cnom. Only minConcrete and minDesc are set for them.
 				expositionList.Add(new ExpositionInfo(3, MaterialDesc.XF_desc, "XF2", MaterialDesc.XF2_desc, 0, 0, 0, 3, "C25/30 b) C35/45")); // 11
 				expositionList.Add(new ExpositionInfo(3, MaterialDesc.XF_desc, "XF3", MaterialDesc.XF3_desc, 0, 0, 0, 3, "C25/30 b) C35/45")); // 12
-				expositionList.Add(new ExpositionInfo(4, MaterialDesc.XF_desc, "XF4", MaterialDesc.XF4_desc, 0, 0, 0, 4, "C30/37 b) c) C40/50d)")); // 13
+				expositionList.Add(new ExpositionInfo(3, MaterialDesc.XF_desc, "XF4", MaterialDesc.XF4_desc, 0, 0, 0, 4, "C30/37 b) c) C40/50d)")); // 13
 
 				// XA - chemischer Angriff
-				expositionList.Add(new ExpositionInfo(4, MaterialDesc.XA_desc, "XA1", MaterialDesc.XF1_desc, 0, 0, 0, 1, "C25/30")); // 14
-				expositionList.Add(new ExpositionInfo(4, MaterialDesc.XA_desc, "XA2", MaterialDesc.XF2_desc, 0, 0, 0, 3, "C35/45 a)")); // 15
-				expositionList.Add(new ExpositionInfo(4, MaterialDesc.XA_desc, "XA3", MaterialDesc.XF3_desc, 0, 0, 0, 3, "C35/45 a)")); // 16
+				expositionList.Add(new ExpositionInfo(4, MaterialDesc.XA_desc, "XA1", MaterialDesc.XA1_desc, 0, 0, 0, 1, "C25/30")); // 14
+				expositionList.Add(new ExpositionInfo(4, MaterialDesc.XA_desc, "XA2", MaterialDesc.XA2_desc, 0, 0, 0, 3, "C35/45 a)")); // 15
+				expositionList.Add(new ExpositionInfo(4, MaterialDesc.XA_desc, "XA3", MaterialDesc.XA3_desc, 0, 0, 0, 3, "C35/45 a)")); // 16
 			}
 			catch (Exception ex)
 			{
