@@ -1,0 +1,141 @@
+// Stand-in for DevExpress (namespace DevExpress.Drawing), written from this project's callers; not DevExpress itself.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+
+namespace DevExpress.Drawing
+{
+    /// <summary>A report font: family, size in points and style. Converts to and from a GDI+ font.</summary>
+    [TypeConverter(typeof(DXFontConverter))]
+    public sealed class DXFont
+    {
+        public DXFont(string name, float size) : this(name, size, FontStyle.Regular) { }
+
+        public DXFont(string name, float size, FontStyle style)
+        {
+            Name = name;
+            Size = size;
+            Style = style;
+        }
+
+        public string Name { get; }
+        public float Size { get; }
+        public FontStyle Style { get; }
+        public bool Bold => (Style & FontStyle.Bold) != 0;
+        public bool Italic => (Style & FontStyle.Italic) != 0;
+        public bool Underline => (Style & FontStyle.Underline) != 0;
+
+        public static implicit operator DXFont(Font font)
+        {
+            return font == null ? null : new DXFont(font.Name, font.SizeInPoints, font.Style);
+        }
+
+        public static explicit operator Font(DXFont font)
+        {
+            return font == null ? null : new Font(font.Name, font.Size, font.Style, GraphicsUnit.Point);
+        }
+
+        public override string ToString()
+        {
+            string s = Name + ", " + Size.ToString(CultureInfo.InvariantCulture) + "pt";
+            return Style == FontStyle.Regular ? s : s + ", style=" + Style.ToString();
+        }
+    }
+
+    /// <summary>Resource form "Arial, 9.75pt, style=Bold", as for a GDI+ font.</summary>
+    public class DXFontConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        {
+            return sourceType == typeof(string) || sourceType == typeof(Font) || base.CanConvertFrom(context, sourceType);
+        }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+        {
+            if (value is Font f) return (DXFont)f;
+            if (value is string s)
+            {
+                int st = s.IndexOf("style=", StringComparison.OrdinalIgnoreCase);
+                FontStyle style = st < 0 ? FontStyle.Regular : (FontStyle)Enum.Parse(typeof(FontStyle), s.Substring(st + 6), true);
+                string[] parts = (st < 0 ? s : s.Substring(0, st)).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                string name = parts[0].Trim();
+                float size = 9.75f;
+                if (parts.Length > 1)
+                    size = float.Parse(parts[1].Trim().Replace("pt", ""), CultureInfo.InvariantCulture);
+                return new DXFont(name, size, style);
+            }
+            return base.ConvertFrom(context, culture, value);
+        }
+
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+        {
+            if (destinationType == typeof(string) && value is DXFont f) return f.ToString();
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
+    }
+
+    /// <summary>Page margins in report units (left, right, top, bottom).</summary>
+    [TypeConverter(typeof(DXMarginsConverter))]
+    public class DXMargins
+    {
+        public DXMargins() { }
+
+        public DXMargins(float left, float right, float top, float bottom)
+        {
+            Left = left;
+            Right = right;
+            Top = top;
+            Bottom = bottom;
+        }
+
+        public float Left { get; set; }
+        public float Right { get; set; }
+        public float Top { get; set; }
+        public float Bottom { get; set; }
+
+        public override string ToString()
+        {
+            return string.Join(", ", new[] { Left, Right, Top, Bottom }.Select(v => v.ToString(CultureInfo.InvariantCulture)));
+        }
+    }
+
+    /// <summary>Resource form "150, 150, 50, 50".</summary>
+    public class DXMarginsConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        {
+            return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+        }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+        {
+            if (value is string s)
+            {
+                float[] v = Floats.Parse(s, 4);
+                return new DXMargins(v[0], v[1], v[2], v[3]);
+            }
+            return base.ConvertFrom(context, culture, value);
+        }
+
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+        {
+            if (destinationType == typeof(string) && value is DXMargins m) return m.ToString();
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
+    }
+
+    /// <summary>Reads the comma-separated numbers of a resource value.</summary>
+    internal static class Floats
+    {
+        public static float[] Parse(string s, int count)
+        {
+            string[] parts = s.Split(',');
+            float[] v = new float[Math.Max(count, parts.Length)];
+            for (int i = 0; i < parts.Length; i++)
+                v[i] = float.Parse(parts[i].Trim(), CultureInfo.InvariantCulture);
+            return v;
+        }
+    }
+}

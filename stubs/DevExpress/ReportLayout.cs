@@ -1,0 +1,784 @@
+// Stand-in for DevExpress (the layout engine behind XtraReport.CreateDocument), written from this project's callers; not DevExpress itself.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using DevExpress.Drawing;
+using DevExpress.XtraPrinting;
+
+namespace DevExpress.XtraReports.UI
+{
+    internal enum BrickKind { Text, Image, Frame, PageInfo }
+
+    /// <summary>One printed element of a page; Rect in 1/10 mm.</summary>
+    internal sealed class Brick
+    {
+        public BrickKind Kind;
+        public RectangleF Rect;
+        public string Text;
+        public DXFont Font;
+        public Color ForeColor, BackColor, BorderColor;
+        public float BorderWidth;
+        public BorderSide Borders;
+        public float PadLeft, PadRight, PadTop, PadBottom;
+        public TextAlignment Alignment;
+        public bool WordWrap;
+        public Image Image;
+        public ImageSizeMode Sizing;
+        public PageInfo PageInfoKind;
+        public string PageInfoFormat;
+        public int PageNumber;
+
+        /// <summary>A frame (panel, row background) that may be cut at a page end.</summary>
+        public bool Splittable;
+
+        public Brick Moved(float dx, float dy)
+        {
+            Brick b = (Brick)MemberwiseClone();
+            b.Rect.Offset(dx, dy);
+            return b;
+        }
+
+        /// <summary>The text of a page-number brick on its page.</summary>
+        public string PageText(int total)
+        {
+            string fmt = PageInfoFormat;
+            if (string.IsNullOrEmpty(fmt)) fmt = PageInfoKind == PageInfo.NumberOfTotal ? "{0} / {1}" : "{0}";
+            try { return string.Format(CultureInfo.CurrentCulture, fmt, PageNumber, total); }
+            catch (FormatException) { return PageNumber.ToString(CultureInfo.CurrentCulture); }
+        }
+    }
+
+    internal abstract class FlowItem
+    {
+        public abstract FlowItem Moved(float dx);
+    }
+
+    /// <summary>Bricks that go onto a page together (cut only between bricks); Height is its share of the page.</summary>
+    internal sealed class BlockItem : FlowItem
+    {
+        public List<Brick> Bricks = new List<Brick>();
+        public float Height;
+
+        public override FlowItem Moved(float dx)
+        {
+            return new BlockItem { Height = Height, Bricks = Bricks.Select(b => b.Moved(dx, 0)).ToList() };
+        }
+    }
+
+    internal sealed class BreakItem : FlowItem
+    {
+        public override FlowItem Moved(float dx) => this;
+    }
+
+    /// <summary>A header printed here and again at the top of each new page until the matching RepeatEnd.</summary>
+    internal sealed class RepeatStart : FlowItem
+    {
+        public List<FlowItem> Header;
+        public bool KeepWithNext;
+
+        public override FlowItem Moved(float dx)
+        {
+            return new RepeatStart { Header = Header.Select(i => i.Moved(dx)).ToList(), KeepWithNext = KeepWithNext };
+        }
+    }
+
+    internal sealed class RepeatEnd : FlowItem
+    {
+        public override FlowItem Moved(float dx) => this;
+    }
+
+    /// <summary>A laid-out control: its flow (relative to its own left edge) and its height.</summary>
+    internal sealed class Laid
+    {
+        public List<FlowItem> Items = new List<FlowItem>();
+        public float Height;
+
+        public bool Simple => Items.Count == 1 && Items[0] is BlockItem;
+
+        public static Laid Of(List<Brick> bricks, float height)
+        {
+            Laid l = new Laid { Height = height };
+            l.Items.Add(new BlockItem { Bricks = bricks, Height = height });
+            return l;
+        }
+
+        /// <summary>All blocks stacked into one (page header and footer).</summary>
+        public BlockItem Flatten()
+        {
+            BlockItem all = new BlockItem();
+            foreach (FlowItem i in Items)
+            {
+                IEnumerable<FlowItem> parts = i is RepeatStart rs ? rs.Header : new[] { i };
+                foreach (BlockItem b in parts.OfType<BlockItem>())
+                {
+                    all.Bricks.AddRange(b.Bricks.Select(x => x.Moved(0, all.Height)));
+                    all.Height += b.Height;
+                }
+            }
+            return all;
+        }
+
+        public static float HeightOf(IEnumerable<FlowItem> items)
+        {
+            float h = 0;
+            foreach (FlowItem i in items)
+            {
+                if (i is BlockItem b) h += b.Height;
+                else if (i is RepeatStart r) h += HeightOf(r.Header);
+            }
+            return h;
+        }
+    }
+
+    /// <summary>Text sizes in 1/10 mm, measured with GDI+ at 96 dpi (one graphics per thread).</summary>
+    internal static class TextMeasure
+    {
+        public const float UnitsPerPixel = 254f / 96f;
+
+        [ThreadStatic] private static Graphics graphics;
+        [ThreadStatic] private static Dictionary<string, Font> fonts;
+
+        public static Font GdiFont(DXFont f, float scale = 1f)
+        {
+            if (fonts == null) fonts = new Dictionary<string, Font>();
+            string key = f.Name + "|" + f.Size * scale + "|" + (int)f.Style;
+            if (!fonts.TryGetValue(key, out Font font))
+            {
+                font = new Font(f.Name, Math.Max(0.5f, f.Size * scale), f.Style, GraphicsUnit.Point);
+                fonts[key] = font;
+            }
+            return font;
+        }
+
+        public static SizeF MeasurePixels(string text, DXFont font, float widthPx)
+        {
+            if (graphics == null) graphics = Graphics.FromImage(new Bitmap(1, 1));
+            Font f = GdiFont(font);
+            return widthPx > 0 ? graphics.MeasureString(text, f, (int)Math.Ceiling(widthPx)) : graphics.MeasureString(text, f);
+        }
+
+        /// <summary>Height of a text wrapped at a width (both in 1/10 mm).</summary>
+        public static float Height(string text, DXFont font, float width, bool wrap)
+        {
+            if (string.IsNullOrEmpty(text)) return 0;
+            SizeF px = MeasurePixels(text, font, wrap ? Math.Max(1f, width / UnitsPerPixel) : 0f);
+            return px.Height * UnitsPerPixel;
+        }
+    }
+
+    /// <summary>Plain text in and out of RTF.</summary>
+    internal static class RtfText
+    {
+        public static string FromPlainText(string text)
+        {
+            StringBuilder sb = new StringBuilder(@"{\rtf1\ansi\ansicpg1252\deff0{\fonttbl{\f0\fnil Arial;}}\viewkind4\uc1\pard\f0\fs20 ");
+            foreach (char c in text)
+            {
+                if (c == '\\' || c == '{' || c == '}') sb.Append('\\').Append(c);
+                else if (c == '\n') sb.Append(@"\par ");
+                else if (c == '\r') continue;
+                else if (c == '\t') sb.Append(@"\tab ");
+                else if (c > 127) sb.Append(@"\u").Append((int)(short)c).Append('?');
+                else sb.Append(c);
+            }
+            return sb.Append(@"\par}").ToString();
+        }
+
+        /// <summary>RTF from a resource value: RTF itself, its Base64 form, or plain text.</summary>
+        public static string FromStored(string value)
+        {
+            if (string.IsNullOrEmpty(value)) return FromPlainText("");
+            if (value.TrimStart().StartsWith(@"{\rtf", StringComparison.Ordinal)) return value;
+            try
+            {
+                string s = Encoding.UTF8.GetString(Convert.FromBase64String(value));
+                if (s.TrimStart().StartsWith(@"{\rtf", StringComparison.Ordinal)) return s;
+            }
+            catch (FormatException) { }
+            return FromPlainText(value);
+        }
+
+        private static readonly HashSet<string> SkippedGroups = new HashSet<string>
+        {
+            "fonttbl", "colortbl", "stylesheet", "info", "pict", "header", "footer", "listtable", "listoverridetable", "generator", "xmlnstbl", "rsidtbl"
+        };
+
+        public static string ToPlainText(string rtf)
+        {
+            if (string.IsNullOrEmpty(rtf)) return "";
+            if (!rtf.StartsWith(@"{\rtf", StringComparison.Ordinal)) return rtf;
+            StringBuilder sb = new StringBuilder();
+            Stack<bool> stack = new Stack<bool>();
+            bool skip = false;
+            int uc = 1, skipChars = 0;
+            Encoding cp = Encoding.GetEncoding(1252);
+            for (int i = 0; i < rtf.Length; i++)
+            {
+                char c = rtf[i];
+                if (c == '{') { stack.Push(skip); continue; }
+                if (c == '}') { skip = stack.Count > 0 && stack.Pop(); continue; }
+                if (c == '\r' || c == '\n') continue;
+                if (c != '\\')
+                {
+                    if (skipChars > 0) skipChars--;
+                    else if (!skip) sb.Append(c);
+                    continue;
+                }
+                if (i + 1 >= rtf.Length) break;
+                char n = rtf[++i];
+                if (n == '\\' || n == '{' || n == '}') { if (!skip) sb.Append(n); continue; }
+                if (n == '*') { skip = true; continue; }
+                if (n == '~') { if (!skip) sb.Append(' '); continue; }
+                if (n == '\'')
+                {
+                    if (i + 2 < rtf.Length && byte.TryParse(rtf.Substring(i + 1, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte b))
+                    {
+                        if (skipChars > 0) skipChars--;
+                        else if (!skip) sb.Append(cp.GetString(new[] { b }));
+                    }
+                    i += 2;
+                    continue;
+                }
+                if (!char.IsLetter(n)) continue;
+                int start = i;
+                while (i < rtf.Length && char.IsLetter(rtf[i])) i++;
+                string word = rtf.Substring(start, i - start);
+                int numStart = i;
+                if (i < rtf.Length && (rtf[i] == '-' || char.IsDigit(rtf[i]))) i++;
+                while (i < rtf.Length && char.IsDigit(rtf[i])) i++;
+                int.TryParse(rtf.Substring(numStart, i - numStart), out int num);
+                if (i >= rtf.Length || rtf[i] != ' ') i--;
+                if (SkippedGroups.Contains(word)) skip = true;
+                else if (skip) continue;
+                else if (word == "par" || word == "line") sb.Append('\n');
+                else if (word == "tab") sb.Append('\t');
+                else if (word == "uc") uc = num;
+                else if (word == "u") { sb.Append((char)(num < 0 ? num + 65536 : num)); skipChars = uc; }
+            }
+            return sb.ToString().TrimEnd('\n');
+        }
+    }
+
+    /// <summary>Evaluates the expressions of ExpressionBindings against a data row.</summary>
+    internal static class Expressions
+    {
+        public static void Apply(XRControl control, object row)
+        {
+            foreach (ExpressionBinding b in control.ExpressionBindings)
+            {
+                if (string.IsNullOrEmpty(b.PropertyName) || b.Expression == null) continue;
+                object v = Evaluate(b.Expression.Trim(), row);
+                SetProperty(control, b.PropertyName, v);
+            }
+            foreach (XRControl c in Children(control)) Apply(c, row);
+        }
+
+        public static IEnumerable<XRControl> Children(XRControl c)
+        {
+            if (c is XRTable t) return t.Rows;
+            if (c is XRTableRow r) return r.Cells.Cast<XRControl>().Concat(r.HasControls ? r.Controls : Enumerable.Empty<XRControl>());
+            return c.HasControls ? c.Controls : Enumerable.Empty<XRControl>();
+        }
+
+        public static object Evaluate(string expr, object row)
+        {
+            if (expr.StartsWith("FormatString(", StringComparison.OrdinalIgnoreCase) && expr.EndsWith(")"))
+            {
+                List<string> args = SplitArgs(expr.Substring(13, expr.Length - 14));
+                if (args.Count == 0) return "";
+                string fmt = Convert.ToString(Evaluate(args[0], row), CultureInfo.CurrentCulture);
+                object[] values = args.Skip(1).Select(a => Evaluate(a, row)).ToArray();
+                try { return string.Format(CultureInfo.CurrentCulture, fmt, values); }
+                catch (FormatException) { return string.Join(" ", values); }
+            }
+            if (expr.Length >= 2 && expr[0] == '\'' && expr[expr.Length - 1] == '\'')
+                return expr.Substring(1, expr.Length - 2).Replace("''", "'");
+            if (expr.Length >= 2 && expr[0] == '[' && expr[expr.Length - 1] == ']')
+                return Field(row, expr.Substring(1, expr.Length - 2));
+            if (double.TryParse(expr, NumberStyles.Float, CultureInfo.InvariantCulture, out double d))
+                return d;
+            return Field(row, expr);
+        }
+
+        private static List<string> SplitArgs(string s)
+        {
+            List<string> args = new List<string>();
+            bool quoted = false;
+            int depth = 0, start = 0;
+            for (int i = 0; i < s.Length; i++)
+            {
+                char c = s[i];
+                if (c == '\'') quoted = !quoted;
+                else if (quoted) continue;
+                else if (c == '(' || c == '[') depth++;
+                else if (c == ')' || c == ']') depth--;
+                else if (c == ',' && depth == 0)
+                {
+                    args.Add(s.Substring(start, i - start).Trim());
+                    start = i + 1;
+                }
+            }
+            if (s.Trim().Length > 0) args.Add(s.Substring(start).Trim());
+            return args;
+        }
+
+        private static object Field(object row, string name)
+        {
+            if (row == null || string.IsNullOrEmpty(name)) return null;
+            Type t = row.GetType();
+            PropertyInfo p = t.GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+            if (p != null && p.GetIndexParameters().Length == 0) return p.GetValue(row, null);
+            FieldInfo f = t.GetField(name, BindingFlags.Public | BindingFlags.Instance);
+            return f?.GetValue(row);
+        }
+
+        private static void SetProperty(XRControl control, string name, object value)
+        {
+            PropertyInfo p = control.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+            if (p == null || !p.CanWrite) return;
+            Type t = p.PropertyType;
+            if (value == null)
+            {
+                if (t == typeof(string)) p.SetValue(control, "", null);
+                return;
+            }
+            if (t == typeof(string)) value = Convert.ToString(value, CultureInfo.CurrentCulture);
+            else if (t == typeof(Color) && !(value is Color))
+            {
+                string s = value.ToString();
+                try { value = s.StartsWith("#") ? ColorTranslator.FromHtml(s) : Color.FromName(s); }
+                catch (Exception) { return; }
+            }
+            else if (!t.IsInstanceOfType(value))
+            {
+                try { value = Convert.ChangeType(value, t, CultureInfo.CurrentCulture); }
+                catch (Exception) { return; }
+            }
+            p.SetValue(control, value, null);
+        }
+    }
+
+    /// <summary>Lays out bands and controls into flows of bricks.</summary>
+    internal sealed class Layouter
+    {
+        private static readonly Regex Tags = new Regex("<[^>]*>");
+        private readonly XtraReport report;
+        private readonly Func<bool> stopped;
+        private int rowIndex = -1;
+
+        public Layouter(XtraReport report, Func<bool> stopped)
+        {
+            this.report = report;
+            this.stopped = stopped;
+        }
+
+        private IEnumerable<Band> Visible(IEnumerable<Band> bands) => bands.Where(b => b.Visible);
+
+        /// <summary>
+        /// The body of a report: report header, group headers, the detail band once per row, in order.
+        /// In a subreport the page header is printed at the start and repeated on each page.
+        /// </summary>
+        public IEnumerable<FlowItem> Body(bool sub)
+        {
+            List<Band> bands = Visible(report.Bands).ToList();
+            int repeats = 0;
+            foreach (Band b in bands.OfType<ReportHeaderBand>())
+                foreach (FlowItem i in BandFlow(b)) yield return i;
+            if (sub)
+                foreach (PageHeaderBand b in bands.OfType<PageHeaderBand>())
+                {
+                    repeats++;
+                    yield return new RepeatStart { Header = LayoutBand(b).Items };
+                }
+            foreach (GroupHeaderBand g in bands.OfType<GroupHeaderBand>().OrderByDescending(g => g.Level))
+            {
+                if (g.RepeatEveryPage)
+                {
+                    repeats++;
+                    yield return new RepeatStart { Header = LayoutBand(g).Items, KeepWithNext = true };
+                }
+                else
+                    foreach (FlowItem i in BandFlow(g)) yield return i;
+            }
+            DetailBand detail = bands.OfType<DetailBand>().FirstOrDefault();
+            if (detail != null)
+            {
+                IList rows = Rows(report.DataSource);
+                int n = rows?.Count ?? 1;
+                for (int r = 0; r < n; r++)
+                {
+                    if (stopped()) throw new OperationCanceledException();
+                    if (rows != null) Expressions.Apply(detail, rows[r]);
+                    rowIndex = rows != null ? r : -1;
+                    if (detail.PageBreak == PageBreak.BeforeBand || detail.PageBreak == PageBreak.BeforeBandExceptFirstEntry && r > 0)
+                        yield return new BreakItem();
+                    List<FlowItem> items = LayoutBand(detail).Items;
+                    rowIndex = -1;
+                    foreach (FlowItem i in items) yield return i;
+                    if (detail.PageBreak == PageBreak.AfterBand || detail.PageBreak == PageBreak.AfterBandExceptLastEntry && r < n - 1)
+                        yield return new BreakItem();
+                }
+            }
+            for (int i = 0; i < repeats; i++) yield return new RepeatEnd();
+            report.RaiseAfterPrint();
+        }
+
+        private static IList Rows(object dataSource)
+        {
+            if (dataSource == null || dataSource is string) return null;
+            if (dataSource is IList l) return l;
+            if (dataSource is IEnumerable e) return e.Cast<object>().ToList();
+            return new[] { dataSource };
+        }
+
+        private IEnumerable<FlowItem> BandFlow(Band b)
+        {
+            if (b.PageBreak == PageBreak.BeforeBand || b.PageBreak == PageBreak.BeforeBandExceptFirstEntry) yield return new BreakItem();
+            foreach (FlowItem i in LayoutBand(b).Items) yield return i;
+            if (b.PageBreak == PageBreak.AfterBand) yield return new BreakItem();
+        }
+
+        public Laid LayoutBand(Band b) => Children(b.HasControls ? b.Controls : Enumerable.Empty<XRControl>(), b.HeightF, true);
+
+        /// <summary>
+        /// Children at their places; a child that grows pushes down the children that start below its
+        /// designed bottom. Children that flow over pages (subreports, tables, page breaks) split the
+        /// result into blocks.
+        /// </summary>
+        private Laid Children(IEnumerable<XRControl> children, float designHeight, bool canGrow)
+        {
+            var placed = new List<(XRControl c, Laid l, float top)>();
+            foreach (XRControl c in children.Where(c => c.Visible).OrderBy(c => c.TopF).ThenBy(c => c.LeftF))
+            {
+                Laid l = Measure(c);
+                float shift = 0;
+                foreach (var p in placed)
+                    if (p.c.BottomF <= c.TopF + 0.01f)
+                        shift = Math.Max(shift, p.top - p.c.TopF + Math.Max(0, p.l.Height - p.c.HeightF));
+                placed.Add((c, l, c.TopF + shift));
+            }
+            float height = designHeight;
+            if (canGrow)
+                foreach (var p in placed) height = Math.Max(height, p.top + p.l.Height);
+
+            Laid result = new Laid { Height = height };
+            BlockItem pending = new BlockItem();
+            float blockStart = 0;
+            foreach (var p in placed.OrderBy(p => p.top))
+            {
+                if (p.l.Simple)
+                {
+                    float dy = Math.Max(0, p.top - blockStart);
+                    pending.Bricks.AddRange(((BlockItem)p.l.Items[0]).Bricks.Select(b => b.Moved(p.c.LeftF, dy)));
+                    continue;
+                }
+                pending.Height = Math.Max(0, p.top - blockStart);
+                if (pending.Bricks.Count > 0 || pending.Height > 0) result.Items.Add(pending);
+                result.Items.AddRange(p.l.Items.Select(i => i.Moved(p.c.LeftF)));
+                pending = new BlockItem();
+                blockStart = Math.Max(blockStart, p.top + p.l.Height);
+            }
+            pending.Height = Math.Max(0, height - blockStart);
+            if (pending.Bricks.Count > 0 || pending.Height > 0 || result.Items.Count == 0) result.Items.Add(pending);
+            return result;
+        }
+
+        private Laid Measure(XRControl c)
+        {
+            switch (c)
+            {
+                case XRSubreport s:
+                    if (s.ReportSource == null) return Laid.Of(new List<Brick>(), 0);
+                    List<FlowItem> items = new Layouter(s.ReportSource, stopped).Body(true).ToList();
+                    return new Laid { Items = items, Height = Laid.HeightOf(items) };
+                case XRPageBreak _:
+                    return new Laid { Items = { new BreakItem() }, Height = 0 };
+                case XRTable t:
+                    return Table(t);
+                case XRRichText rt:
+                    return TextControl(c, RtfText.ToPlainText(rt.Rtf));
+                case XRLabel lb:
+                    string text = lb.AllowMarkupText ? Tags.Replace(lb.Text, "") : lb.Text;
+                    return TextControl(c, text);
+                case XRPictureBox pb:
+                    return Laid.Of(new List<Brick> { Picture(pb, pb.HeightF) }, pb.HeightF);
+                case XRPanel _:
+                case XRChart _:
+                    Laid inner = Children(c.HasControls ? c.Controls : Enumerable.Empty<XRControl>(), c.HeightF, c.CanGrow);
+                    Brick frame = Frame(c, inner.Height);
+                    if (frame != null && inner.Simple) ((BlockItem)inner.Items[0]).Bricks.Insert(0, frame);
+                    return inner;
+                default:
+                    return Children(c.HasControls ? c.Controls : Enumerable.Empty<XRControl>(), c.HeightF, c.CanGrow);
+            }
+        }
+
+        /// <summary>The style named by the control for the current row: its even/odd style in detail rows, else StyleName.</summary>
+        private XRControlStyle Style(XRControl c)
+        {
+            XRControlStyle s = null;
+            if (rowIndex >= 0) s = report.StyleSheet[rowIndex % 2 == 0 ? c.EvenStyleName : c.OddStyleName];
+            return s ?? report.StyleSheet[c.StyleName];
+        }
+
+        private Brick Appearance(XRControl c, BrickKind kind, float height)
+        {
+            XRControlStyle s = Style(c);
+            PaddingInfo pad = s?.Padding ?? c.Padding;
+            return new Brick
+            {
+                Kind = kind,
+                Rect = new RectangleF(0, 0, c.WidthF, height),
+                Font = s?.Font ?? c.Font,
+                ForeColor = s != null && !s.ForeColor.IsEmpty ? s.ForeColor : c.ForeColor,
+                BackColor = s != null && !s.BackColor.IsEmpty ? s.BackColor : c.BackColor,
+                BorderColor = s != null && !s.BorderColor.IsEmpty ? s.BorderColor : c.BorderColor,
+                BorderWidth = c.BorderWidth,
+                Borders = s?.Borders ?? c.Borders,
+                Alignment = s?.TextAlignment ?? c.TextAlignment,
+                PadLeft = pad.ToUnits(pad.Left),
+                PadRight = pad.ToUnits(pad.Right),
+                PadTop = pad.ToUnits(pad.Top),
+                PadBottom = pad.ToUnits(pad.Bottom),
+                WordWrap = c.WordWrap
+            };
+        }
+
+        private Brick Frame(XRControl c, float height)
+        {
+            Brick b = Appearance(c, BrickKind.Frame, height);
+            b.Splittable = true;
+            return b.Borders == BorderSide.None && (b.BackColor.IsEmpty || b.BackColor.A == 0) ? null : b;
+        }
+
+        /// <summary>A text control; with CanGrow it is as high as its wrapped text (and its child controls).</summary>
+        private Laid TextControl(XRControl c, string text)
+        {
+            Brick b = Appearance(c, c is XRPageInfo ? BrickKind.PageInfo : BrickKind.Text, c.HeightF);
+            b.Text = text;
+            if (c is XRPageInfo pi)
+            {
+                b.PageInfoKind = pi.PageInfo;
+                b.PageInfoFormat = !string.IsNullOrEmpty(pi.TextFormatString) ? pi.TextFormatString : pi.Format;
+            }
+            float h = c.HeightF;
+            if (c.CanGrow && b.Kind == BrickKind.Text)
+                h = Math.Max(h, TextMeasure.Height(text, b.Font, c.WidthF - b.PadLeft - b.PadRight, c.WordWrap) + b.PadTop + b.PadBottom);
+            List<Brick> bricks = new List<Brick> { b };
+            if (c.HasControls)
+            {
+                BlockItem inner = Children(c.Controls, 0, true).Flatten();
+                bricks.AddRange(inner.Bricks);
+                if (c.CanGrow) h = Math.Max(h, inner.Height);
+            }
+            b.Rect.Height = h;
+            return Laid.Of(bricks, h);
+        }
+
+        private Brick Picture(XRPictureBox pb, float height)
+        {
+            Brick b = Appearance(pb, BrickKind.Image, height);
+            b.Image = pb.Image;
+            b.Sizing = pb.Sizing;
+            return b;
+        }
+
+        /// <summary>One block per row, so tables split between rows.</summary>
+        private Laid Table(XRTable t)
+        {
+            Laid result = new Laid();
+            foreach (XRTableRow row in t.Rows.Where(r => r.Visible))
+            {
+                var cells = new List<(XRTableCell cell, Laid l, float x)>();
+                float x = 0, h = row.HeightF;
+                foreach (XRTableCell cell in row.Cells.Where(cl => cl.Visible))
+                {
+                    Laid l = Measure(cell);
+                    cells.Add((cell, l, x));
+                    x += cell.WidthF;
+                    h = Math.Max(h, l.Height);
+                }
+                BlockItem block = new BlockItem { Height = h };
+                Brick back = Appearance(row, BrickKind.Frame, h);
+                back.Rect.Width = Math.Max(row.WidthF, x);
+                back.Borders = BorderSide.None;
+                back.Splittable = true;
+                if (!back.BackColor.IsEmpty) block.Bricks.Add(back);
+                foreach (var cl in cells)
+                {
+                    List<Brick> bricks = ((BlockItem)cl.l.Items[0]).Bricks;
+                    bricks[0].Rect.Height = h;
+                    foreach (Brick b in bricks)
+                    {
+                        if (b.Kind == BrickKind.Image && b.Rect.Bottom < h) b.Rect.Height = h - b.Rect.Top;
+                        block.Bricks.Add(b.Moved(cl.x, 0));
+                    }
+                }
+                result.Items.Add(block);
+                result.Height += h;
+            }
+            if (result.Items.Count == 0) result.Items.Add(new BlockItem());
+            return result;
+        }
+    }
+
+    /// <summary>Puts the flow of a report onto pages: margins, page header and footer on each page, repeated headers, breaks.</summary>
+    internal sealed class Paginator
+    {
+        private readonly XtraReport report;
+        private readonly Func<bool> stopped;
+        private readonly float pageWidth, pageHeight, left, top;
+        private readonly BlockItem header, footer, topMargin, bottomMargin;
+        private readonly List<List<FlowItem>> repeats = new List<List<FlowItem>>();
+        private Page page;
+        private float y, bottom;
+        private bool fresh;
+
+        public Paginator(XtraReport report, Func<bool> stopped)
+        {
+            this.report = report;
+            this.stopped = stopped;
+            pageWidth = report.PageWidth;
+            pageHeight = report.PageHeight;
+            left = report.Margins.Left;
+            top = report.Margins.Top;
+            Layouter l = new Layouter(report, stopped);
+            header = Band<PageHeaderBand>(l);
+            footer = Band<PageFooterBand>(l);
+            topMargin = Band<TopMarginBand>(l);
+            bottomMargin = Band<BottomMarginBand>(l);
+        }
+
+        private BlockItem Band<T>(Layouter l) where T : Band
+        {
+            T band = report.Bands.OfType<T>().FirstOrDefault(b => b.Visible);
+            return band == null ? new BlockItem() : l.LayoutBand(band).Flatten();
+        }
+
+        public void Run()
+        {
+            IEnumerator<FlowItem> flow = new Layouter(report, stopped).Body(false).GetEnumerator();
+            FlowItem next = flow.MoveNext() ? flow.Current : null;
+            NewPage();
+            while (next != null)
+            {
+                FlowItem item = next;
+                next = flow.MoveNext() ? flow.Current : null;
+                if (stopped()) throw new OperationCanceledException();
+                switch (item)
+                {
+                    case BreakItem _:
+                        if (!fresh) NewPage();
+                        break;
+                    case RepeatStart r:
+                        float need = Laid.HeightOf(r.Header) + (r.KeepWithNext && next is BlockItem nb ? nb.Height : 0);
+                        if (!fresh && need > bottom - y) NewPage();
+                        foreach (BlockItem b in r.Header.OfType<BlockItem>()) Place(b);
+                        repeats.Add(r.Header);
+                        break;
+                    case RepeatEnd _:
+                        if (repeats.Count > 0) repeats.RemoveAt(repeats.Count - 1);
+                        break;
+                    case BlockItem block:
+                        Place(block);
+                        break;
+                }
+            }
+            if (!fresh || report.Pages.Count == 0) FinishPage();
+        }
+
+        private void NewPage()
+        {
+            if (page != null) FinishPage();
+            page = new Page(report.Pages.Count, new SizeF(pageWidth, pageHeight));
+            Put(topMargin, 0);
+            Put(header, top);
+            y = top + header.Height;
+            bottom = pageHeight - report.Margins.Bottom - footer.Height;
+            foreach (List<FlowItem> h in repeats)
+                foreach (BlockItem b in h.OfType<BlockItem>()) Place(b);
+            fresh = true;
+        }
+
+        private void FinishPage()
+        {
+            Put(footer, pageHeight - report.Margins.Bottom - footer.Height);
+            Put(bottomMargin, pageHeight - report.Margins.Bottom);
+            report.Pages.Add(page);
+            page = null;
+        }
+
+        private void Put(BlockItem block, float atY)
+        {
+            foreach (Brick b in block.Bricks)
+            {
+                Brick m = b.Moved(left, atY);
+                m.PageNumber = page.Index + 1;
+                page.Bricks.Add(m);
+            }
+        }
+
+        /// <summary>Places a block, cutting it between bricks at the page end; a block that cannot be cut goes to a new page.</summary>
+        private void Place(BlockItem block)
+        {
+            while (true)
+            {
+                float room = bottom - y;
+                if (block.Height <= room + 0.01f)
+                {
+                    Put(block, y);
+                    y += block.Height;
+                    fresh = false;
+                    return;
+                }
+                float cut = Cut(block, room);
+                if (cut > 0)
+                {
+                    Put(new BlockItem { Bricks = block.Bricks.Where(b => b.Rect.Top < cut - 0.01f).Select(b => Clip(b, 0, cut)).ToList() }, y);
+                    block = new BlockItem
+                    {
+                        Height = block.Height - cut,
+                        Bricks = block.Bricks.Where(b => b.Rect.Bottom > cut + 0.01f).Select(b => Clip(b, cut, float.MaxValue).Moved(0, -cut)).ToList()
+                    };
+                    fresh = false;
+                    NewPage();
+                }
+                else if (!fresh)
+                    NewPage();
+                else
+                {
+                    Put(block, y);
+                    y += block.Height;
+                    fresh = false;
+                    return;
+                }
+            }
+        }
+
+        /// <summary>The lowest line within room that crosses no brick except frames; 0 if none.</summary>
+        private static float Cut(BlockItem block, float room)
+        {
+            IEnumerable<float> lines = block.Bricks.SelectMany(b => new[] { b.Rect.Top, b.Rect.Bottom }).Concat(new[] { room })
+                .Where(v => v > 0.01f && v <= room + 0.01f).Distinct().OrderByDescending(v => v);
+            foreach (float line in lines)
+                if (!block.Bricks.Any(b => !b.Splittable && b.Rect.Top < line - 0.01f && b.Rect.Bottom > line + 0.01f))
+                    return line;
+            return 0;
+        }
+
+        private static Brick Clip(Brick b, float from, float to)
+        {
+            if (!b.Splittable || (b.Rect.Top >= from && b.Rect.Bottom <= to)) return b;
+            Brick c = b.Moved(0, 0);
+            float t = Math.Max(b.Rect.Top, from), bt = Math.Min(b.Rect.Bottom, to);
+            c.Rect = new RectangleF(b.Rect.X, t, b.Rect.Width, bt - t);
+            return c;
+        }
+    }
+}
