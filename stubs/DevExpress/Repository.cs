@@ -1,6 +1,8 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraEditors.Repository), written from this project's callers; not DevExpress itself.
 using System;
 using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
@@ -8,24 +10,163 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>Settings of an editor, shared by a stand-alone editor (its Properties) or a grid column (ColumnEdit).</summary>
     public class RepositoryItem : Component, ISupportInitialize
     {
+        private bool readOnly;
+
+        public RepositoryItem()
+        {
+            Appearance.Changed += (s, e) => OnPropertiesChanged();
+        }
+
+        /// <summary>Raised when a setting changes; the owning editor shows it.</summary>
+        internal event EventHandler PropertiesChanged;
+
         public string Name { get; set; }
         public object Tag { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set { readOnly = value; OnPropertiesChanged(); }
+        }
 
         public void BeginInit() { }
 
         public void EndInit() { }
+
+        protected void OnPropertiesChanged()
+        {
+            PropertiesChanged?.Invoke(this, EventArgs.Empty);
+        }
     }
 
-    public class RepositoryItemTextEdit : RepositoryItem { }
+    /// <summary>The input format of a text editor (its mask string is kept).</summary>
+    public class MaskProperties
+    {
+        public string EditMask { get; set; }
+    }
+
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        public ShowNullValuePromptOptions ShowNullValuePrompt { get; set; }
+        public MaskProperties Mask { get; } = new MaskProperties();
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+        private ScrollBars scrollBars = ScrollBars.Vertical;
+
+        public DefaultBoolean AllowHtmlDraw { get; set; }
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
+
+        public ScrollBars ScrollBars
+        {
+            get { return scrollBars; }
+            set { scrollBars = value; OnPropertiesChanged(); }
+        }
+    }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
+        private TextEditStyles textEditStyle;
+
+        public RepositoryItemButtonEdit()
+        {
+            Buttons.Changed += (s, e) => OnPropertiesChanged();
+        }
+
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+
+        public TextEditStyles TextEditStyle
+        {
+            get { return textEditStyle; }
+            set { textEditStyle = value; OnPropertiesChanged(); }
+        }
+    }
+
+    public class RepositoryItemComboBox : RepositoryItemButtonEdit
+    {
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+    }
+
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+    {
+        private decimal minValue, maxValue;
+        private bool isFloatValue = true;
+
+        /// <summary>False: the value steps and shows as a whole number.</summary>
+        public bool IsFloatValue
+        {
+            get { return isFloatValue; }
+            set { isFloatValue = value; OnPropertiesChanged(); }
+        }
+
+        /// <summary>Lower limit; MinValue = MaxValue = 0 means no limits.</summary>
+        public decimal MinValue
+        {
+            get { return minValue; }
+            set { minValue = value; OnPropertiesChanged(); }
+        }
+
+        public decimal MaxValue
+        {
+            get { return maxValue; }
+            set { maxValue = value; OnPropertiesChanged(); }
+        }
+    }
+
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+        private PictureSizeMode sizeMode;
+        private string nullText;
+        private BorderStyles borderStyle;
+
+        public bool ShowMenu { get; set; } = true;
+
+        public PictureSizeMode SizeMode
+        {
+            get { return sizeMode; }
+            set { sizeMode = value; OnPropertiesChanged(); }
+        }
+
+        /// <summary>Text drawn when there is no picture.</summary>
+        public string NullText
+        {
+            get { return nullText; }
+            set { nullText = value; OnPropertiesChanged(); }
+        }
+
+        public BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; OnPropertiesChanged(); }
+        }
+    }
+
+    public class RepositoryItemRadioGroup : RepositoryItem
+    {
+        public RepositoryItemRadioGroup()
+        {
+            Items.Changed += (s, e) => OnPropertiesChanged();
+        }
+
+        public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
+        private string caption;
+
         public event EventHandler CheckedChanged;
+
+        /// <summary>The text beside the check box.</summary>
+        public string Caption
+        {
+            get { return caption; }
+            set { caption = value; OnPropertiesChanged(); }
+        }
 
         /// <summary>Raises CheckedChanged with the editor (a check box of the grid) as sender.</summary>
         public void RaiseCheckedChanged(object sender, EventArgs e)
@@ -33,6 +174,8 @@ namespace DevExpress.XtraEditors.Repository
             CheckedChanged?.Invoke(sender, e);
         }
     }
+
+    public class RepositoryItemMarqueeProgressBar : RepositoryItem { }
 
     public class RepositoryItemLookUpEdit : RepositoryItemButtonEdit
     {

@@ -1,5 +1,7 @@
 // Stand-in for DevExpress (namespace DevExpress.Utils), written from this project's callers; not DevExpress itself.
+using System;
 using System.Drawing;
+using System.Text.RegularExpressions;
 
 namespace DevExpress.Utils
 {
@@ -24,20 +26,110 @@ namespace DevExpress.Utils
 
     public class TextOptions
     {
-        public WordWrap WordWrap { get; set; }
+        private WordWrap wordWrap;
+
+        internal event EventHandler Changed;
+
+        public WordWrap WordWrap
+        {
+            get { return wordWrap; }
+            set { wordWrap = value; Changed?.Invoke(this, EventArgs.Empty); }
+        }
+
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
     }
 
-    /// <summary>Colours, font and text options of one visual element.</summary>
+    /// <summary>Colours, font and text options of one visual element. Setting a value tells the owner
+    /// (Changed), which applies it at once, so a later direct assignment on the control wins.</summary>
     public class AppearanceObject
     {
+        private Font font;
+        private Color foreColor, backColor;
+
+        public AppearanceObject()
+        {
+            TextOptions.Changed += (s, e) => OnChanged();
+        }
+
+        /// <summary>Raised when a value is set; the owning control applies the appearance.</summary>
+        public event EventHandler Changed;
+
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
-        public Font Font { get; set; }
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
+
+        public Font Font
+        {
+            get { return font; }
+            set { font = value; Options.UseFont = value != null; OnChanged(); }
+        }
+
+        public Color ForeColor
+        {
+            get { return foreColor; }
+            set { foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); }
+        }
+
+        public Color BackColor
+        {
+            get { return backColor; }
+            set { backColor = value; Options.UseBackColor = !value.IsEmpty; OnChanged(); }
+        }
+
         public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
+
+        /// <summary>Copies the values that were set onto a WinForms control.</summary>
+        internal void ApplyTo(System.Windows.Forms.Control c)
+        {
+            if (font != null) c.Font = font;
+            if (!foreColor.IsEmpty) c.ForeColor = foreColor;
+            if (!backColor.IsEmpty) c.BackColor = backColor;
+        }
+
+        private void OnChanged()
+        {
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
     }
+
+    /// <summary>A point with float coordinates (report units).</summary>
+    public struct PointFloat
+    {
+        public PointFloat(float x, float y)
+        {
+            X = x;
+            Y = y;
+        }
+
+        public float X { get; set; }
+        public float Y { get; set; }
+    }
+
+    /// <summary>The HTML-like text markup (&lt;b&gt;, &lt;sup&gt;, &lt;size=..&gt;, &lt;br&gt; ...) is shown as plain text.</summary>
+    internal static class MarkupText
+    {
+        private static readonly Regex Tag = new Regex(
+            @"</?(b|i|u|s|r|sup|sub|size|color|backcolor|font|href|image|nbsp)(=[^>]*)?\s*/?>",
+            RegexOptions.IgnoreCase | RegexOptions.Compiled);
+        private static readonly Regex Br = new Regex(@"<br\s*/?>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+
+        public static string Strip(string text)
+        {
+            if (string.IsNullOrEmpty(text) || text.IndexOf('<') < 0) return text;
+            return Tag.Replace(Br.Replace(text, Environment.NewLine), "");
+        }
+    }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    /// <summary>What an editor's MenuManager refers to (the form's BarManager).</summary>
+    public interface IDXMenuManager { }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    /// <summary>The code imports this namespace and uses nothing from it.</summary>
+    internal static class NamespacePlaceholder { }
 }

@@ -1,0 +1,352 @@
+// Stand-in for DevExpress (namespaces DevExpress.XtraNavBar and .ViewInfo: the side bar), written from this project's callers; not DevExpress itself.
+// The groups are drawn as headers one below the other; only the active group is open, below its header: its control
+// container, or its item links. Expanded = true makes a group the active one.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraNavBar.ViewInfo;
+
+namespace DevExpress.XtraNavBar
+{
+    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
+
+    public class NavBarGroupEventArgs : EventArgs
+    {
+        public NavBarGroupEventArgs(NavBarGroup group)
+        {
+            Group = group;
+        }
+
+        public NavBarGroup Group { get; }
+    }
+
+    public delegate void NavBarGroupEventHandler(object sender, NavBarGroupEventArgs e);
+
+    public class NavBarLinkEventArgs : EventArgs
+    {
+        public NavBarLinkEventArgs(NavBarItemLink link)
+        {
+            Link = link;
+        }
+
+        public NavBarItemLink Link { get; }
+    }
+
+    public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
+
+    /// <summary>The body of a group that holds controls; it scrolls when AutoScroll is on.</summary>
+    public class NavBarGroupControlContainer : Panel { }
+
+    public class NavBarImageOptions
+    {
+        public int LargeImageIndex { get; set; } = -1;
+        public int SmallImageIndex { get; set; } = -1;
+        public Image LargeImage { get; set; }
+        public Image SmallImage { get; set; }
+    }
+
+    /// <summary>A command shown as a link in a group; clicking the link raises LinkClicked.</summary>
+    public class NavBarItem : Component
+    {
+        public event NavBarLinkEventHandler LinkClicked;
+
+        public string Caption { get; set; }
+        public string Name { get; set; }
+        public string Hint { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public AppearanceObject AppearanceHotTracked { get; } = new AppearanceObject();
+        public NavBarImageOptions ImageOptions { get; } = new NavBarImageOptions();
+
+        internal void RaiseLinkClicked(NavBarItemLink link)
+        {
+            LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link));
+        }
+    }
+
+    public class NavBarItemLink
+    {
+        public NavBarItemLink(NavBarItem item)
+        {
+            Item = item;
+        }
+
+        public NavBarItem Item { get; }
+    }
+
+    public class NavBarItemLinkCollection : Collection<NavBarItemLink>
+    {
+        public void AddRange(NavBarItemLink[] links)
+        {
+            foreach (NavBarItemLink l in links) Add(l);
+        }
+    }
+
+    /// <summary>A group of the side bar: a header (Caption) and a body (ControlContainer, or its ItemLinks).</summary>
+    public class NavBarGroup : Component
+    {
+        private bool expanded, visible = true;
+        private string caption;
+
+        public string Caption
+        {
+            get { return caption; }
+            set { caption = value; Owner?.Invalidate(); }
+        }
+
+        public string Name { get; set; }
+        public string Hint { get; set; }
+        public NavBarGroupControlContainer ControlContainer { get; set; }
+        public int GroupClientHeight { get; set; }
+        public NavBarGroupStyle GroupStyle { get; set; }
+        public NavBarItemLinkCollection ItemLinks { get; } = new NavBarItemLinkCollection();
+
+        /// <summary>True for the open group; setting true opens this group.</summary>
+        public bool Expanded
+        {
+            get { return Owner != null ? Owner.ActiveGroup == this : expanded; }
+            set
+            {
+                expanded = value;
+                if (value && Owner != null) Owner.ActiveGroup = this;
+            }
+        }
+
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                if (value == visible) return;
+                visible = value;
+                Owner?.OnGroupVisibleChanged(this);
+            }
+        }
+
+        internal NavBarControl Owner { get; set; }
+
+        /// <summary>The links of a group without a control container.</summary>
+        internal Panel LinkPanel { get; set; }
+
+        internal Control Body => GroupStyle == NavBarGroupStyle.ControlContainer && ControlContainer != null ? (Control)ControlContainer : LinkPanel;
+    }
+
+    public class NavBarGroupCollection : Collection<NavBarGroup>
+    {
+        private readonly NavBarControl owner;
+
+        internal NavBarGroupCollection(NavBarControl owner)
+        {
+            this.owner = owner;
+        }
+
+        public void AddRange(NavBarGroup[] groups)
+        {
+            foreach (NavBarGroup g in groups) Add(g);
+        }
+
+        protected override void InsertItem(int index, NavBarGroup item)
+        {
+            base.InsertItem(index, item);
+            owner.OnGroupAdded(item);
+        }
+    }
+
+    public class NavBarItemCollection : Collection<NavBarItem>
+    {
+        public void AddRange(NavBarItem[] items)
+        {
+            foreach (NavBarItem i in items) Add(i);
+        }
+    }
+
+    public class NavBarAppearances
+    {
+        public AppearanceObject GroupHeader { get; } = new AppearanceObject();
+        public AppearanceObject GroupHeaderActive { get; } = new AppearanceObject();
+        public AppearanceObject GroupHeaderHotTracked { get; } = new AppearanceObject();
+        public AppearanceObject ButtonHotTracked { get; } = new AppearanceObject();
+        public AppearanceObject ItemHotTracked { get; } = new AppearanceObject();
+    }
+
+    public class NavPaneOptions
+    {
+        public int ExpandedWidth { get; set; }
+    }
+
+    /// <summary>The side bar. A click on a header, or ActiveGroup / Expanded set in code, opens that group and raises
+    /// ActiveGroupChanged when the open group changes.</summary>
+    public class NavBarControl : Control, ISupportInitialize
+    {
+        private NavBarGroup active;
+        private NavBarGroup hot;
+
+        public NavBarControl()
+        {
+            Groups = new NavBarGroupCollection(this);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+        }
+
+        public event NavBarGroupEventHandler ActiveGroupChanged;
+
+        public NavBarGroupCollection Groups { get; }
+        public NavBarItemCollection Items { get; } = new NavBarItemCollection();
+        public NavBarAppearances Appearance { get; } = new NavBarAppearances();
+        public NavPaneOptions OptionsNavPane { get; } = new NavPaneOptions();
+        public BaseViewInfoRegistrator View { get; set; }
+
+        public NavBarGroup ActiveGroup
+        {
+            get { return active; }
+            set
+            {
+                if (value == active) return;
+                active = value;
+                PerformLayout();
+                Invalidate();
+                ActiveGroupChanged?.Invoke(this, new NavBarGroupEventArgs(value));
+            }
+        }
+
+        private int HeaderHeight => Font.Height + 12;
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
+        internal void OnGroupAdded(NavBarGroup g)
+        {
+            g.Owner = this;
+            if (active == null && g.Visible) active = g;
+            PerformLayout();
+            Invalidate();
+        }
+
+        internal void OnGroupVisibleChanged(NavBarGroup g)
+        {
+            if (!g.Visible && g == active) ActiveGroup = Groups.FirstOrDefault(x => x.Visible);
+            else if (g.Visible && (active == null || !active.Visible)) ActiveGroup = g;
+            PerformLayout();
+            Invalidate();
+        }
+
+        private IEnumerable<Tuple<NavBarGroup, Rectangle>> Headers()
+        {
+            int h = HeaderHeight, y = 0;
+            List<NavBarGroup> shown = Groups.Where(g => g.Visible).ToList();
+            int body = Math.Max(0, ClientSize.Height - shown.Count * h);
+            foreach (NavBarGroup g in shown)
+            {
+                yield return Tuple.Create(g, new Rectangle(0, y, ClientSize.Width, h));
+                y += h + (g == active ? body : 0);
+            }
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            foreach (NavBarGroup g in Groups)
+            {
+                if (g.Body == null && g.ItemLinks.Count > 0) g.LinkPanel = CreateLinkPanel(g);
+            }
+            int h = HeaderHeight;
+            int body = Math.Max(0, ClientSize.Height - Groups.Count(g => g.Visible) * h);
+            foreach (NavBarGroup g in Groups)
+            {
+                if (g.Body != null) g.Body.Visible = false;
+            }
+            foreach (var hr in Headers())
+            {
+                Control b = hr.Item1.Body;
+                if (hr.Item1 != active || b == null) continue;
+                b.SetBounds(0, hr.Item2.Bottom, ClientSize.Width, body);
+                b.Visible = true;
+            }
+            base.OnLayout(levent);
+        }
+
+        private Panel CreateLinkPanel(NavBarGroup g)
+        {
+            Panel p = new Panel { AutoScroll = true, BackColor = SystemColors.Window };
+            int y = 8;
+            foreach (NavBarItemLink link in g.ItemLinks)
+            {
+                NavBarItemLink l = link;
+                LinkLabel ll = new LinkLabel
+                {
+                    Text = MarkupText.Strip(link.Item.Caption ?? ""),
+                    AutoSize = true,
+                    Location = new Point(12, y),
+                    Enabled = link.Item.Enabled,
+                    Visible = link.Item.Visible,
+                    LinkBehavior = LinkBehavior.HoverUnderline,
+                };
+                ll.LinkClicked += (s, e) => l.Item.RaiseLinkClicked(l);
+                p.Controls.Add(ll);
+                y += Font.Height + 12;
+            }
+            Controls.Add(p);
+            return p;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            foreach (var hr in Headers())
+            {
+                NavBarGroup g = hr.Item1;
+                Color back = Appearance.GroupHeader.BackColor.IsEmpty ? SystemColors.ControlDark : Appearance.GroupHeader.BackColor;
+                if (g == hot && !Appearance.GroupHeaderHotTracked.BackColor.IsEmpty) back = Appearance.GroupHeaderHotTracked.BackColor;
+                if (g == active && !Appearance.GroupHeaderActive.BackColor.IsEmpty) back = Appearance.GroupHeaderActive.BackColor;
+                Color fore = Appearance.GroupHeader.ForeColor.IsEmpty ? SystemColors.ControlText : Appearance.GroupHeader.ForeColor;
+                Rectangle r = hr.Item2;
+                using (Brush b = new SolidBrush(back)) e.Graphics.FillRectangle(b, r);
+                e.Graphics.DrawLine(SystemPens.ControlLightLight, r.Left, r.Bottom - 1, r.Right, r.Bottom - 1);
+                Rectangle t = new Rectangle(r.X + 8, r.Y, r.Width - 16, r.Height);
+                TextRenderer.DrawText(e.Graphics, MarkupText.Strip(g.Caption ?? ""), Font, t, fore,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
+            }
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            NavBarGroup g = HeaderAt(e.Location);
+            if (g == hot) return;
+            hot = g;
+            Cursor = g != null ? Cursors.Hand : Cursors.Default;
+            Invalidate();
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            hot = null;
+            Invalidate();
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            NavBarGroup g = HeaderAt(e.Location);
+            if (g != null) ActiveGroup = g;
+        }
+
+        private NavBarGroup HeaderAt(Point p)
+        {
+            return Headers().Where(h => h.Item2.Contains(p)).Select(h => h.Item1).FirstOrDefault();
+        }
+    }
+}
+
+namespace DevExpress.XtraNavBar.ViewInfo
+{
+    /// <summary>The drawing style of a NavBarControl; only the side-bar look is drawn here.</summary>
+    public class BaseViewInfoRegistrator { }
+
+    public class Office3ViewInfoRegistrator : BaseViewInfoRegistrator { }
+}
