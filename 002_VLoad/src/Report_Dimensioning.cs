@@ -130,6 +130,7 @@ namespace VLoad
                     // overlap.
                     float offset = xrLabelPos1Note.HeightF;
 
+                    xrLabelDim2.TopF -= offset;
                     xrLabelDim2Res.TopF -= offset;
                     xrLabelDim3.TopF -= offset;
                     xrLabelDim3Res.TopF -= offset;
