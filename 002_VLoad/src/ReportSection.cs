@@ -37,15 +37,14 @@ namespace VLoad
         }
 
         /// <summary>
-        /// A header row and the rows as labels into the panel; the first column left-aligned, the
-        /// others centred. Texts may carry the markers {_…_}, {^…^}.
+        /// A header row and the rows as labels into the panel; the columns left-aligned as far as
+        /// leftColumns, the others centred. Texts may carry the markers {_…_}, {^…^}.
         /// </summary>
-        public static void Table(XRPanel panel, int[] widths, string[] headers, List<List<object>> rows)
+        public static void Table(XRPanel panel, int[] widths, string[] headers, List<List<object>> rows, int leftColumns = 1)
         {
             List<ReportColumnParams> cols = new List<ReportColumnParams>();
             for (int i = 0; i < widths.Length; i++)
-                cols.Add(new ReportColumnParams(headers[i], "", i == 0 ? "l" : "c", "", widths[i]));
-            cols[0]._headerFormat = "l";
+                cols.Add(new ReportColumnParams(headers[i], "", i < leftColumns ? "l" : "c", "", widths[i]));
             ReportGeneration.FillNonExTable(cols, rows, 0, panel.Controls, ReportGeneration.boldSmallArial,
                 ReportGeneration.normalSmallArial, ReportGeneration.normalSmallArialGray, false);
         }
@@ -61,7 +60,7 @@ namespace VLoad
             foreach (var q in quantities)
                 rows.Add(Row(q.symbol, res.GetString(q.key), Num(q.value, q.format), q.unit));
             Table(panel, new[] { 300, 1050, 250, 200 },
-                new[] { res.GetString("Head_Symbol"), title, res.GetString("Head_Value"), res.GetString("Head_Unit") }, rows);
+                new[] { res.GetString("Head_Symbol"), title, res.GetString("Head_Value"), res.GetString("Head_Unit") }, rows, 2);
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace VLoad
 
         private void Table(XRPanel panel, string header, List<List<object>> rows)
         {
-            ReportSection.Table(panel, new[] { 500, 1300 }, new[] { Res(header), "" }, rows);
+            ReportSection.Table(panel, new[] { 500, 1300 }, new[] { Res(header), "" }, rows, 2);
         }
 
         protected override void Dispose(bool disposing)

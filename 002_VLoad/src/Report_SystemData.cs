@@ -52,7 +52,7 @@ namespace VLoad
                 if (entry != null)
                 {
                     rows.Add(ReportSection.Row(Res("Row_A"), entry.A.ToString("f1")));
-                    rows.Add(ReportSection.Row(Res("Row_B"), entry.B.ToString("f0")));
+                    rows.Add(ReportSection.Row(Res("Row_SysB"), entry.B.ToString("f0")));
                     rows.Add(ReportSection.Row(Res("Row_hp"), entry.h.ToString("f1")));
                     rows.Add(ReportSection.Row(Res("Row_W"), entry.W.ToString("f0")));
                     rows.Add(ReportSection.Row(Res("Row_tF"), entry.t_F.ToString("f1")));
@@ -61,8 +61,8 @@ namespace VLoad
                 Table(xrPanelProfile, "Head_Profile", rows);
 
                 rows = new List<List<object>>();
-                rows.Add(ReportSection.Row(Res("Row_b"), p.b.ToString("0.##")));
-                rows.Add(ReportSection.Row(Res("Row_h"), p.h.ToString("0.##")));
+                rows.Add(ReportSection.Row(Res("Row_Wall_b"), p.b.ToString("0.##")));
+                rows.Add(ReportSection.Row(Res("Row_Wall_h"), p.h.ToString("0.##")));
                 rows.Add(ReportSection.Row(Res("Row_Le"), p.Le.ToString("0.##")));
                 rows.Add(ReportSection.Row(Res("Row_Fixing"), Res(p.fixing ? "Val_Fixing" : "Val_NoFixing")));
                 Table(xrPanelWall, "Head_Wall", rows);
@@ -94,7 +94,7 @@ namespace VLoad
 
         private void Table(XRPanel panel, string header, List<List<object>> rows)
         {
-            ReportSection.Table(panel, new[] { 1000, 800 }, new[] { Res(header), "" }, rows);
+            ReportSection.Table(panel, new[] { 1000, 800 }, new[] { Res(header), "" }, rows, 2);
         }
 
         protected override void Dispose(bool disposing)
