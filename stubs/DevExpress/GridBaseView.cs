@@ -1,0 +1,68 @@
+// Stand-in for DevExpress (namespace DevExpress.XtraGrid.Views.Base), written from this project's callers; not DevExpress itself.
+using System;
+using System.ComponentModel;
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    /// <summary>Raised after an edited value was written to the bound item.</summary>
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; }
+
+        public GridColumn Column { get; }
+
+        public object Value { get; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    /// <summary>A way of showing a grid control's data.</summary>
+    public abstract class BaseView : Component, ISupportInitialize
+    {
+        private GridControl gridControl;
+
+        public string Name { get; set; }
+
+        public event CellValueChangedEventHandler CellValueChanged;
+
+        public GridControl GridControl
+        {
+            get { return gridControl; }
+            set
+            {
+                if (gridControl == value) return;
+                GridControl old = gridControl;
+                gridControl = value;
+                Attach(old, value);
+                if (value != null && value.MainView == null) value.MainView = this;
+                else Sync();
+            }
+        }
+
+        public void BeginInit() { }
+
+        public void EndInit()
+        {
+            Sync();
+        }
+
+        protected void OnCellValueChanged(CellValueChangedEventArgs e)
+        {
+            CellValueChanged?.Invoke(this, e);
+        }
+
+        /// <summary>Moves the view from one grid control to another.</summary>
+        internal abstract void Attach(GridControl from, GridControl to);
+
+        /// <summary>Shows the grid control's data source again.</summary>
+        internal abstract void Sync();
+    }
+}
