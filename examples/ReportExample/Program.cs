@@ -57,7 +57,8 @@ namespace ReportExample
             for (int i = 1; i <= 120; i++)
             {
                 beams.Add(new Beam { Name = "Träger " + i, Load = 2.5 * i, Count = i % 4 + 1 });
-                cases.Add(new LargeTableData { Val1 = i.ToString("00000"), Val2 = (1.35 * i).ToString("f1"), Val3 = (0.8 * i).ToString("f2") });
+                if (i <= 12)
+                    cases.Add(new LargeTableData { Val1 = i.ToString("00000"), Val2 = (1.35 * i).ToString("f1"), Val3 = (0.8 * i).ToString("f2") });
             }
             List<ColDesc> cols = new List<ColDesc>
             {
