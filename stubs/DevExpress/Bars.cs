@@ -281,6 +281,9 @@ namespace DevExpress.XtraBars
             foreach (Control c in Controls)
             {
                 int h = c.GetPreferredSize(new Size(ClientSize.Width, 0)).Height;
+                ToolStrip strip = c as ToolStrip;
+                if (strip != null)
+                    foreach (ToolStripItem t in strip.Items) h = Math.Max(h, t.GetPreferredSize(Size.Empty).Height + t.Margin.Vertical + strip.Padding.Vertical + 2);
                 c.SetBounds(0, y, ClientSize.Width, h);
                 y += h;
             }

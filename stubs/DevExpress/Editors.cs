@@ -126,12 +126,24 @@ namespace DevExpress.XtraEditors
             EditValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        /// <summary>Puts an inner WinForms control over the whole editor.</summary>
+        /// <summary>Puts an inner WinForms control over the editor (laid out by hand: Mono does not stretch a docked
+        /// multi-line text box).</summary>
         protected T Host<T>(T inner) where T : Control
         {
-            inner.Dock = DockStyle.Fill;
+            hosted = inner;
             Controls.Add(inner);
             return inner;
+        }
+
+        private Control hosted;
+
+        /// <summary>Width kept free at the right of the inner control (for editor buttons).</summary>
+        protected virtual int ButtonsWidth => 0;
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            hosted?.SetBounds(0, 0, Math.Max(0, ClientSize.Width - ButtonsWidth), ClientSize.Height);
+            base.OnLayout(levent);
         }
     }
 
@@ -142,12 +154,12 @@ namespace DevExpress.XtraEditors
         protected readonly TextBox box;
         private string lastText = "";
 
-        public TextEdit() : this(new RepositoryItemTextEdit(), true) { }
+        public TextEdit() : this(new RepositoryItemTextEdit(), new TextBox()) { }
 
-        protected TextEdit(RepositoryItemTextEdit properties, bool withTextBox) : base(properties)
+        protected TextEdit(RepositoryItemTextEdit properties, TextBox textBox) : base(properties)
         {
-            if (!withTextBox) return;
-            box = Host(new TextBox());
+            if (textBox == null) return;
+            box = Host(textBox);
             box.TextChanged += (s, e) => OnBoxTextChanged();
         }
 
@@ -191,12 +203,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A multi-line text editor.</summary>
     public class MemoEdit : TextEdit
     {
-        public MemoEdit() : base(new RepositoryItemMemoEdit(), true)
-        {
-            box.Multiline = true;
-            box.AcceptsReturn = true;
-            box.ScrollBars = ScrollBars.Vertical;
-        }
+        public MemoEdit() : base(new RepositoryItemMemoEdit(), new TextBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical }) { }
 
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)Item;
 
@@ -222,12 +229,12 @@ namespace DevExpress.XtraEditors
     {
         private readonly Panel buttonPanel;
 
-        public ButtonEdit() : this(new RepositoryItemButtonEdit(), true) { }
+        public ButtonEdit() : this(new RepositoryItemButtonEdit(), new TextBox()) { }
 
-        protected ButtonEdit(RepositoryItemButtonEdit properties, bool withTextBox) : base(properties, withTextBox)
+        protected ButtonEdit(RepositoryItemButtonEdit properties, TextBox textBox) : base(properties, textBox)
         {
-            if (!withTextBox) return;
-            buttonPanel = new Panel { Dock = DockStyle.Right, Width = 0 };
+            if (textBox == null) return;
+            buttonPanel = new Panel { Width = 0 };
             Controls.Add(buttonPanel);
         }
 
@@ -242,34 +249,30 @@ namespace DevExpress.XtraEditors
             bool hideText = Properties.TextEditStyle == TextEditStyles.HideTextEditor;
             box.Visible = !hideText;
             box.ReadOnly |= Properties.TextEditStyle == TextEditStyles.DisableTextEditor;
-            buttonPanel.Dock = hideText ? DockStyle.Fill : DockStyle.Right;
             buttonPanel.Controls.Clear();
             int n = 0;
             foreach (EditorButton b in Properties.Buttons)
             {
                 if (!b.Visible) continue;
                 EditorButton eb = b;
-                Button btn = new Button { Text = b.Symbol, Enabled = b.Enabled, Dock = DockStyle.Left, Width = 20, FlatStyle = FlatStyle.System };
+                Button btn = new Button { Text = b.Symbol, Enabled = b.Enabled };
                 btn.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(eb));
                 buttonPanel.Controls.Add(btn);
-                btn.BringToFront();
                 n++;
             }
             buttonPanel.Width = n * 20;
-            LayoutButtons();
+            PerformLayout();
         }
+
+        protected override int ButtonsWidth => buttonPanel == null ? 0 : box.Visible ? buttonPanel.Width : ClientSize.Width;
 
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            LayoutButtons();
-        }
-
-        private void LayoutButtons()
-        {
-            if (buttonPanel == null || buttonPanel.Dock != DockStyle.Fill || buttonPanel.Controls.Count == 0) return;
-            int w = Math.Max(1, ClientSize.Width / buttonPanel.Controls.Count);
-            foreach (Control c in buttonPanel.Controls) c.Width = w;
+            if (buttonPanel == null) return;
+            int w = ButtonsWidth, n = buttonPanel.Controls.Count;
+            buttonPanel.SetBounds(ClientSize.Width - w, 0, w, ClientSize.Height);
+            for (int i = 0; i < n; i++) buttonPanel.Controls[i].SetBounds(i * w / n, 0, w / n, ClientSize.Height);
         }
     }
 
@@ -281,7 +284,7 @@ namespace DevExpress.XtraEditors
         private readonly ComboBox combo;
         private object editValue;
 
-        public ComboBoxEdit() : base(new RepositoryItemComboBox(), false)
+        public ComboBoxEdit() : base(new RepositoryItemComboBox(), null)
         {
             combo = Host(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, IntegralHeight = false });
             combo.SelectedIndexChanged += (s, e) => { if (!syncing) SelectedIndex = combo.SelectedIndex; };
@@ -374,7 +377,7 @@ namespace DevExpress.XtraEditors
         private readonly NumericUpDown spin;
         private decimal value;
 
-        public SpinEdit() : base(new RepositoryItemSpinEdit(), false)
+        public SpinEdit() : base(new RepositoryItemSpinEdit(), null)
         {
             spin = Host(new NumericUpDown { Minimum = -1000000000m, Maximum = 1000000000m, TextAlign = HorizontalAlignment.Right });
             spin.ValueChanged += (s, e) => { if (!syncing) Value = spin.Value; };

@@ -56,7 +56,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         private ScrollBars scrollBars = ScrollBars.Vertical;
 
-        public DefaultBoolean AllowHtmlDraw { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; } = DefaultBoolean.Default;
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
@@ -88,6 +88,11 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
+        public RepositoryItemComboBox()
+        {
+            Items.Changed += (s, e) => OnPropertiesChanged();
+        }
+
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
     }
 
