@@ -130,6 +130,9 @@ namespace DevExpress.XtraNavBar
 
         internal NavBarControl Owner { get; set; }
 
+        /// <summary>Expanded was set before the group joined a control.</summary>
+        internal bool ExpandedBeforeAdded => expanded;
+
         /// <summary>The links of a group without a control container.</summary>
         internal Panel LinkPanel { get; set; }
 
@@ -222,7 +225,7 @@ namespace DevExpress.XtraNavBar
         internal void OnGroupAdded(NavBarGroup g)
         {
             g.Owner = this;
-            if (active == null && g.Visible) active = g;
+            if ((active == null || g.ExpandedBeforeAdded) && g.Visible) active = g;
             PerformLayout();
             Invalidate();
         }
