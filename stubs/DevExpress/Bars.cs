@@ -67,7 +67,6 @@ namespace DevExpress.XtraBars
         public BarItemImageOptions ImageOptions { get; }
         public int Id { get; set; }
         public string Name { get; set; }
-        public string Hint { get; set; }
 
         public string Caption
         {

@@ -57,7 +57,6 @@ namespace DevExpress.XtraNavBar
 
         public string Caption { get; set; }
         public string Name { get; set; }
-        public string Hint { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public AppearanceObject AppearanceHotTracked { get; } = new AppearanceObject();
@@ -100,7 +99,6 @@ namespace DevExpress.XtraNavBar
         }
 
         public string Name { get; set; }
-        public string Hint { get; set; }
         public NavBarGroupControlContainer ControlContainer { get; set; }
         public int GroupClientHeight { get; set; }
         public NavBarGroupStyle GroupStyle { get; set; }
