@@ -57,7 +57,6 @@ namespace DevExpress.XtraNavBar
 
         public string Caption { get; set; }
         public string Name { get; set; }
-        public string Hint { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public AppearanceObject AppearanceHotTracked { get; } = new AppearanceObject();
@@ -100,7 +99,6 @@ namespace DevExpress.XtraNavBar
         }
 
         public string Name { get; set; }
-        public string Hint { get; set; }
         public NavBarGroupControlContainer ControlContainer { get; set; }
         public int GroupClientHeight { get; set; }
         public NavBarGroupStyle GroupStyle { get; set; }
@@ -129,6 +127,9 @@ namespace DevExpress.XtraNavBar
         }
 
         internal NavBarControl Owner { get; set; }
+
+        /// <summary>Expanded was set before the group joined a control.</summary>
+        internal bool ExpandedBeforeAdded => expanded;
 
         /// <summary>The links of a group without a control container.</summary>
         internal Panel LinkPanel { get; set; }
@@ -222,7 +223,7 @@ namespace DevExpress.XtraNavBar
         internal void OnGroupAdded(NavBarGroup g)
         {
             g.Owner = this;
-            if (active == null && g.Visible) active = g;
+            if ((active == null || g.ExpandedBeforeAdded) && g.Visible) active = g;
             PerformLayout();
             Invalidate();
         }
