@@ -22,7 +22,7 @@ namespace DevExpress.XtraReports.UI
     /// <summary>
     /// A report element: position and size in report units (1/10 mm), text and appearance, child controls.
     /// A plain object (no window), so reports can be built on any thread. Font, ForeColor and
-    /// TextAlignment not set on a control come from its parent.
+    /// TextAlignment, borders and padding not set on a control come from its parent (so does a colour set to Color.Empty).
     /// </summary>
     public class XRControl : Component
     {
@@ -54,7 +54,7 @@ namespace DevExpress.XtraReports.UI
         public Color ForeColor
         {
             get { return foreColor ?? Parent?.ForeColor ?? Color.Black; }
-            set { foreColor = value; }
+            set { foreColor = value.IsEmpty ? (Color?)null : value; }
         }
 
         public TextAlignment TextAlignment
@@ -66,7 +66,7 @@ namespace DevExpress.XtraReports.UI
         public Color BorderColor
         {
             get { return borderColor ?? Parent?.BorderColor ?? Color.Black; }
-            set { borderColor = value; }
+            set { borderColor = value.IsEmpty ? (Color?)null : value; }
         }
 
         public float BorderWidth

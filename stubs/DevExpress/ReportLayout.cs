@@ -418,9 +418,9 @@ namespace DevExpress.XtraReports.UI
                     rowIndex = rows != null ? r : -1;
                     if (detail.PageBreak == PageBreak.BeforeBand || detail.PageBreak == PageBreak.BeforeBandExceptFirstEntry && r > 0)
                         yield return new BreakItem();
-                    List<FlowItem> items = LayoutBand(detail).Items;
+                    foreach (FlowItem i in Flow(detail.HasControls ? detail.Controls : Enumerable.Empty<XRControl>(), detail.HeightF, true, new float[1]))
+                        yield return i;
                     rowIndex = -1;
-                    foreach (FlowItem i in items) yield return i;
                     if (detail.PageBreak == PageBreak.AfterBand || detail.PageBreak == PageBreak.AfterBandExceptLastEntry && r < n - 1)
                         yield return new BreakItem();
                 }
@@ -440,53 +440,69 @@ namespace DevExpress.XtraReports.UI
         private IEnumerable<FlowItem> BandFlow(Band b)
         {
             if (b.PageBreak == PageBreak.BeforeBand || b.PageBreak == PageBreak.BeforeBandExceptFirstEntry) yield return new BreakItem();
-            foreach (FlowItem i in LayoutBand(b).Items) yield return i;
+            foreach (FlowItem i in Flow(b.HasControls ? b.Controls : Enumerable.Empty<XRControl>(), b.HeightF, true, new float[1])) yield return i;
             if (b.PageBreak == PageBreak.AfterBand) yield return new BreakItem();
         }
 
         public Laid LayoutBand(Band b) => Children(b.HasControls ? b.Controls : Enumerable.Empty<XRControl>(), b.HeightF, true);
 
+        private Laid Children(IEnumerable<XRControl> children, float designHeight, bool canGrow)
+        {
+            float[] height = new float[1];
+            List<FlowItem> items = Flow(children, designHeight, canGrow, height).ToList();
+            return new Laid { Items = items, Height = height[0] };
+        }
+
         /// <summary>
         /// Children at their places; a child that grows pushes down the children that start below its
         /// designed bottom. Children that flow over pages (subreports, tables, page breaks) split the
-        /// result into blocks.
+        /// result into blocks. Subreports are laid out while the flow is read, so pages can be built
+        /// meanwhile. The height is stored into height[0] at the end.
         /// </summary>
-        private Laid Children(IEnumerable<XRControl> children, float designHeight, bool canGrow)
+        private IEnumerable<FlowItem> Flow(IEnumerable<XRControl> children, float designHeight, bool canGrow, float[] height)
         {
-            var placed = new List<(XRControl c, Laid l, float top)>();
-            foreach (XRControl c in children.Where(c => c.Visible).OrderBy(c => c.TopF).ThenBy(c => c.LeftF))
+            var placed = new List<(XRControl c, float h, float top)>();
+            BlockItem pending = new BlockItem();
+            float blockStart = 0, bottom = 0;
+            bool any = false;
+            foreach (XRControl c in children.Where(c => c.Visible).OrderBy(c => c.TopF).ThenBy(c => c.LeftF).ToList())
             {
-                Laid l = Measure(c);
                 float shift = 0;
                 foreach (var p in placed)
                     if (p.c.BottomF <= c.TopF + 0.01f)
-                        shift = Math.Max(shift, p.top - p.c.TopF + Math.Max(0, p.l.Height - p.c.HeightF));
-                placed.Add((c, l, c.TopF + shift));
-            }
-            float height = designHeight;
-            if (canGrow)
-                foreach (var p in placed) height = Math.Max(height, p.top + p.l.Height);
-
-            Laid result = new Laid { Height = height };
-            BlockItem pending = new BlockItem();
-            float blockStart = 0;
-            foreach (var p in placed.OrderBy(p => p.top))
-            {
-                if (p.l.Simple)
+                        shift = Math.Max(shift, p.top - p.c.TopF + Math.Max(0, p.h - p.c.HeightF));
+                float top = c.TopF + shift, h;
+                Laid l = c is XRSubreport s && s.ReportSource != null ? null : Measure(c);
+                if (l != null && l.Simple)
                 {
-                    float dy = Math.Max(0, p.top - blockStart);
-                    pending.Bricks.AddRange(((BlockItem)p.l.Items[0]).Bricks.Select(b => b.Moved(p.c.LeftF, dy)));
-                    continue;
+                    h = l.Height;
+                    pending.Bricks.AddRange(((BlockItem)l.Items[0]).Bricks.Select(b => b.Moved(c.LeftF, Math.Max(0, top - blockStart))));
                 }
-                pending.Height = Math.Max(0, p.top - blockStart);
-                if (pending.Bricks.Count > 0 || pending.Height > 0) result.Items.Add(pending);
-                result.Items.AddRange(p.l.Items.Select(i => i.Moved(p.c.LeftF)));
-                pending = new BlockItem();
-                blockStart = Math.Max(blockStart, p.top + p.l.Height);
+                else
+                {
+                    pending.Height = Math.Max(0, top - blockStart);
+                    if (pending.Bricks.Count > 0 || pending.Height > 0)
+                    {
+                        any = true;
+                        yield return pending;
+                    }
+                    h = 0;
+                    IEnumerable<FlowItem> items = l != null ? l.Items : new Layouter(((XRSubreport)c).ReportSource, stopped).Body(true);
+                    foreach (FlowItem i in items)
+                    {
+                        h += Laid.HeightOf(new[] { i });
+                        any = true;
+                        yield return i.Moved(c.LeftF);
+                    }
+                    pending = new BlockItem();
+                    blockStart = Math.Max(blockStart, top + h);
+                }
+                placed.Add((c, h, top));
+                bottom = Math.Max(bottom, top + h);
             }
-            pending.Height = Math.Max(0, height - blockStart);
-            if (pending.Bricks.Count > 0 || pending.Height > 0 || result.Items.Count == 0) result.Items.Add(pending);
-            return result;
+            height[0] = canGrow ? Math.Max(designHeight, bottom) : designHeight;
+            pending.Height = Math.Max(0, height[0] - blockStart);
+            if (pending.Bricks.Count > 0 || pending.Height > 0 || !any) yield return pending;
         }
 
         private Laid Measure(XRControl c)
@@ -495,8 +511,8 @@ namespace DevExpress.XtraReports.UI
             {
                 case XRSubreport s:
                     if (s.ReportSource == null) return Laid.Of(new List<Brick>(), 0);
-                    List<FlowItem> items = new Layouter(s.ReportSource, stopped).Body(true).ToList();
-                    return new Laid { Items = items, Height = Laid.HeightOf(items) };
+                    List<FlowItem> sub = new Layouter(s.ReportSource, stopped).Body(true).ToList();
+                    return new Laid { Items = sub, Height = Laid.HeightOf(sub) };
                 case XRPageBreak _:
                     return new Laid { Items = { new BreakItem() }, Height = 0 };
                 case XRTable t:
