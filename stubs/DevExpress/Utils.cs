@@ -93,19 +93,6 @@ namespace DevExpress.Utils
         }
     }
 
-    /// <summary>A point with float coordinates (report units).</summary>
-    public struct PointFloat
-    {
-        public PointFloat(float x, float y)
-        {
-            X = x;
-            Y = y;
-        }
-
-        public float X { get; set; }
-        public float Y { get; set; }
-    }
-
     /// <summary>The HTML-like text markup (&lt;b&gt;, &lt;sup&gt;, &lt;size=..&gt;, &lt;br&gt; ...) is shown as plain text.</summary>
     internal static class MarkupText
     {
