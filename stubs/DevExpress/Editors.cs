@@ -105,6 +105,7 @@ namespace DevExpress.XtraEditors
         protected BaseEdit(RepositoryItem properties)
         {
             Item = properties;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             properties.PropertiesChanged += (s, e) => OnPropertiesChanged();
             properties.Appearance.Changed += (s, e) => properties.Appearance.ApplyTo(this);
         }
