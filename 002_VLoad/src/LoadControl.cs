@@ -146,6 +146,8 @@ namespace VLoad
 					// empty horizontal lists. No save flag is set here.
 					Global.project.alwaysHor.Clear();
 					Global.project.variableHor.Clear();
+					this.gridControlAlwaysHor.RefreshDataSource();
+					this.gridControlVariableHor.RefreshDataSource();
 				}
 			}
 			catch (Exception Ex)

@@ -256,7 +256,7 @@ namespace DevExpress.XtraEditors
             {
                 if (!b.Visible) continue;
                 EditorButton eb = b;
-                Button btn = new Button { Text = b.Symbol, Enabled = b.Enabled };
+                Button btn = new Button { Text = b.Symbol, Enabled = b.Enabled, Font = new Font(FontFamily.GenericSansSerif, 7f) }; // small: Mono draws no text that does not fit
                 btn.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(eb));
                 buttonPanel.Controls.Add(btn);
                 n++;
@@ -380,7 +380,7 @@ namespace DevExpress.XtraEditors
 
         public SpinEdit() : base(new RepositoryItemSpinEdit(), null)
         {
-            spin = Host(new NumericUpDown { Minimum = -1000000000m, Maximum = 1000000000m, TextAlign = HorizontalAlignment.Right });
+            spin = Host(new NumericUpDown { Minimum = -1000000000m, Maximum = 1000000000m });
             spin.ValueChanged += (s, e) => { if (!syncing) Value = spin.Value; };
             ShowValue();
         }

@@ -46,7 +46,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible
         {
             get { return visible; }
-            set { visible = value; Changed(); }
+            set { visible = value; View?.Sync(); } // a column shown again shows the current values
         }
 
         /// <summary>Position among the visible columns, -1 when hidden; a negative value hides the column.</summary>
