@@ -380,7 +380,8 @@ namespace DevExpress.XtraEditors
 
         public SpinEdit() : base(new RepositoryItemSpinEdit(), null)
         {
-            spin = Host(new NumericUpDown { Minimum = -1000000000m, Maximum = 1000000000m, TextAlign = HorizontalAlignment.Right });
+            // Left-aligned: Mono draws a right-aligned NumericUpDown text scrolled out of sight.
+            spin = Host(new NumericUpDown { Minimum = -1000000000m, Maximum = 1000000000m });
             spin.ValueChanged += (s, e) => { if (!syncing) Value = spin.Value; };
             ShowValue();
         }
