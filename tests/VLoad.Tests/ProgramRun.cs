@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Resources;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -49,6 +50,7 @@ namespace VLoad.Tests
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", AppData);
             Directory.CreateDirectory(AppData);
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => Directory.Delete(AppData, true);
             UseProfileDb(true);
         }
 
@@ -128,6 +130,9 @@ namespace VLoad.Tests
                 }));
             }
         }
+
+        /// <summary>A text of the program's Common resources in a culture ("de", "en"; null: the current UI culture).</summary>
+        public static string Common(string name, string culture = null) => new ResourceManager("VLoad.Properties.Common", typeof(MainForm).Assembly).GetString(name, culture == null ? null : new CultureInfo(culture));
 
         /// <summary>The control and all controls inside it.</summary>
         public static IEnumerable<Control> Controls(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Controls));
