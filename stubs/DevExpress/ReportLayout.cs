@@ -65,9 +65,15 @@ namespace DevExpress.XtraReports.UI
         public List<Brick> Bricks = new List<Brick>();
         public float Height;
 
+        /// <summary>Goes to a new page unless the start of the next block fits below it (a header).</summary>
+        public bool KeepWithNext;
+
+        /// <summary>The least of it that must fit on a page: its first line of bricks.</summary>
+        public float FirstLine => Bricks.Count == 0 ? Height : Math.Min(Height, Bricks.Min(b => b.Rect.Bottom));
+
         public override FlowItem Moved(float dx)
         {
-            return new BlockItem { Height = Height, Bricks = Bricks.Select(b => b.Moved(dx, 0)).ToList() };
+            return new BlockItem { Height = Height, KeepWithNext = KeepWithNext, Bricks = Bricks.Select(b => b.Moved(dx, 0)).ToList() };
         }
     }
 
@@ -168,7 +174,9 @@ namespace DevExpress.XtraReports.UI
         {
             if (string.IsNullOrEmpty(text)) return 0;
             SizeF px = MeasurePixels(text, font, wrap ? Math.Max(1f, width / UnitsPerPixel) : 0f);
-            return px.Height * UnitsPerPixel;
+            float line = MeasurePixels("X", font, 0f).Height;
+            float lines = line > 0 ? Math.Max(1f, (float)Math.Round(px.Height / line)) : 1f;
+            return (lines * GdiFont(font).GetHeight(graphics) + 1f) * UnitsPerPixel;
         }
     }
 
@@ -389,7 +397,7 @@ namespace DevExpress.XtraReports.UI
             List<Band> bands = Visible(report.Bands).ToList();
             int repeats = 0;
             foreach (Band b in bands.OfType<ReportHeaderBand>())
-                foreach (FlowItem i in BandFlow(b)) yield return i;
+                foreach (FlowItem i in Header(BandFlow(b))) yield return i;
             if (sub)
                 foreach (PageHeaderBand b in bands.OfType<PageHeaderBand>())
                 {
@@ -404,7 +412,7 @@ namespace DevExpress.XtraReports.UI
                     yield return new RepeatStart { Header = LayoutBand(g).Items, KeepWithNext = true };
                 }
                 else
-                    foreach (FlowItem i in BandFlow(g)) yield return i;
+                    foreach (FlowItem i in g.GroupUnion == GroupUnion.None ? BandFlow(g) : Header(BandFlow(g))) yield return i;
             }
             DetailBand detail = bands.OfType<DetailBand>().FirstOrDefault();
             if (detail != null)
@@ -427,6 +435,15 @@ namespace DevExpress.XtraReports.UI
             }
             for (int i = 0; i < repeats; i++) yield return new RepeatEnd();
             report.RaiseAfterPrint();
+        }
+
+        /// <summary>A header's flow whose last block is kept with what follows it.</summary>
+        private static List<FlowItem> Header(IEnumerable<FlowItem> flow)
+        {
+            List<FlowItem> items = flow.ToList();
+            BlockItem last = items.OfType<BlockItem>().LastOrDefault();
+            if (last != null) last.KeepWithNext = true;
+            return items;
         }
 
         private static IList Rows(object dataSource)
@@ -693,7 +710,7 @@ namespace DevExpress.XtraReports.UI
                         if (!fresh) NewPage();
                         break;
                     case RepeatStart r:
-                        float need = Laid.HeightOf(r.Header) + (r.KeepWithNext && next is BlockItem nb ? nb.Height : 0);
+                        float need = Laid.HeightOf(r.Header) + (r.KeepWithNext && next is BlockItem nb ? nb.FirstLine : 0);
                         if (!fresh && need > bottom - y) NewPage();
                         foreach (BlockItem b in r.Header.OfType<BlockItem>()) Place(b);
                         repeats.Add(r.Header);
@@ -702,6 +719,8 @@ namespace DevExpress.XtraReports.UI
                         if (repeats.Count > 0) repeats.RemoveAt(repeats.Count - 1);
                         break;
                     case BlockItem block:
+                        if (block.KeepWithNext && !fresh && next is BlockItem after && block.Height + after.FirstLine > bottom - y)
+                            NewPage();
                         Place(block);
                         break;
                 }

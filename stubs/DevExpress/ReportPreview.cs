@@ -41,7 +41,12 @@ namespace DevExpress.XtraReports.UI
                 if (!string.IsNullOrEmpty(text))
                     using (StringFormat sf = Format(b))
                     using (SolidBrush br = new SolidBrush(b.ForeColor))
+                    {
+                        GraphicsState st = g.Save();
+                        g.SetClip(r);
                         g.DrawString(text, TextMeasure.GdiFont(b.Font, zoom), br, inner, sf);
+                        g.Restore(st);
+                    }
             }
             if (b.Borders != BorderSide.None)
                 using (Pen pen = new Pen(b.BorderColor, Math.Max(1f, b.BorderWidth * zoom)))
