@@ -520,7 +520,7 @@ namespace VLoad
 				{
 					databaseChanged = true;
 					Global.project.profileType = -1;
-					Global.project.profileForm = -1;
+					Global.project.profileForm = profileForm = -1;
 					string oldVersion = "VLoad";
 					// Known file versions 0, 1 and 2 get a readable name for the message. Any
 					// other older version is shown only as "VLoad".

@@ -107,7 +107,8 @@ namespace VLoad.Tests
                     lock (Messages)
                         Messages.Add(f.Text + ": " + (text?.GetValue(f) ?? string.Join("\n", Controls(f).OfType<TextBoxBase>().Select(t => t.Text))));
                     DialogResult r = timedOut ? DialogResult.Cancel : Answer(f);
-                    IButtonControl button = Controls(f).OfType<IButtonControl>().FirstOrDefault(b => b.DialogResult == r && ((Control)b).Visible);
+                    // A message box gets its result set: Mono gives its No button the result Cancel.
+                    IButtonControl button = text != null ? null : Controls(f).OfType<IButtonControl>().FirstOrDefault(b => b.DialogResult == r && ((Control)b).Visible);
                     if (button != null && !timedOut)
                         button.PerformClick();
                     else
