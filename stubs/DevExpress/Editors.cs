@@ -381,7 +381,7 @@ namespace DevExpress.XtraEditors
         public SpinEdit() : base(new RepositoryItemSpinEdit(), null)
         {
             // Left-aligned: Mono draws a right-aligned NumericUpDown text scrolled out of sight.
-            spin = Host(new NumericUpDown { Minimum = -1000000000m, Maximum = 1000000000m });
+            spin = Host(new SpinBox { Minimum = -1000000000m, Maximum = 1000000000m });
             spin.ValueChanged += (s, e) => { if (!syncing) Value = spin.Value; };
             ShowValue();
         }
@@ -472,6 +472,17 @@ namespace DevExpress.XtraEditors
             finally
             {
                 syncing = false;
+            }
+        }
+
+        /// <summary>Reads the typed text when the box is left: Mono's box drops a one-key edit that follows an unchanged text.</summary>
+        private sealed class SpinBox : NumericUpDown
+        {
+            protected override void OnLeave(EventArgs e)
+            {
+                ParseEditText();
+                UpdateEditText();
+                base.OnLeave(e);
             }
         }
     }
