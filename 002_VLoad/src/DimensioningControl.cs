@@ -446,12 +446,12 @@ namespace VLoad
                         else
                         {
                             int spacingIndex = -1;
-                            // Walks s_list2 from the end and keeps the first spacing whose area
+                            // Walks s_list (the box holds it without fixing) from the end and keeps the first spacing whose area
                             // per metre (bar area / (s / 100)) reaches a_SpQ. If the list is
                             // ascending, this is the widest spacing that still suffices.
-                            for (int i = Global.s_list2.Count - 1; i >= 0; i--)
+                            for (int i = Global.s_list.Count - 1; i >= 0; i--)
                             {
-                                if (barArea / (Global.s_list2[i] / 100) < a_SpQ)
+                                if (barArea / (Global.s_list[i] / 100) < a_SpQ)
                                 {
                                     continue;
                                 }
