@@ -102,7 +102,8 @@ namespace DevExpress.XtraBars
         internal virtual ToolStripItem CreateLink(bool inMenu)
         {
             ToolStripItem t = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
-            t.Click += (s, e) => OnClick();
+            // The toolbar lets the mouse go first, so that windows the command opens (a wait window) take clicks.
+            t.Click += (s, e) => { if (t.Owner != null) t.Owner.Capture = false; OnClick(); };
             return AddLink(t);
         }
 
