@@ -63,7 +63,7 @@ namespace VLoad
             {
                 // The label text itself is the target, so it must stay a full URL the shell can
                 // open.
-                Process.Start(labelControlLinkMelvolin.Text);
+                Global.Open(labelControlLinkMelvolin.Text);
             }
             catch (Exception ex) { }
         }
@@ -75,7 +75,7 @@ namespace VLoad
             {
                 // The mailto: prefix hands the label text to the default mail client, so the label
                 // must hold a bare address.
-                Process.Start("mailto:"+labelControlLinkFenlevik.Text);
+                Global.Open("mailto:"+labelControlLinkFenlevik.Text);
             }
             catch (Exception ex) { }
         }
@@ -84,7 +84,7 @@ namespace VLoad
         {
             try
             {
-                Process.Start("mailto:" + labelControlMelvolinEmail.Text);
+                Global.Open("mailto:" + labelControlMelvolinEmail.Text);
             }
             catch (Exception ex) { }
         }
@@ -93,7 +93,7 @@ namespace VLoad
         {
             try
             {
-                Process.Start("mailto:" + labelControlSpundwandEmail.Text);
+                Global.Open("mailto:" + labelControlSpundwandEmail.Text);
             }
             catch (Exception ex) { }
         }
@@ -102,7 +102,7 @@ namespace VLoad
         {
             try
             {
-                Process.Start(labelControlSpundwandLink.Text);
+                Global.Open(labelControlSpundwandLink.Text);
             }
             catch (Exception ex) { }
         }
@@ -113,8 +113,8 @@ namespace VLoad
             {
                 InfoForm infoForm = new InfoForm(this.name);
                 infoForm.ShowDialog(this);
-                // simpleButtonHaftung carries DialogResult.OK from the designer, which would close
-                // this form after the click. Resetting to None keeps the About dialog open once
+                // simpleButtonHaftung carries no DialogResult (under Mono setting it closes this
+                // form at once). Resetting to None keeps the About dialog open once
                 // the notice is dismissed.
                 this.DialogResult = DialogResult.None;
             }
@@ -281,7 +281,6 @@ namespace VLoad
             // simpleButtonHaftung
             // 
             resources.ApplyResources(this.simpleButtonHaftung, "simpleButtonHaftung");
-            this.simpleButtonHaftung.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.simpleButtonHaftung.ImageOptions.ImageKey = resources.GetString("simpleButtonHaftung.ImageOptions.ImageKey");
             this.simpleButtonHaftung.Name = "simpleButtonHaftung";
             this.simpleButtonHaftung.Click += new System.EventHandler(this.simpleButtonHaftung_Click);

@@ -210,6 +210,29 @@ namespace VLoad
 			return DevExpress.XtraEditors.XtraMessageBox.Show(msg, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 		}
 
+		/// <summary>
+		/// Opens a document, web address or mail link with the program the system has for it.
+		/// Mono on Linux no longer hands these to the desktop (Process.Start throws there), so
+		/// xdg-open gets them, a file with its full path and its backslashes turned.
+		/// </summary>
+		public static void Open(string target)
+		{
+			Open(new System.Diagnostics.ProcessStartInfo(target));
+		}
+
+		public static void Open(System.Diagnostics.ProcessStartInfo info)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				string target = info.FileName.Contains(":") ? info.FileName
+					: System.IO.Path.GetFullPath(System.IO.Path.Combine(info.WorkingDirectory, info.FileName.Replace('\\', '/')));
+				if (!target.Contains(":") && !System.IO.File.Exists(target))
+					throw new System.IO.FileNotFoundException(target); // as the shell does
+				info = new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + target + "\"") { UseShellExecute = false };
+			}
+			System.Diagnostics.Process.Start(info);
+		}
+
 		public static DialogResult CancelQuestion(string msg, string caption)
 		{
 			return DevExpress.XtraEditors.XtraMessageBox.Show(msg, caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);

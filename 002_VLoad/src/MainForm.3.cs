@@ -880,7 +880,7 @@ namespace VLoad
             {
                 // The file is expected next to the executable. The shell opens it with the program
                 // registered for the file type, and a failure is ignored.
-                System.Diagnostics.Process.Start(Application.StartupPath + "\\Bauartgenehmigung.pdf");
+                Global.Open(Application.StartupPath + "\\Bauartgenehmigung.pdf");
             }
             catch (Exception)
             {  }
@@ -890,7 +890,7 @@ namespace VLoad
         {
             try
             {
-                System.Diagnostics.Process.Start(Application.StartupPath + "\\Bauartgenehmigung.pdf");
+                Global.Open(Application.StartupPath + "\\Bauartgenehmigung.pdf");
             }
             catch (Exception)
             {  }

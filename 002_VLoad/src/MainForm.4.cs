@@ -60,12 +60,12 @@ namespace VLoad {
                 if (Global.options.language == "de") {
                     // WorkingDirectory is set so the relative help path resolves against the
                     // install folder, not the process's current directory.
-                    Process.Start(new ProcessStartInfo {
+                    Global.Open(new ProcessStartInfo {
                         WorkingDirectory = Application.StartupPath,
                         FileName = @".\help\handbuch.html"
                     });
                 } else {
-                    Process.Start(new ProcessStartInfo {
+                    Global.Open(new ProcessStartInfo {
                         WorkingDirectory = Application.StartupPath,
                         FileName = @".\help\manual.html"
                     });

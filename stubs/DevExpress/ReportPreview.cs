@@ -90,6 +90,7 @@ namespace DevExpress.XtraReports.UI
             }
             GraphicsState st = g.Save();
             g.SetClip(r);
+            g.InterpolationMode = InterpolationMode.HighQualityBicubic; // a drawing made larger keeps its thin lines
             g.DrawImage(b.Image, dest);
             g.Restore(st);
         }
