@@ -19,6 +19,11 @@ namespace VLoad.Tests
     /// </summary>
     public class EvidenceJobTests
     {
+        public EvidenceJobTests()
+        {
+            System.IO.File.Delete(ProgramRun.SettingsFile);    // German, whatever an earlier test chose
+        }
+
         /// <summary>P1: no fixing, Le 20, nominal reinforcement DIN EN, G1 g 50, Q1 Q 20 / Q_NR 10 / ψ 0.7, 0.5, 0.3.</summary>
         internal static Project P1()
         {
@@ -39,7 +44,7 @@ namespace VLoad.Tests
         }
 
         /// <summary>The project saved as the program saves it, for its command line.</summary>
-        internal static string File(Project p)
+        internal static string Save(Project p)
         {
             string file = Path.Combine(ProgramRun.AppData, Guid.NewGuid() + ".vld");
             Assert.True(Project.Save(file, p));
@@ -82,7 +87,7 @@ namespace VLoad.Tests
                     Assert.True(F<BarLargeButtonItem>(main, "barLargeButtonItemReport").Enabled);
                     Assert.False(F<TextEdit>(main, "textEditEvidenceHd").Visible);
                 }
-            }, File(P1()));
+            }, Save(P1()));
 
             // F_d,max 137.81 against F_Rd,m 450; F_d,freq 83.75 against r_fat 0.7658 · 450; stirrups EC2 9.30.
             Assert.All(seen, s => Assert.Equal("137,81 ≤ 450,00 green | 83,75 ≤ 344,61 | " + Text("DimensioningPos2", 9.30), s));
@@ -109,7 +114,7 @@ namespace VLoad.Tests
                 dimensioningShown = F<NavBarGroup>(main, "navBarGroupDimensioning").Visible;
                 choiceEnabled = F<DimensioningControl>(main, "dimensioningControl1").Enabled;
                 report = F<BarLargeButtonItem>(main, "barLargeButtonItemReport").Enabled;
-            }, File(P2()));
+            }, Save(P2()));
 
             Assert.Equal("21,75 ≤ 222,00 green", green);
             Assert.Equal(Text("EvidenceNotNeeded"), fatigue);
@@ -139,7 +144,7 @@ namespace VLoad.Tests
                 Note();
                 F<SimpleButton>(dc, "simpleButtonDimensioningAuto").PerformClick();
                 Note();
-            }, File(P1()));
+            }, Save(P1()));
 
             string error = ProgramRun.Common("DimensioningErrorInit", "de");
             Assert.Equal((error + Text("DimensioningError_too_small", 1), Text("Dimensioining_selected_format", 9.30, 8.70), 4, false, true), states[0]);
@@ -165,7 +170,7 @@ namespace VLoad.Tests
                 Global.project.variableVert.Add(new VariableLoad { desc = "B", qNr = 1, psi1 = 0.5, psi2 = 0.3 });
                 Evidence(main);
                 fields.Add(F<TextEdit>(main, "textEditEvidenceFd").Text + F<BarLargeButtonItem>(main, "barLargeButtonItemReport").Enabled);
-            }, File(p));
+            }, Save(p));
 
             string header = ProgramRun.Common("EvidenceError_Header", "de") + ": ";
             Assert.Equal(new[] { header + Text("EvidenceError_Fd_neg"), header + Text("EvidenceError_Fd_freq_neg") }, run.Messages.Skip(1));
@@ -197,7 +202,7 @@ namespace VLoad.Tests
                     Evidence(main);
                     step.mend(Global.project);
                 }
-            }, File(P1()));
+            }, Save(P1()));
 
             Assert.Equal(steps.Select(s => ProgramRun.Common("Plausible_Header", "de") + ": " + Text("Plausible_" + s.key)), run.Messages.Skip(1));
         }
@@ -276,7 +281,7 @@ namespace VLoad.Tests
                     main.CheckDimensioningData();
                     texts.Add(Global.dimensioningErrorText + (Global.dimensioningOk ? " ok" : ""));
                 }
-            }, File(fixing ? P2() : P1()));
+            }, Save(fixing ? P2() : P1()));
 
             Assert.Equal(cases.Select(c => c.key == null ? " ok" : Text("DimensioningError_" + c.key, c.args)), texts);
         }
