@@ -379,7 +379,7 @@ namespace DevExpress.XtraEditors
 
         public SpinEdit() : base(new RepositoryItemSpinEdit(), null)
         {
-            spin = Host(new NumericUpDown { Minimum = -1000000000m, Maximum = 1000000000m, TextAlign = HorizontalAlignment.Right });
+            spin = Host(new NumericUpDown { Minimum = -1000000000m, Maximum = 1000000000m });
             spin.ValueChanged += (s, e) => { if (!syncing) Value = spin.Value; };
             ShowValue();
         }

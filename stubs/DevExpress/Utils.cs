@@ -84,7 +84,8 @@ namespace DevExpress.Utils
         {
             if (font != null) c.Font = font;
             if (!foreColor.IsEmpty) c.ForeColor = foreColor;
-            if (!backColor.IsEmpty) c.BackColor = backColor;
+            // A see-through colour takes the parent's (most controls refuse a transparent BackColor).
+            if (!backColor.IsEmpty) c.BackColor = backColor.A == 255 ? backColor : Color.Empty;
         }
 
         private void OnChanged()
