@@ -105,6 +105,7 @@ namespace DevExpress.XtraEditors
         protected BaseEdit(RepositoryItem properties)
         {
             Item = properties;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             properties.PropertiesChanged += (s, e) => OnPropertiesChanged();
             properties.Appearance.Changed += (s, e) => properties.Appearance.ApplyTo(this);
         }
@@ -379,6 +380,7 @@ namespace DevExpress.XtraEditors
 
         public SpinEdit() : base(new RepositoryItemSpinEdit(), null)
         {
+            // Left-aligned: Mono draws a right-aligned NumericUpDown text scrolled out of sight.
             spin = Host(new NumericUpDown { Minimum = -1000000000m, Maximum = 1000000000m });
             spin.ValueChanged += (s, e) => { if (!syncing) Value = spin.Value; };
             ShowValue();

@@ -65,9 +65,15 @@ namespace DevExpress.XtraReports.UI
         public List<Brick> Bricks = new List<Brick>();
         public float Height;
 
+        /// <summary>Goes to a new page unless the start of the next block fits below it (a header).</summary>
+        public bool KeepWithNext;
+
+        /// <summary>The least of it that must fit on a page: its first line of bricks.</summary>
+        public float FirstLine => Bricks.Count == 0 ? Height : Math.Min(Height, Bricks.Min(b => b.Rect.Bottom));
+
         public override FlowItem Moved(float dx)
         {
-            return new BlockItem { Height = Height, Bricks = Bricks.Select(b => b.Moved(dx, 0)).ToList() };
+            return new BlockItem { Height = Height, KeepWithNext = KeepWithNext, Bricks = Bricks.Select(b => b.Moved(dx, 0)).ToList() };
         }
     }
 
@@ -168,7 +174,9 @@ namespace DevExpress.XtraReports.UI
         {
             if (string.IsNullOrEmpty(text)) return 0;
             SizeF px = MeasurePixels(text, font, wrap ? Math.Max(1f, width / UnitsPerPixel) : 0f);
-            return px.Height * UnitsPerPixel;
+            float line = MeasurePixels("X", font, 0f).Height;
+            float lines = line > 0 ? Math.Max(1f, (float)Math.Round(px.Height / line)) : 1f;
+            return (lines * GdiFont(font).GetHeight(graphics) + 1f) * UnitsPerPixel;
         }
     }
 
@@ -389,7 +397,7 @@ namespace DevExpress.XtraReports.UI
             List<Band> bands = Visible(report.Bands).ToList();
             int repeats = 0;
             foreach (Band b in bands.OfType<ReportHeaderBand>())
-                foreach (FlowItem i in BandFlow(b)) yield return i;
+                foreach (FlowItem i in Header(BandFlow(b))) yield return i;
             if (sub)
                 foreach (PageHeaderBand b in bands.OfType<PageHeaderBand>())
                 {
@@ -404,7 +412,7 @@ namespace DevExpress.XtraReports.UI
                     yield return new RepeatStart { Header = LayoutBand(g).Items, KeepWithNext = true };
                 }
                 else
-                    foreach (FlowItem i in BandFlow(g)) yield return i;
+                    foreach (FlowItem i in g.GroupUnion == GroupUnion.None ? BandFlow(g) : Header(BandFlow(g))) yield return i;
             }
             DetailBand detail = bands.OfType<DetailBand>().FirstOrDefault();
             if (detail != null)
@@ -418,15 +426,24 @@ namespace DevExpress.XtraReports.UI
                     rowIndex = rows != null ? r : -1;
                     if (detail.PageBreak == PageBreak.BeforeBand || detail.PageBreak == PageBreak.BeforeBandExceptFirstEntry && r > 0)
                         yield return new BreakItem();
-                    List<FlowItem> items = LayoutBand(detail).Items;
+                    foreach (FlowItem i in Flow(detail.HasControls ? detail.Controls : Enumerable.Empty<XRControl>(), detail.HeightF, true, new float[1]))
+                        yield return i;
                     rowIndex = -1;
-                    foreach (FlowItem i in items) yield return i;
                     if (detail.PageBreak == PageBreak.AfterBand || detail.PageBreak == PageBreak.AfterBandExceptLastEntry && r < n - 1)
                         yield return new BreakItem();
                 }
             }
             for (int i = 0; i < repeats; i++) yield return new RepeatEnd();
             report.RaiseAfterPrint();
+        }
+
+        /// <summary>A header's flow whose last block is kept with what follows it.</summary>
+        private static List<FlowItem> Header(IEnumerable<FlowItem> flow)
+        {
+            List<FlowItem> items = flow.ToList();
+            BlockItem last = items.OfType<BlockItem>().LastOrDefault();
+            if (last != null) last.KeepWithNext = true;
+            return items;
         }
 
         private static IList Rows(object dataSource)
@@ -440,53 +457,69 @@ namespace DevExpress.XtraReports.UI
         private IEnumerable<FlowItem> BandFlow(Band b)
         {
             if (b.PageBreak == PageBreak.BeforeBand || b.PageBreak == PageBreak.BeforeBandExceptFirstEntry) yield return new BreakItem();
-            foreach (FlowItem i in LayoutBand(b).Items) yield return i;
+            foreach (FlowItem i in Flow(b.HasControls ? b.Controls : Enumerable.Empty<XRControl>(), b.HeightF, true, new float[1])) yield return i;
             if (b.PageBreak == PageBreak.AfterBand) yield return new BreakItem();
         }
 
         public Laid LayoutBand(Band b) => Children(b.HasControls ? b.Controls : Enumerable.Empty<XRControl>(), b.HeightF, true);
 
+        private Laid Children(IEnumerable<XRControl> children, float designHeight, bool canGrow)
+        {
+            float[] height = new float[1];
+            List<FlowItem> items = Flow(children, designHeight, canGrow, height).ToList();
+            return new Laid { Items = items, Height = height[0] };
+        }
+
         /// <summary>
         /// Children at their places; a child that grows pushes down the children that start below its
         /// designed bottom. Children that flow over pages (subreports, tables, page breaks) split the
-        /// result into blocks.
+        /// result into blocks. Subreports are laid out while the flow is read, so pages can be built
+        /// meanwhile. The height is stored into height[0] at the end.
         /// </summary>
-        private Laid Children(IEnumerable<XRControl> children, float designHeight, bool canGrow)
+        private IEnumerable<FlowItem> Flow(IEnumerable<XRControl> children, float designHeight, bool canGrow, float[] height)
         {
-            var placed = new List<(XRControl c, Laid l, float top)>();
-            foreach (XRControl c in children.Where(c => c.Visible).OrderBy(c => c.TopF).ThenBy(c => c.LeftF))
+            var placed = new List<(XRControl c, float h, float top)>();
+            BlockItem pending = new BlockItem();
+            float blockStart = 0, bottom = 0;
+            bool any = false;
+            foreach (XRControl c in children.Where(c => c.Visible).OrderBy(c => c.TopF).ThenBy(c => c.LeftF).ToList())
             {
-                Laid l = Measure(c);
                 float shift = 0;
                 foreach (var p in placed)
                     if (p.c.BottomF <= c.TopF + 0.01f)
-                        shift = Math.Max(shift, p.top - p.c.TopF + Math.Max(0, p.l.Height - p.c.HeightF));
-                placed.Add((c, l, c.TopF + shift));
-            }
-            float height = designHeight;
-            if (canGrow)
-                foreach (var p in placed) height = Math.Max(height, p.top + p.l.Height);
-
-            Laid result = new Laid { Height = height };
-            BlockItem pending = new BlockItem();
-            float blockStart = 0;
-            foreach (var p in placed.OrderBy(p => p.top))
-            {
-                if (p.l.Simple)
+                        shift = Math.Max(shift, p.top - p.c.TopF + Math.Max(0, p.h - p.c.HeightF));
+                float top = c.TopF + shift, h;
+                Laid l = c is XRSubreport s && s.ReportSource != null ? null : Measure(c);
+                if (l != null && l.Simple)
                 {
-                    float dy = Math.Max(0, p.top - blockStart);
-                    pending.Bricks.AddRange(((BlockItem)p.l.Items[0]).Bricks.Select(b => b.Moved(p.c.LeftF, dy)));
-                    continue;
+                    h = l.Height;
+                    pending.Bricks.AddRange(((BlockItem)l.Items[0]).Bricks.Select(b => b.Moved(c.LeftF, Math.Max(0, top - blockStart))));
                 }
-                pending.Height = Math.Max(0, p.top - blockStart);
-                if (pending.Bricks.Count > 0 || pending.Height > 0) result.Items.Add(pending);
-                result.Items.AddRange(p.l.Items.Select(i => i.Moved(p.c.LeftF)));
-                pending = new BlockItem();
-                blockStart = Math.Max(blockStart, p.top + p.l.Height);
+                else
+                {
+                    pending.Height = Math.Max(0, top - blockStart);
+                    if (pending.Bricks.Count > 0 || pending.Height > 0)
+                    {
+                        any = true;
+                        yield return pending;
+                    }
+                    h = 0;
+                    IEnumerable<FlowItem> items = l != null ? l.Items : new Layouter(((XRSubreport)c).ReportSource, stopped).Body(true);
+                    foreach (FlowItem i in items)
+                    {
+                        h += Laid.HeightOf(new[] { i });
+                        any = true;
+                        yield return i.Moved(c.LeftF);
+                    }
+                    pending = new BlockItem();
+                    blockStart = Math.Max(blockStart, top + h);
+                }
+                placed.Add((c, h, top));
+                bottom = Math.Max(bottom, top + h);
             }
-            pending.Height = Math.Max(0, height - blockStart);
-            if (pending.Bricks.Count > 0 || pending.Height > 0 || result.Items.Count == 0) result.Items.Add(pending);
-            return result;
+            height[0] = canGrow ? Math.Max(designHeight, bottom) : designHeight;
+            pending.Height = Math.Max(0, height[0] - blockStart);
+            if (pending.Bricks.Count > 0 || pending.Height > 0 || !any) yield return pending;
         }
 
         private Laid Measure(XRControl c)
@@ -495,8 +528,8 @@ namespace DevExpress.XtraReports.UI
             {
                 case XRSubreport s:
                     if (s.ReportSource == null) return Laid.Of(new List<Brick>(), 0);
-                    List<FlowItem> items = new Layouter(s.ReportSource, stopped).Body(true).ToList();
-                    return new Laid { Items = items, Height = Laid.HeightOf(items) };
+                    List<FlowItem> sub = new Layouter(s.ReportSource, stopped).Body(true).ToList();
+                    return new Laid { Items = sub, Height = Laid.HeightOf(sub) };
                 case XRPageBreak _:
                     return new Laid { Items = { new BreakItem() }, Height = 0 };
                 case XRTable t:
@@ -677,7 +710,7 @@ namespace DevExpress.XtraReports.UI
                         if (!fresh) NewPage();
                         break;
                     case RepeatStart r:
-                        float need = Laid.HeightOf(r.Header) + (r.KeepWithNext && next is BlockItem nb ? nb.Height : 0);
+                        float need = Laid.HeightOf(r.Header) + (r.KeepWithNext && next is BlockItem nb ? nb.FirstLine : 0);
                         if (!fresh && need > bottom - y) NewPage();
                         foreach (BlockItem b in r.Header.OfType<BlockItem>()) Place(b);
                         repeats.Add(r.Header);
@@ -686,6 +719,8 @@ namespace DevExpress.XtraReports.UI
                         if (repeats.Count > 0) repeats.RemoveAt(repeats.Count - 1);
                         break;
                     case BlockItem block:
+                        if (block.KeepWithNext && !fresh && next is BlockItem after && block.Height + after.FirstLine > bottom - y)
+                            NewPage();
                         Place(block);
                         break;
                 }

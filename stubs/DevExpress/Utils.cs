@@ -84,8 +84,7 @@ namespace DevExpress.Utils
         {
             if (font != null) c.Font = font;
             if (!foreColor.IsEmpty) c.ForeColor = foreColor;
-            // A see-through colour takes the parent's (most controls refuse a transparent BackColor).
-            if (!backColor.IsEmpty) c.BackColor = backColor.A == 255 ? backColor : Color.Empty;
+            if (!backColor.IsEmpty) c.BackColor = backColor;
         }
 
         private void OnChanged()
