@@ -28,7 +28,7 @@ namespace VLoad.Tests
 
         public static string SettingsFile => Path.Combine(AppData, "VLoad", "settings.xml");
 
-        /// <summary>Where MainForm reads the database: the runner's folder under the xunit console.</summary>
+        /// <summary>Where MainForm reads the database: the runner's folder (build-and-test.sh runs it from the tests' folder).</summary>
         public static string ProfileDbFile => Path.Combine(Application.StartupPath, "profileDb.vdb");
 
         /// <summary>Answers a modal dialog (it may fill the dialog in first). Default: Yes to StartForm, OK else.</summary>

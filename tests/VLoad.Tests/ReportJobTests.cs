@@ -128,33 +128,18 @@ namespace VLoad.Tests
         [Fact]
         public void HelpOpensTheManualOfTheLanguageAndTheApprovalThroughTheSystem()
         {
-            // The program looks beside itself (Application.StartupPath: the runner's folder here) for what it ships.
+            // The program looks beside itself (Application.StartupPath: the tests' folder) for what it ships.
             string[] shipped = { "Bauartgenehmigung.pdf", "help/handbuch.html", "help/manual.html" };
-            string folder = Application.StartupPath;
-            Directory.CreateDirectory(Path.Combine(folder, "help"));
-            foreach (string f in shipped)
-                System.IO.File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f), Path.Combine(folder, f), true);
-            try
+            string[] opened = OpenedBy(main =>
             {
-                string[] opened = OpenedBy(main =>
-                {
-                    F<BarButtonItem>(main, "barButtonItemHelpShow").PerformClick();
-                    F<BarCheckItem>(main, "barCheckItemEnglish").PerformClick();
-                    F<BarButtonItem>(main, "barButtonItemHelpShow").PerformClick();
-                    F<BarCheckItem>(main, "barCheckItemGerman").PerformClick();
-                    F<BarButtonItem>(main, "barButtonItemZulassung").PerformClick();
-                }, null, 3);
+                F<BarButtonItem>(main, "barButtonItemHelpShow").PerformClick();
+                F<BarCheckItem>(main, "barCheckItemEnglish").PerformClick();
+                F<BarButtonItem>(main, "barButtonItemHelpShow").PerformClick();
+                F<BarCheckItem>(main, "barCheckItemGerman").PerformClick();
+                F<BarButtonItem>(main, "barButtonItemZulassung").PerformClick();
+            }, null, 3);
 
-                Assert.Equal(shipped.Select(f => Path.Combine(folder, f)), opened);
-            }
-            finally
-            {
-                if (Path.GetFullPath(folder) != Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory))
-                {
-                    System.IO.File.Delete(Path.Combine(folder, shipped[0]));
-                    Directory.Delete(Path.Combine(folder, "help"), true);
-                }
-            }
+            Assert.Equal(shipped.Select(f => Path.Combine(Application.StartupPath, f)), opened);
         }
 
         [Fact]
