@@ -67,25 +67,18 @@ namespace reportGeneration
     public class TableStyleSet
     {
         /// <summary>
-        /// "grid" draws every cell border, "plain" draws none; any other name gives the standard
-        /// style (borders on the header and data cells, grey header, alternating rows).
+        /// "grid" draws every cell border; any other name gives the standard style (borders on the
+        /// header and data cells, grey header, alternating rows).
         /// </summary>
         public TableStyle getStyle(string tabStyleName)
         {
             TableStyle ts = new TableStyle();
-            switch (tabStyleName)
+            if (tabStyleName == "grid")
             {
-                case "grid":
-                    ts.firstMiddleHeaderCellBorder = ts.firstRightHeaderCellBorder = ts.firstLeftHeaderCellBorder = BorderSide.All;
-                    ts.middleHeaderCellBorder = ts.rightHeaderCellBorder = ts.leftHeaderCellBorder = BorderSide.All;
-                    ts.middleDataCellBorder = ts.rightDataCellBorder = ts.leftDataCellBorder = ts.singleDataCellBorder = BorderSide.All;
-                    ts.firstMiddleDataCellBorder = ts.firstRightDataCellBorder = ts.firstLeftDataCellBorder = ts.firstSingleDataCellBorder = BorderSide.All;
-                    break;
-                case "plain":
-                    ts.useHeaderCellBorders = false;
-                    ts.useDataCellBorders = false;
-                    ts.dataOddBackColor = Color.White;
-                    break;
+                ts.firstMiddleHeaderCellBorder = ts.firstRightHeaderCellBorder = ts.firstLeftHeaderCellBorder = BorderSide.All;
+                ts.middleHeaderCellBorder = ts.rightHeaderCellBorder = ts.leftHeaderCellBorder = BorderSide.All;
+                ts.middleDataCellBorder = ts.rightDataCellBorder = ts.leftDataCellBorder = ts.singleDataCellBorder = BorderSide.All;
+                ts.firstMiddleDataCellBorder = ts.firstRightDataCellBorder = ts.firstLeftDataCellBorder = ts.firstSingleDataCellBorder = BorderSide.All;
             }
             return ts;
         }

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
-using System.Linq;
 
 namespace DevExpress.Drawing
 {
@@ -23,9 +22,6 @@ namespace DevExpress.Drawing
         public string Name { get; }
         public float Size { get; }
         public FontStyle Style { get; }
-        public bool Bold => (Style & FontStyle.Bold) != 0;
-        public bool Italic => (Style & FontStyle.Italic) != 0;
-        public bool Underline => (Style & FontStyle.Underline) != 0;
 
         public static implicit operator DXFont(Font font)
         {
@@ -36,25 +32,13 @@ namespace DevExpress.Drawing
         {
             return font == null ? null : new Font(font.Name, font.Size, font.Style, GraphicsUnit.Point);
         }
-
-        public override string ToString()
-        {
-            string s = Name + ", " + Size.ToString(CultureInfo.InvariantCulture) + "pt";
-            return Style == FontStyle.Regular ? s : s + ", style=" + Style.ToString();
-        }
     }
 
     /// <summary>Resource form "Arial, 9.75pt, style=Bold", as for a GDI+ font.</summary>
     public class DXFontConverter : TypeConverter
     {
-        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
-        {
-            return sourceType == typeof(string) || sourceType == typeof(Font) || base.CanConvertFrom(context, sourceType);
-        }
-
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
-            if (value is Font f) return (DXFont)f;
             if (value is string s)
             {
                 int st = s.IndexOf("style=", StringComparison.OrdinalIgnoreCase);
@@ -68,20 +52,12 @@ namespace DevExpress.Drawing
             }
             return base.ConvertFrom(context, culture, value);
         }
-
-        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
-        {
-            if (destinationType == typeof(string) && value is DXFont f) return f.ToString();
-            return base.ConvertTo(context, culture, value, destinationType);
-        }
     }
 
     /// <summary>Page margins in report units (left, right, top, bottom).</summary>
     [TypeConverter(typeof(DXMarginsConverter))]
     public class DXMargins
     {
-        public DXMargins() { }
-
         public DXMargins(float left, float right, float top, float bottom)
         {
             Left = left;
@@ -90,25 +66,15 @@ namespace DevExpress.Drawing
             Bottom = bottom;
         }
 
-        public float Left { get; set; }
-        public float Right { get; set; }
-        public float Top { get; set; }
-        public float Bottom { get; set; }
-
-        public override string ToString()
-        {
-            return string.Join(", ", new[] { Left, Right, Top, Bottom }.Select(v => v.ToString(CultureInfo.InvariantCulture)));
-        }
+        public float Left { get; }
+        public float Right { get; }
+        public float Top { get; }
+        public float Bottom { get; }
     }
 
     /// <summary>Resource form "150, 150, 50, 50".</summary>
     public class DXMarginsConverter : TypeConverter
     {
-        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
-        {
-            return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-        }
-
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
             if (value is string s)
@@ -117,12 +83,6 @@ namespace DevExpress.Drawing
                 return new DXMargins(v[0], v[1], v[2], v[3]);
             }
             return base.ConvertFrom(context, culture, value);
-        }
-
-        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
-        {
-            if (destinationType == typeof(string) && value is DXMargins m) return m.ToString();
-            return base.ConvertTo(context, culture, value, destinationType);
         }
     }
 

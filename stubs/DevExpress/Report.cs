@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Printing;
-using System.Globalization;
 using DevExpress.Drawing;
 using DevExpress.XtraPrinting;
 
@@ -55,28 +54,11 @@ namespace DevExpress.XtraReports.UI
             this.owner = owner;
         }
 
-        public int Count => owner.Controls.Count;
-
-        public Band this[int index] => (Band)owner.Controls[index];
-
-        public void Add(Band band)
-        {
-            if (!owner.Controls.Contains(band)) owner.Controls.Add(band);
-        }
-
+        /// <summary>Adds the bands not yet in the report.</summary>
         public void AddRange(Band[] bands)
         {
-            foreach (Band b in bands) Add(b);
-        }
-
-        public bool Remove(Band band) => owner.Controls.Remove(band);
-
-        /// <summary>The first band of that type, or null.</summary>
-        public Band GetBandByType(Type bandType)
-        {
-            foreach (Band b in this)
-                if (bandType.IsInstanceOfType(b)) return b;
-            return null;
+            foreach (Band b in bands)
+                if (!owner.Controls.Contains(b)) owner.Controls.Add(b);
         }
 
         public IEnumerator<Band> GetEnumerator()
@@ -97,7 +79,6 @@ namespace DevExpress.XtraReports.UI
         internal static readonly DXFont DefaultFont = new DXFont("Arial", 9.75f);
 
         private volatile bool stopRequested;
-        private int pageWidth, pageHeight;
 
         public XtraReport()
         {
@@ -106,14 +87,10 @@ namespace DevExpress.XtraReports.UI
 
         public BandCollection Bands { get; }
         public string Version { get; set; }
-        public string DisplayName { get; set; }
         public object DataSource { get; set; }
-        public string DataMember { get; set; }
         public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
         public DXMargins Margins { get; set; } = new DXMargins(254f, 254f, 254f, 254f);
         public PaperKind PaperKind { get; set; } = PaperKind.A4;
-        public bool Landscape { get; set; }
-        public ReportUnit ReportUnit { get; set; } = ReportUnit.TenthsOfAMillimeter;
         public PrintingSystemBase PrintingSystem { get; } = new PrintingSystemBase();
 
         /// <summary>The built pages; grows while CreateDocument runs.</summary>
@@ -121,33 +98,10 @@ namespace DevExpress.XtraReports.UI
 
         public event EventHandler AfterPrint;
 
-        /// <summary>Page width in 1/10 mm, from PaperKind unless set.</summary>
-        public int PageWidth
-        {
-            get { return Landscape ? PaperLength(false) : PaperLength(true); }
-            set { pageWidth = value; PaperKind = PaperKind.Custom; }
-        }
+        /// <summary>Page size in 1/10 mm; the code and its resources set A4 only.</summary>
+        public int PageWidth { get; set; } = 2100;
 
-        public int PageHeight
-        {
-            get { return Landscape ? PaperLength(true) : PaperLength(false); }
-            set { pageHeight = value; PaperKind = PaperKind.Custom; }
-        }
-
-        private int PaperLength(bool width)
-        {
-            switch (PaperKind)
-            {
-                case PaperKind.Letter: return width ? 2159 : 2794;
-                case PaperKind.A3: return width ? 2970 : 4200;
-                case PaperKind.A5: return width ? 1480 : 2100;
-                case PaperKind.Custom:
-                    int v = width ? pageWidth : pageHeight;
-                    if (v > 0) return v;
-                    return width ? 2100 : 2970;
-                default: return width ? 2100 : 2970;
-            }
-        }
+        public int PageHeight { get; set; } = 2970;
 
         void ISupportInitialize.BeginInit() { }
 
@@ -167,11 +121,6 @@ namespace DevExpress.XtraReports.UI
             {
                 stopRequested = false;
             }
-        }
-
-        public void CreateDocument(bool buildPagesInBackground)
-        {
-            CreateDocument();
         }
 
         /// <summary>Asks a running CreateDocument (on another thread) to stop after the current page.</summary>

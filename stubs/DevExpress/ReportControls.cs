@@ -1,5 +1,6 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraReports.UI: controls, styles, bindings), written from this project's callers; not DevExpress itself.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -9,15 +10,13 @@ using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.UI
 {
-    public enum PageBreak { None, BeforeBand, BeforeBandExceptFirstEntry, AfterBand, AfterBandExceptLastEntry }
+    public enum PageBreak { None, BeforeBandExceptFirstEntry, AfterBand }
 
-    public enum GroupUnion { None, WholePage, WithFirstDetail }
+    public enum GroupUnion { None, WithFirstDetail }
 
-    public enum VerticalAnchorStyles { None, Top, Bottom, Both }
+    public enum VerticalAnchorStyles { None, Both }
 
-    public enum HorizontalAnchorStyles { None, Left, Right, Both }
-
-    public enum ReportUnit { HundredthsOfAnInch, TenthsOfAMillimeter, Pixels }
+    public enum HorizontalAnchorStyles { None }
 
     /// <summary>
     /// A report element: position and size in report units (1/10 mm), text and appearance, child controls.
@@ -37,7 +36,6 @@ namespace DevExpress.XtraReports.UI
 
         public XRControl Parent { get; internal set; }
         public string Name { get; set; }
-        public object Tag { get; set; }
 
         public virtual string Text
         {
@@ -106,18 +104,16 @@ namespace DevExpress.XtraReports.UI
 
         public XRControlCollection Controls => controls ?? (controls = new XRControlCollection(this));
 
-        internal bool HasControls => controls != null && controls.Count > 0;
+        /// <summary>The children, without creating the collection of a control that has none.</summary>
+        internal IEnumerable<XRControl> ChildControls => (IEnumerable<XRControl>)controls ?? new XRControl[0];
 
         public float LeftF { get; set; }
         public float TopF { get; set; }
         public virtual float WidthF { get; set; }
         public virtual float HeightF { get; set; }
 
-        public float RightF => LeftF + WidthF;
         public float BottomF => TopF + HeightF;
 
-        public int Left { get => (int)Math.Round(LeftF); set => LeftF = value; }
-        public int Top { get => (int)Math.Round(TopF); set => TopF = value; }
         public int Width { get => (int)Math.Round(WidthF); set => WidthF = value; }
         public int Height { get => (int)Math.Round(HeightF); set => HeightF = value; }
 
@@ -139,11 +135,7 @@ namespace DevExpress.XtraReports.UI
             set { WidthF = value.Width; HeightF = value.Height; }
         }
 
-        public RectangleF BoundsF
-        {
-            get { return new RectangleF(LeftF, TopF, WidthF, HeightF); }
-            set { LeftF = value.X; TopF = value.Y; WidthF = value.Width; HeightF = value.Height; }
-        }
+        public RectangleF BoundsF => new RectangleF(LeftF, TopF, WidthF, HeightF);
 
         /// <summary>The report this control belongs to (itself for a report).</summary>
         internal XtraReport OwnerReport
@@ -161,11 +153,8 @@ namespace DevExpress.XtraReports.UI
     public class StylePriority
     {
         public bool UseFont { get; set; } = true;
-        public bool UseForeColor { get; set; } = true;
-        public bool UseBackColor { get; set; } = true;
         public bool UseBorders { get; set; } = true;
         public bool UseBorderColor { get; set; } = true;
-        public bool UseBorderWidth { get; set; } = true;
         public bool UsePadding { get; set; } = true;
         public bool UseTextAlignment { get; set; } = true;
     }
@@ -202,23 +191,10 @@ namespace DevExpress.XtraReports.UI
             base.InsertItem(index, item);
         }
 
-        protected override void SetItem(int index, XRControl item)
-        {
-            this[index].Parent = null;
-            item.Parent = owner;
-            base.SetItem(index, item);
-        }
-
         protected override void RemoveItem(int index)
         {
             this[index].Parent = null;
             base.RemoveItem(index);
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (XRControl c in this) c.Parent = null;
-            base.ClearItems();
         }
     }
 
@@ -228,11 +204,7 @@ namespace DevExpress.XtraReports.UI
         public string Name { get; set; }
         public Color BackColor { get; set; } = Color.Empty;
         public Color ForeColor { get; set; } = Color.Empty;
-        public Color BorderColor { get; set; } = Color.Empty;
         public DXFont Font { get; set; }
-        public BorderSide? Borders { get; set; }
-        public PaddingInfo? Padding { get; set; }
-        public TextAlignment? TextAlignment { get; set; }
     }
 
     public class XRControlStyleSheet : Collection<XRControlStyle>
@@ -248,33 +220,23 @@ namespace DevExpress.XtraReports.UI
                 return null;
             }
         }
-
-        public void AddRange(XRControlStyle[] styles)
-        {
-            foreach (XRControlStyle s in styles) Add(s);
-        }
     }
 
     /// <summary>
-    /// Sets a property of a control from the current data row when the control prints. Expressions:
-    /// a field name ("Val3" or "[Val3]"), a quoted text, or FormatString('fmt', [Field], ...).
+    /// Sets a property of a control from the current data row when the control prints (the code binds
+    /// at "BeforePrint" only). Expressions: a field name ("Val3" or "[Val3]"), a quoted text, or
+    /// FormatString('fmt', [Field], ...).
     /// </summary>
     public class ExpressionBinding
     {
-        public ExpressionBinding() { }
-
-        public ExpressionBinding(string propertyName, string expression) : this("BeforePrint", propertyName, expression) { }
-
         public ExpressionBinding(string eventName, string propertyName, string expression)
         {
-            EventName = eventName;
             PropertyName = propertyName;
             Expression = expression;
         }
 
-        public string EventName { get; set; }
-        public string PropertyName { get; set; }
-        public string Expression { get; set; }
+        public string PropertyName { get; }
+        public string Expression { get; }
     }
 
     public class ExpressionBindingCollection : Collection<ExpressionBinding> { }
@@ -291,15 +253,13 @@ namespace DevExpress.XtraReports.UI
         public bool AllowMarkupText { get; set; }
         public bool AutoWidth { get; set; }
         public bool Multiline { get; set; }
-        public string TextFormatString { get; set; }
     }
 
-    /// <summary>Prints the page number (PageInfo Number) or "page of pages" (NumberOfTotal) with TextFormatString or Format.</summary>
+    /// <summary>Prints "page of pages" with TextFormatString ({0} the page, {1} the pages).</summary>
     public class XRPageInfo : XRLabel
     {
-        public PageInfo PageInfo { get; set; } = PageInfo.NumberOfTotal;
-        public string Format { get; set; }
-        public int StartPageNumber { get; set; } = 1;
+        public PageInfo PageInfo { get; set; }
+        public string TextFormatString { get; set; }
     }
 
     public class XRPanel : XRControl
@@ -344,15 +304,8 @@ namespace DevExpress.XtraReports.UI
         public XtraReport ReportSource { get; set; }
     }
 
-    /// <summary>A chart: only its frame is printed.</summary>
-    public class XRChart : XRControl
-    {
-        public XRChart()
-        {
-            WidthF = 762f;
-            HeightF = 508f;
-        }
-    }
+    /// <summary>A chart; the code only asks whether a cell value is one.</summary>
+    public class XRChart : XRControl { }
 
     /// <summary>
     /// Rich text. Setting Text gives an RTF document with the braces of the text escaped (\{ \});

@@ -30,7 +30,6 @@ namespace DevExpress.XtraReports.UI
         public bool WordWrap;
         public Image Image;
         public ImageSizeMode Sizing;
-        public PageInfo PageInfoKind;
         public string PageInfoFormat;
         public int PageNumber;
 
@@ -47,8 +46,7 @@ namespace DevExpress.XtraReports.UI
         /// <summary>The text of a page-number brick on its page.</summary>
         public string PageText(int total)
         {
-            string fmt = PageInfoFormat;
-            if (string.IsNullOrEmpty(fmt)) fmt = PageInfoKind == PageInfo.NumberOfTotal ? "{0} / {1}" : "{0}";
+            string fmt = string.IsNullOrEmpty(PageInfoFormat) ? "{0} / {1}" : PageInfoFormat;
             try { return string.Format(CultureInfo.CurrentCulture, fmt, PageNumber, total); }
             catch (FormatException) { return PageNumber.ToString(CultureInfo.CurrentCulture); }
         }
@@ -150,13 +148,13 @@ namespace DevExpress.XtraReports.UI
         [ThreadStatic] private static Graphics graphics;
         [ThreadStatic] private static Dictionary<string, Font> fonts;
 
-        public static Font GdiFont(DXFont f, float scale = 1f)
+        public static Font GdiFont(DXFont f)
         {
             if (fonts == null) fonts = new Dictionary<string, Font>();
-            string key = f.Name + "|" + f.Size * scale + "|" + (int)f.Style;
+            string key = f.Name + "|" + f.Size + "|" + (int)f.Style;
             if (!fonts.TryGetValue(key, out Font font))
             {
-                font = new Font(f.Name, Math.Max(0.5f, f.Size * scale), f.Style, GraphicsUnit.Point);
+                font = new Font(f.Name, Math.Max(0.5f, f.Size), f.Style, GraphicsUnit.Point);
                 fonts[key] = font;
             }
             return font;
@@ -290,8 +288,8 @@ namespace DevExpress.XtraReports.UI
         public static IEnumerable<XRControl> Children(XRControl c)
         {
             if (c is XRTable t) return t.Rows;
-            if (c is XRTableRow r) return r.Cells.Cast<XRControl>().Concat(r.HasControls ? r.Controls : Enumerable.Empty<XRControl>());
-            return c.HasControls ? c.Controls : Enumerable.Empty<XRControl>();
+            if (c is XRTableRow r) return r.Cells.Cast<XRControl>().Concat(r.ChildControls);
+            return c.ChildControls;
         }
 
         public static object Evaluate(string expr, object row)
@@ -424,12 +422,12 @@ namespace DevExpress.XtraReports.UI
                     if (stopped()) throw new OperationCanceledException();
                     if (rows != null) Expressions.Apply(detail, rows[r]);
                     rowIndex = rows != null ? r : -1;
-                    if (detail.PageBreak == PageBreak.BeforeBand || detail.PageBreak == PageBreak.BeforeBandExceptFirstEntry && r > 0)
+                    if (detail.PageBreak == PageBreak.BeforeBandExceptFirstEntry && r > 0)
                         yield return new BreakItem();
-                    foreach (FlowItem i in Flow(detail.HasControls ? detail.Controls : Enumerable.Empty<XRControl>(), detail.HeightF, true, new float[1]))
+                    foreach (FlowItem i in BandFlow(detail))
                         yield return i;
                     rowIndex = -1;
-                    if (detail.PageBreak == PageBreak.AfterBand || detail.PageBreak == PageBreak.AfterBandExceptLastEntry && r < n - 1)
+                    if (detail.PageBreak == PageBreak.AfterBand)
                         yield return new BreakItem();
                 }
             }
@@ -454,14 +452,10 @@ namespace DevExpress.XtraReports.UI
             return new[] { dataSource };
         }
 
-        private IEnumerable<FlowItem> BandFlow(Band b)
-        {
-            if (b.PageBreak == PageBreak.BeforeBand || b.PageBreak == PageBreak.BeforeBandExceptFirstEntry) yield return new BreakItem();
-            foreach (FlowItem i in Flow(b.HasControls ? b.Controls : Enumerable.Empty<XRControl>(), b.HeightF, true, new float[1])) yield return i;
-            if (b.PageBreak == PageBreak.AfterBand) yield return new BreakItem();
-        }
+        /// <summary>A band's controls; page breaks of a band are set on the detail band only.</summary>
+        private IEnumerable<FlowItem> BandFlow(Band b) => Flow(b.ChildControls, b.HeightF, true, new float[1]);
 
-        public Laid LayoutBand(Band b) => Children(b.HasControls ? b.Controls : Enumerable.Empty<XRControl>(), b.HeightF, true);
+        public Laid LayoutBand(Band b) => Children(b.ChildControls, b.HeightF, true);
 
         private Laid Children(IEnumerable<XRControl> children, float designHeight, bool canGrow)
         {
@@ -541,14 +535,11 @@ namespace DevExpress.XtraReports.UI
                     return TextControl(c, text);
                 case XRPictureBox pb:
                     return Laid.Of(new List<Brick> { Picture(pb, pb.HeightF) }, pb.HeightF);
-                case XRPanel _:
-                case XRChart _:
-                    Laid inner = Children(c.HasControls ? c.Controls : Enumerable.Empty<XRControl>(), c.HeightF, c.CanGrow);
+                default: // a panel
+                    Laid inner = Children(c.ChildControls, c.HeightF, c.CanGrow);
                     Brick frame = Frame(c, inner.Height);
                     if (frame != null && inner.Simple) ((BlockItem)inner.Items[0]).Bricks.Insert(0, frame);
                     return inner;
-                default:
-                    return Children(c.HasControls ? c.Controls : Enumerable.Empty<XRControl>(), c.HeightF, c.CanGrow);
             }
         }
 
@@ -563,7 +554,7 @@ namespace DevExpress.XtraReports.UI
         private Brick Appearance(XRControl c, BrickKind kind, float height)
         {
             XRControlStyle s = Style(c);
-            PaddingInfo pad = s?.Padding ?? c.Padding;
+            PaddingInfo pad = c.Padding;
             return new Brick
             {
                 Kind = kind,
@@ -571,10 +562,10 @@ namespace DevExpress.XtraReports.UI
                 Font = s?.Font ?? c.Font,
                 ForeColor = s != null && !s.ForeColor.IsEmpty ? s.ForeColor : c.ForeColor,
                 BackColor = s != null && !s.BackColor.IsEmpty ? s.BackColor : c.BackColor,
-                BorderColor = s != null && !s.BorderColor.IsEmpty ? s.BorderColor : c.BorderColor,
+                BorderColor = c.BorderColor,
                 BorderWidth = c.BorderWidth,
-                Borders = s?.Borders ?? c.Borders,
-                Alignment = s?.TextAlignment ?? c.TextAlignment,
+                Borders = c.Borders,
+                Alignment = c.TextAlignment,
                 PadLeft = pad.ToUnits(pad.Left),
                 PadRight = pad.ToUnits(pad.Right),
                 PadTop = pad.ToUnits(pad.Top),
@@ -596,17 +587,14 @@ namespace DevExpress.XtraReports.UI
             Brick b = Appearance(c, c is XRPageInfo ? BrickKind.PageInfo : BrickKind.Text, c.HeightF);
             b.Text = text;
             if (c is XRPageInfo pi)
-            {
-                b.PageInfoKind = pi.PageInfo;
-                b.PageInfoFormat = !string.IsNullOrEmpty(pi.TextFormatString) ? pi.TextFormatString : pi.Format;
-            }
+                b.PageInfoFormat = pi.TextFormatString;
             float h = c.HeightF;
             if (c.CanGrow && b.Kind == BrickKind.Text)
                 h = Math.Max(h, TextMeasure.Height(text, b.Font, c.WidthF - b.PadLeft - b.PadRight, c.WordWrap) + b.PadTop + b.PadBottom);
             List<Brick> bricks = new List<Brick> { b };
-            if (c.HasControls)
+            if (c.ChildControls.Any())
             {
-                BlockItem inner = Children(c.Controls, 0, true).Flatten();
+                BlockItem inner = Children(c.ChildControls, 0, true).Flatten();
                 bricks.AddRange(inner.Bricks);
                 if (c.CanGrow) h = Math.Max(h, inner.Height);
             }

@@ -11,22 +11,22 @@ namespace DevExpress.XtraReports.UI
     /// <summary>Draws a built page: texts in their font and alignment, pictures, backgrounds and borders.</summary>
     internal static class PageRenderer
     {
-        /// <summary>A picture of the page; zoom 1 = 96 pixels per inch.</summary>
-        public static Bitmap Render(Page page, float zoom, int pageCount)
+        /// <summary>A picture of the page at 96 pixels per inch.</summary>
+        public static Bitmap Render(Page page, int pageCount)
         {
-            float s = zoom / TextMeasure.UnitsPerPixel;
+            float s = 1f / TextMeasure.UnitsPerPixel;
             Bitmap bmp = new Bitmap(Math.Max(1, (int)(page.PageSize.Width * s)), Math.Max(1, (int)(page.PageSize.Height * s)));
             using (Graphics g = Graphics.FromImage(bmp))
             {
                 g.Clear(Color.White);
                 g.SmoothingMode = SmoothingMode.AntiAlias;
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-                foreach (Brick b in page.Bricks) Draw(g, b, s, zoom, pageCount);
+                foreach (Brick b in page.Bricks) Draw(g, b, s, pageCount);
             }
             return bmp;
         }
 
-        private static void Draw(Graphics g, Brick b, float s, float zoom, int pageCount)
+        private static void Draw(Graphics g, Brick b, float s, int pageCount)
         {
             RectangleF r = new RectangleF(b.Rect.X * s, b.Rect.Y * s, b.Rect.Width * s, b.Rect.Height * s);
             if (!b.BackColor.IsEmpty && b.BackColor.A > 0)
@@ -44,12 +44,12 @@ namespace DevExpress.XtraReports.UI
                     {
                         GraphicsState st = g.Save();
                         g.SetClip(r);
-                        g.DrawString(text, TextMeasure.GdiFont(b.Font, zoom), br, inner, sf);
+                        g.DrawString(text, TextMeasure.GdiFont(b.Font), br, inner, sf);
                         g.Restore(st);
                     }
             }
             if (b.Borders != BorderSide.None)
-                using (Pen pen = new Pen(b.BorderColor, Math.Max(1f, b.BorderWidth * zoom)))
+                using (Pen pen = new Pen(b.BorderColor, Math.Max(1f, b.BorderWidth)))
                 {
                     if ((b.Borders & BorderSide.Left) != 0) g.DrawLine(pen, r.Left, r.Top, r.Left, r.Bottom);
                     if ((b.Borders & BorderSide.Top) != 0) g.DrawLine(pen, r.Left, r.Top, r.Right, r.Top);
@@ -68,31 +68,14 @@ namespace DevExpress.XtraReports.UI
             return sf;
         }
 
-        /// <summary>Squeeze and Zoom keep the aspect ratio (Squeeze never enlarges); Stretch fills; others at natural size.</summary>
+        /// <summary>Squeeze keeps the aspect ratio, never enlarges and centres; Normal draws at natural size (one image pixel a screen pixel).</summary>
         private static void DrawImage(Graphics g, Brick b, RectangleF r)
         {
-            float zoom = r.Width / Math.Max(1f, b.Rect.Width - b.PadLeft - b.PadRight) * TextMeasure.UnitsPerPixel;
-            SizeF natural = new SizeF(b.Image.Width * zoom, b.Image.Height * zoom);
-            RectangleF dest;
-            switch (b.Sizing)
-            {
-                case ImageSizeMode.StretchImage:
-                    dest = r;
-                    break;
-                case ImageSizeMode.Squeeze:
-                case ImageSizeMode.ZoomImage:
-                    float f = Math.Min(r.Width / b.Image.Width, r.Height / b.Image.Height);
-                    if (b.Sizing == ImageSizeMode.Squeeze) f = Math.Min(f, zoom);
-                    SizeF sz = new SizeF(b.Image.Width * f, b.Image.Height * f);
-                    dest = new RectangleF(r.X + (r.Width - sz.Width) / 2, r.Y + (r.Height - sz.Height) / 2, sz.Width, sz.Height);
-                    break;
-                case ImageSizeMode.CenterImage:
-                    dest = new RectangleF(r.X + (r.Width - natural.Width) / 2, r.Y + (r.Height - natural.Height) / 2, natural.Width, natural.Height);
-                    break;
-                default:
-                    dest = new RectangleF(r.Location, natural);
-                    break;
-            }
+            float f = b.Sizing == ImageSizeMode.Squeeze ? Math.Min(1f, Math.Min(r.Width / b.Image.Width, r.Height / b.Image.Height)) : 1f;
+            SizeF sz = new SizeF(b.Image.Width * f, b.Image.Height * f);
+            RectangleF dest = b.Sizing == ImageSizeMode.Squeeze
+                ? new RectangleF(r.X + (r.Width - sz.Width) / 2, r.Y + (r.Height - sz.Height) / 2, sz.Width, sz.Height)
+                : new RectangleF(r.Location, sz);
             GraphicsState st = g.Save();
             g.SetClip(r);
             g.InterpolationMode = InterpolationMode.HighQualityBicubic; // a drawing made larger keeps its thin lines
@@ -101,25 +84,22 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    /// <summary>Modal preview of a built report with page navigation and zoom.</summary>
+    /// <summary>Modal preview of a built report with page navigation.</summary>
     internal sealed class ReportPreviewForm : Form
     {
         private readonly XtraReport report;
         private readonly Panel view = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
         private readonly PictureBox picture = new PictureBox { SizeMode = PictureBoxSizeMode.AutoSize, BackColor = Color.White };
         private readonly ToolStripLabel pageLabel = new ToolStripLabel();
-        private readonly ToolStripComboBox zoomBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, AutoSize = false, Width = 70 };
         private int index;
-        private float zoom = 1f;
 
         public ReportPreviewForm(XtraReport report)
         {
             this.report = report;
             bool de = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "de";
-            Text = string.IsNullOrEmpty(report.DisplayName) ? (de ? "Seitenansicht" : "Print preview") : report.DisplayName;
+            Text = de ? "Seitenansicht" : "Print preview";
             Size = new Size(900, 1000);
             StartPosition = FormStartPosition.CenterParent;
-            KeyPreview = true;
 
             ToolStrip bar = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
             bar.Items.Add(new ToolStripButton("|<", null, (s, e) => ShowPage(0)) { ToolTipText = de ? "Erste Seite" : "First page" });
@@ -127,31 +107,12 @@ namespace DevExpress.XtraReports.UI
             bar.Items.Add(pageLabel);
             bar.Items.Add(new ToolStripButton(">", null, (s, e) => ShowPage(index + 1)) { ToolTipText = de ? "Nächste Seite" : "Next page" });
             bar.Items.Add(new ToolStripButton(">|", null, (s, e) => ShowPage(report.Pages.Count - 1)) { ToolTipText = de ? "Letzte Seite" : "Last page" });
-            bar.Items.Add(new ToolStripSeparator());
-            foreach (int z in new[] { 50, 75, 100, 125, 150, 200 }) zoomBox.Items.Add(z + " %");
-            zoomBox.SelectedIndex = 2;
-            zoomBox.SelectedIndexChanged += (s, e) =>
-            {
-                zoom = int.Parse(zoomBox.SelectedItem.ToString().Split(' ')[0], CultureInfo.InvariantCulture) / 100f;
-                ShowPage(index);
-            };
-            bar.Items.Add(zoomBox);
 
             picture.Location = new Point(10, 10);
             view.Controls.Add(picture);
             Controls.Add(view);
             Controls.Add(bar);
-            KeyDown += OnKey;
             ShowPage(0);
-        }
-
-        private void OnKey(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.PageDown || e.KeyCode == Keys.Right) ShowPage(index + 1);
-            else if (e.KeyCode == Keys.PageUp || e.KeyCode == Keys.Left) ShowPage(index - 1);
-            else if (e.KeyCode == Keys.Home) ShowPage(0);
-            else if (e.KeyCode == Keys.End) ShowPage(report.Pages.Count - 1);
-            else if (e.KeyCode == Keys.Escape) Close();
         }
 
         private void ShowPage(int i)
@@ -160,7 +121,7 @@ namespace DevExpress.XtraReports.UI
             index = Math.Max(0, Math.Min(i, count - 1));
             pageLabel.Text = string.Format(CultureInfo.CurrentCulture, "{0} / {1}", count == 0 ? 0 : index + 1, count);
             Image old = picture.Image;
-            picture.Image = count == 0 ? null : PageRenderer.Render(report.Pages[index], zoom, count);
+            picture.Image = count == 0 ? null : PageRenderer.Render(report.Pages[index], count);
             old?.Dispose();
             view.AutoScrollPosition = new Point(0, 0);
         }
