@@ -18,10 +18,8 @@ namespace reportGeneration
         {
             XRSubreport sub = new XRSubreport();
             sub.ReportSource = report;
-            sub.Dpi = 254F;
-            sub.LocationF = new PointF(0, ContentBottom() + offset);
             sub.SizeF = new SizeF(PageWidth - Margins.Left - Margins.Right, 10F);
-            Detail.Controls.Add(sub);
+            Append(sub, offset);
         }
 
         /// <summary>
@@ -29,15 +27,14 @@ namespace reportGeneration
         /// </summary>
         public void AddPageBrake(float offset)
         {
-            XRPageBreak pb = new XRPageBreak();
-            pb.Dpi = 254F;
-            pb.LocationF = new PointF(0, ContentBottom() + offset);
-            Detail.Controls.Add(pb);
+            Append(new XRPageBreak(), offset);
         }
 
-        private float ContentBottom()
+        private void Append(XRControl control, float offset)
         {
-            return Detail.Controls.Cast<XRControl>().Select(c => c.BottomF).DefaultIfEmpty(0F).Max();
+            control.Dpi = 254F;
+            control.LocationF = new PointF(0, Detail.Controls.Cast<XRControl>().Select(c => c.BottomF).DefaultIfEmpty(0F).Max() + offset);
+            Detail.Controls.Add(control);
         }
     }
 

@@ -51,16 +51,16 @@ namespace VLoad
 
         /// <summary>
         /// A table of quantities: symbol, meaning (the key's text in res), value and unit, under the
-        /// header title. res holds Head_Symbol, Head_Value and Head_Unit.
+        /// header res holds for titleKey. res holds Head_Symbol, Head_Value and Head_Unit.
         /// </summary>
-        public static void Quantities(XRPanel panel, ComponentResourceManager res, string title,
+        public static void Quantities(XRPanel panel, ComponentResourceManager res, string titleKey,
             params (string symbol, string key, double value, string format, string unit)[] quantities)
         {
             List<List<object>> rows = new List<List<object>>();
             foreach (var q in quantities)
                 rows.Add(Row(q.symbol, res.GetString(q.key), Num(q.value, q.format), q.unit));
             Table(panel, new[] { 300, 1050, 250, 200 },
-                new[] { res.GetString("Head_Symbol"), title, res.GetString("Head_Value"), res.GetString("Head_Unit") }, rows, 2);
+                new[] { res.GetString("Head_Symbol"), res.GetString(titleKey), res.GetString("Head_Value"), res.GetString("Head_Unit") }, rows, 2);
         }
 
         /// <summary>

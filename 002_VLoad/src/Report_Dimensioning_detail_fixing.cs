@@ -43,7 +43,7 @@ namespace VLoad
             try
             {
                 Evidence ev = Global.evidence;
-                ReportSection.Quantities(xrPanelPos1, resources, Res("Head_Pos1"),
+                ReportSection.Quantities(xrPanelPos1, resources, "Head_Pos1",
                     ("k{_BM_}", "Desc_k_BM", ev.k_BM, "f3", "cm²/kNm"),
                     ("k{_BH_}", "Desc_k_BH", ev.k_BH, "f3", "cm²/kN"),
                     ("M{_d,K_}", "Desc_M_d_K", ev.M_d_K1, "f2", "kNm/m"),
@@ -53,7 +53,7 @@ namespace VLoad
                     ("M{^*^}{_d,S_}", "Desc_M_d_S_stern", ReportSection.Fatigue(ev.M_d_S_stern1), "f2", "kNm/m"),
                     ("M{^*^}{_d,K_}", "Desc_M_d_K_stern", ReportSection.Fatigue(ev.M_d_K_stern1), "f2", "kNm/m"),
                     ("a{_Bü,K_}", "Desc_a_Bue_K", ev.a_Bue_K, "f2", "cm²/m"));
-                ReportSection.Quantities(xrPanelPos2, resources, Res("Head_Pos2"),
+                ReportSection.Quantities(xrPanelPos2, resources, "Head_Pos2",
                     ("k{_QK_}", "Desc_k_QK", ev.k_QK, "f3", "cm²/kNm"),
                     ("k{_QH_}", "Desc_k_QH", ev.k_QH, "f3", "cm²/kN"),
                     ("k{_QF_}", "Desc_k_QF", ev.k_QF, "f2", "cm²/MN"),
@@ -66,18 +66,13 @@ namespace VLoad
                     ("M{^*^}{_d,K_}", "Desc_M_d_K_stern", ReportSection.Fatigue(ev.M_d_K_stern2), "f2", "kNm/m"),
                     ("M{^*^}{_d,S_}", "Desc_M_d_S_stern", ReportSection.Fatigue(ev.M_d_S_stern2), "f2", "kNm/m"),
                     ("a{_SpQ_}", "Desc_a_SpQ", ev.a_SpQ, "f2", "cm²/m"));
-                ReportSection.Quantities(xrPanelPos3, resources, Res("Head_Pos3"),
+                ReportSection.Quantities(xrPanelPos3, resources, "Head_Pos3",
                     ("k{_LF_}", "Desc_k_LF", ev.k_LF, "f2", "cm²·m/MN"),
                     ("F{_d,max_}", "Desc_F_d_max", ev.F_d_max, "f2", "kN/m"),
                     ("F{^*^}{_d_}", "Desc_F_d_stern3", ReportSection.Fatigue(ev.F_d_stern3), "f2", "kN/m"),
                     ("A{_SpL_}", "Desc_A_SpL", ev.A_SpL, "f2", "cm²"));
             }
             catch (Exception) { }
-        }
-
-        private string Res(string key)
-        {
-            return resources.GetString(key);
         }
 
         protected override void Dispose(bool disposing)

@@ -43,25 +43,20 @@ namespace VLoad
             try
             {
                 Evidence ev = Global.evidence;
-                ReportSection.Quantities(xrPanelPos1, resources, Res("Head_Pos1"),
+                ReportSection.Quantities(xrPanelPos1, resources, "Head_Pos1",
                     ("a{_Bü,K_}", "Desc_a_Bue_K", ev.a_Bue_K, "f2", "cm²/m"));
-                ReportSection.Quantities(xrPanelPos2, resources, Res("Head_Pos2"),
+                ReportSection.Quantities(xrPanelPos2, resources, "Head_Pos2",
                     ("k{_QF_}", "Desc_k_QF", ev.k_QF, "f2", "cm²/MN"),
                     ("F{_d,max_}", "Desc_F_d_max", ev.F_d_max, "f2", "kN/m"),
                     ("F{^*^}{_d_}", "Desc_F_d_stern", ReportSection.Fatigue(ev.F_d_stern2), "f2", "kN/m"),
                     ("a{_SpQ_}", "Desc_a_SpQ", ev.a_SpQ, "f2", "cm²/m"));
-                ReportSection.Quantities(xrPanelPos3, resources, Res("Head_Pos3"),
+                ReportSection.Quantities(xrPanelPos3, resources, "Head_Pos3",
                     ("k{_LF_}", "Desc_k_LF", ev.k_LF, "f2", "cm²·m/MN"),
                     ("F{_d,max_}", "Desc_F_d_max", ev.F_d_max, "f2", "kN/m"),
                     ("F{^*^}{_d_}", "Desc_F_d_stern", ReportSection.Fatigue(ev.F_d_stern2), "f2", "kN/m"),
                     ("A{_SpL_}", "Desc_A_SpL", ev.A_SpL, "f2", "cm²"));
             }
             catch (Exception) { }
-        }
-
-        private string Res(string key)
-        {
-            return resources.GetString(key);
         }
 
         protected override void Dispose(bool disposing)

@@ -159,15 +159,26 @@ namespace DevExpress.XtraReports.UI
         public bool UseTextAlignment { get; set; } = true;
     }
 
-    /// <summary>The children of a control, in order; adding one makes this control its parent.</summary>
-    public class XRControlCollection : Collection<XRControl>
+    /// <summary>Children of a control (its controls, a table's rows, a row's cells), in order; adding one makes the control its parent.</summary>
+    public class XRChildren<T> : Collection<T> where T : XRControl
     {
         private readonly XRControl owner;
 
-        internal XRControlCollection(XRControl owner)
+        internal XRChildren(XRControl owner)
         {
             this.owner = owner;
         }
+
+        protected override void InsertItem(int index, T item)
+        {
+            item.Parent = owner;
+            base.InsertItem(index, item);
+        }
+    }
+
+    public class XRControlCollection : XRChildren<XRControl>
+    {
+        internal XRControlCollection(XRControl owner) : base(owner) { }
 
         public void AddRange(XRControl[] items)
         {
@@ -181,20 +192,6 @@ namespace DevExpress.XtraReports.UI
             if (i < 0 || i == index) return;
             Items.RemoveAt(i);
             Items.Insert(Math.Min(Math.Max(index, 0), Items.Count), control);
-        }
-
-        protected override void InsertItem(int index, XRControl item)
-        {
-            if (item == null) throw new ArgumentNullException(nameof(item));
-            item.Parent?.Controls.Remove(item);
-            item.Parent = owner;
-            base.InsertItem(index, item);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].Parent = null;
-            base.RemoveItem(index);
         }
     }
 
@@ -350,10 +347,10 @@ namespace DevExpress.XtraReports.UI
     {
         public XRTable()
         {
-            Rows = new XRTableRowCollection(this);
+            Rows = new XRChildren<XRTableRow>(this);
         }
 
-        public XRTableRowCollection Rows { get; }
+        public XRChildren<XRTableRow> Rows { get; }
 
         public void BeginInit() { }
 
@@ -377,10 +374,10 @@ namespace DevExpress.XtraReports.UI
         public XRTableRow()
         {
             HeightF = 63.5f;
-            Cells = new XRTableCellCollection(this);
+            Cells = new XRChildren<XRTableCell>(this);
         }
 
-        public XRTableCellCollection Cells { get; }
+        public XRChildren<XRTableCell> Cells { get; }
     }
 
     public class XRTableCell : XRLabel
@@ -389,38 +386,6 @@ namespace DevExpress.XtraReports.UI
         {
             get { return Parent is XRTableRow row ? row.HeightF : base.HeightF; }
             set { base.HeightF = value; }
-        }
-    }
-
-    public class XRTableRowCollection : Collection<XRTableRow>
-    {
-        private readonly XRTable owner;
-
-        internal XRTableRowCollection(XRTable owner)
-        {
-            this.owner = owner;
-        }
-
-        protected override void InsertItem(int index, XRTableRow item)
-        {
-            item.Parent = owner;
-            base.InsertItem(index, item);
-        }
-    }
-
-    public class XRTableCellCollection : Collection<XRTableCell>
-    {
-        private readonly XRTableRow owner;
-
-        internal XRTableCellCollection(XRTableRow owner)
-        {
-            this.owner = owner;
-        }
-
-        protected override void InsertItem(int index, XRTableCell item)
-        {
-            item.Parent = owner;
-            base.InsertItem(index, item);
         }
     }
 }

@@ -288,7 +288,7 @@ namespace DevExpress.XtraReports.UI
         public static IEnumerable<XRControl> Children(XRControl c)
         {
             if (c is XRTable t) return t.Rows;
-            if (c is XRTableRow r) return r.Cells.Cast<XRControl>().Concat(r.ChildControls);
+            if (c is XRTableRow r) return r.Cells;
             return c.ChildControls;
         }
 
@@ -307,8 +307,6 @@ namespace DevExpress.XtraReports.UI
                 return expr.Substring(1, expr.Length - 2).Replace("''", "'");
             if (expr.Length >= 2 && expr[0] == '[' && expr[expr.Length - 1] == ']')
                 return Field(row, expr.Substring(1, expr.Length - 2));
-            if (double.TryParse(expr, NumberStyles.Float, CultureInfo.InvariantCulture, out double d))
-                return d;
             return Field(row, expr);
         }
 
@@ -753,14 +751,7 @@ namespace DevExpress.XtraReports.UI
             while (true)
             {
                 float room = bottom - y;
-                if (block.Height <= room + 0.01f)
-                {
-                    Put(block, y);
-                    y += block.Height;
-                    fresh = false;
-                    return;
-                }
-                float cut = Cut(block, room);
+                float cut = block.Height <= room + 0.01f ? -1 : Cut(block, room);
                 if (cut > 0)
                 {
                     Put(new BlockItem { Bricks = block.Bricks.Where(b => b.Rect.Top < cut - 0.01f).Select(b => Clip(b, 0, cut)).ToList() }, y);
@@ -772,7 +763,7 @@ namespace DevExpress.XtraReports.UI
                     fresh = false;
                     NewPage();
                 }
-                else if (!fresh)
+                else if (cut == 0 && !fresh)
                     NewPage();
                 else
                 {
