@@ -330,11 +330,11 @@ namespace DevExpress.XtraReports.UI
             set { rtf = string.IsNullOrEmpty(value) ? RtfText.FromPlainText("") : value; }
         }
 
-        /// <summary>The RTF as stored in resources: RTF itself or its Base64 form.</summary>
+        /// <summary>The RTF as stored in resources.</summary>
         public string SerializableRtfString
         {
             get { return rtf; }
-            set { Rtf = RtfText.FromStored(value); }
+            set { Rtf = value; }
         }
 
         void ISupportInitialize.BeginInit() { }

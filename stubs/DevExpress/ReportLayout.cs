@@ -196,24 +196,8 @@ namespace DevExpress.XtraReports.UI
             return sb.Append(@"\par}").ToString();
         }
 
-        /// <summary>RTF from a resource value: RTF itself, its Base64 form, or plain text.</summary>
-        public static string FromStored(string value)
-        {
-            if (string.IsNullOrEmpty(value)) return FromPlainText("");
-            if (value.TrimStart().StartsWith(@"{\rtf", StringComparison.Ordinal)) return value;
-            try
-            {
-                string s = Encoding.UTF8.GetString(Convert.FromBase64String(value));
-                if (s.TrimStart().StartsWith(@"{\rtf", StringComparison.Ordinal)) return s;
-            }
-            catch (FormatException) { }
-            return FromPlainText(value);
-        }
-
-        private static readonly HashSet<string> SkippedGroups = new HashSet<string>
-        {
-            "fonttbl", "colortbl", "stylesheet", "info", "pict", "header", "footer", "listtable", "listoverridetable", "generator", "xmlnstbl", "rsidtbl"
-        };
+        /// <summary>The groups of the RTF this project writes that hold no text (\* groups are skipped as well).</summary>
+        private static readonly HashSet<string> SkippedGroups = new HashSet<string> { "fonttbl", "colortbl" };
 
         public static string ToPlainText(string rtf)
         {
