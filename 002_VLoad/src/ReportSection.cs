@@ -31,6 +31,17 @@ namespace VLoad
             return Global.evidence.ErmuedungsEvidence() ? v : double.NaN;
         }
 
+        /// <summary>The section caption in the heading font, listed in the preview's document map under text.</summary>
+        public static void Caption(EmptyReport report, XRLabel caption, string text)
+        {
+            try
+            {
+                caption.Font = report.GetReportFont(EmptyReport.ReportFont.heading1);
+                report.SetBookmark(caption, text);
+            }
+            catch (Exception) { }
+        }
+
         public static List<object> Row(params object[] cells)
         {
             return new List<object>(cells);

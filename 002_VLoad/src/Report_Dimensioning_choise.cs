@@ -26,12 +26,7 @@ namespace VLoad
         public Report_Dimensioning_choise()
         {
             InitializeComponent();
-            try
-            {
-                xrLabelCaption.Font = GetReportFont(ReportFont.heading1);
-                SetBookmark(xrLabelCaption, ReportText.Rgs_DimensioningChoise);
-            }
-            catch (Exception) { }
+            ReportSection.Caption(this, xrLabelCaption, ReportText.Rgs_DimensioningChoise);
         }
 
         /// <summary>

@@ -26,12 +26,7 @@ namespace VLoad
         public Report_Dimensioning_detail_fixing()
         {
             InitializeComponent();
-            try
-            {
-                xrLabelCaption.Font = GetReportFont(ReportFont.heading1);
-                SetBookmark(xrLabelCaption, ReportText.Rgs_DimensioningDetail);
-            }
-            catch (Exception) { }
+            ReportSection.Caption(this, xrLabelCaption, ReportText.Rgs_DimensioningDetail);
         }
 
         /// <summary>

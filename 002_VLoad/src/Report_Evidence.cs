@@ -23,12 +23,7 @@ namespace VLoad
         public Report_Evidence()
         {
             InitializeComponent();
-            try
-            {
-                xrLabelCaption.Font = GetReportFont(ReportFont.heading1);
-                SetBookmark(xrLabelCaption, ReportText.Rgs_Evidence);
-            }
-            catch (Exception) { }
+            ReportSection.Caption(this, xrLabelCaption, ReportText.Rgs_Evidence);
         }
 
         /// <summary>

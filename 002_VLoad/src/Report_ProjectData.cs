@@ -23,12 +23,7 @@ namespace VLoad
         public Report_ProjectData()
         {
             InitializeComponent();
-            try
-            {
-                xrLabelCaption.Font = GetReportFont(ReportFont.heading1);
-                SetBookmark(xrLabelCaption, ReportText.Rgs_Project);
-            }
-            catch (Exception) { }
+            ReportSection.Caption(this, xrLabelCaption, ReportText.Rgs_Project);
         }
 
         /// <summary>

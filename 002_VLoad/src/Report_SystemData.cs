@@ -28,12 +28,7 @@ namespace VLoad
         public Report_SystemData()
         {
             InitializeComponent();
-            try
-            {
-                xrLabelCaption.Font = GetReportFont(ReportFont.heading1);
-                SetBookmark(xrLabelCaption, ReportText.Rgs_System);
-            }
-            catch (Exception) { }
+            ReportSection.Caption(this, xrLabelCaption, ReportText.Rgs_System);
         }
 
         /// <summary>
