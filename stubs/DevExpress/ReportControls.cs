@@ -136,17 +136,6 @@ namespace DevExpress.XtraReports.UI
         }
 
         public RectangleF BoundsF => new RectangleF(LeftF, TopF, WidthF, HeightF);
-
-        /// <summary>The report this control belongs to (itself for a report).</summary>
-        internal XtraReport OwnerReport
-        {
-            get
-            {
-                for (XRControl c = this; c != null; c = c.Parent)
-                    if (c is XtraReport r) return r;
-                return null;
-            }
-        }
     }
 
     /// <summary>Whether a control's own value (false) or its style's (true) wins; kept, the engine lets named styles win.</summary>
