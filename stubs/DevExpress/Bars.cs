@@ -7,22 +7,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+    public enum BarDockStyle { Top }
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item)
-        {
-            Item = item;
-        }
-
-        public BarItem Item { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -49,13 +40,13 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>A command of the menu or toolbar. Every place it is shown (link) follows its Caption, Enabled and
-    /// Visible; a click or PerformClick raises ItemClick.</summary>
+    /// <summary>A command of the menu or toolbar. Every place it is shown (link) follows its Caption and Enabled;
+    /// a click or PerformClick raises ItemClick.</summary>
     public class BarItem : Component
     {
         private readonly List<ToolStripItem> links = new List<ToolStripItem>();
         private string caption;
-        private bool enabled = true, visible = true;
+        private bool enabled = true;
 
         public BarItem()
         {
@@ -80,12 +71,6 @@ namespace DevExpress.XtraBars
             set { enabled = value; UpdateLinks(); }
         }
 
-        public bool Visible
-        {
-            get { return visible; }
-            set { visible = value; UpdateLinks(); }
-        }
-
         internal BarManager Manager { get; set; }
 
         public void PerformClick()
@@ -95,7 +80,7 @@ namespace DevExpress.XtraBars
 
         internal virtual void OnClick()
         {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+            ItemClick?.Invoke(this, new ItemClickEventArgs());
         }
 
         /// <summary>Makes a new link of this item: a menu entry, or a toolbar button.</summary>
@@ -128,11 +113,9 @@ namespace DevExpress.XtraBars
 
         protected virtual void UpdateLink(ToolStripItem t)
         {
-            string text = MarkupText.Strip(caption ?? "");
-            t.Text = text;
-            t.ToolTipText = text.Replace("&", "");
+            t.Text = caption;
+            t.ToolTipText = caption?.Replace("&", "");
             t.Enabled = enabled;
-            t.Visible = visible;
             t.Image = LinkImage(t);
             if (!(t is ToolStripMenuItem) && t.Image != null)
             {
@@ -194,7 +177,7 @@ namespace DevExpress.XtraBars
                     foreach (BarCheckItem other in Manager.Items.OfType<BarCheckItem>())
                         if (other != this && other.GroupIndex == GroupIndex) other.Checked = false;
                 }
-                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
+                CheckedChanged?.Invoke(this, new ItemClickEventArgs());
             }
         }
 
@@ -226,8 +209,8 @@ namespace DevExpress.XtraBars
             BeginGroup = beginGroup;
         }
 
-        public BarItem Item { get; set; }
-        public bool BeginGroup { get; set; }
+        public BarItem Item { get; }
+        public bool BeginGroup { get; }
     }
 
     public class LinksInfo : Collection<LinkPersistInfo>
@@ -263,8 +246,7 @@ namespace DevExpress.XtraBars
         public string Text { get; set; }
         public int DockCol { get; set; }
         public int DockRow { get; set; }
-        public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
-        public bool Visible { get; set; } = true;
+        public BarDockStyle DockStyle { get; set; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarOptions OptionsBar { get; } = new BarOptions();
     }
@@ -323,13 +305,9 @@ namespace DevExpress.XtraBars
     /// <summary>Holds the bars and items of a form and shows them when its initialisation ends (EndInit).</summary>
     public class BarManager : Component, ISupportInitialize, IDXMenuManager
     {
-        public BarManager()
+        public BarManager(IContainer container)
         {
             Items = new BarItems(this);
-        }
-
-        public BarManager(IContainer container) : this()
-        {
             container?.Add(this);
         }
 
@@ -361,7 +339,7 @@ namespace DevExpress.XtraBars
             host.Dock = DockStyle.Top;
             host.SuspendLayout();
             host.Controls.Clear();
-            foreach (Bar bar in Bars.Where(b => b.Visible).OrderBy(b => b.DockRow).ThenBy(b => b.DockCol))
+            foreach (Bar bar in Bars.OrderBy(b => b.DockRow).ThenBy(b => b.DockCol))
             {
                 bool menu = bar == MainMenu;
                 ToolStrip strip = menu ? new MenuStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };

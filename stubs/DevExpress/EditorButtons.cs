@@ -12,9 +12,9 @@ namespace DevExpress.XtraEditors.Controls
 
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
-    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
+    public enum PictureSizeMode { Clip, Zoom, Squeeze }
 
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum BorderStyles { Default, NoBorder }
 
     /// <summary>A button of a button editor; Kind tells which symbol it shows.</summary>
     public class EditorButton
@@ -26,33 +26,10 @@ namespace DevExpress.XtraEditors.Controls
             Kind = kind;
         }
 
-        public ButtonPredefines Kind { get; set; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
+        public ButtonPredefines Kind { get; }
 
-        /// <summary>The symbol drawn on the button.</summary>
-        internal string Symbol
-        {
-            get
-            {
-                switch (Kind)
-                {
-                    case ButtonPredefines.Plus: return "+";
-                    case ButtonPredefines.Minus: return "\u2212";
-                    case ButtonPredefines.Delete: case ButtonPredefines.Close: case ButtonPredefines.Clear: return "\u00d7";
-                    case ButtonPredefines.OK: return "\u2713";
-                    case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "\u25b2";
-                    case ButtonPredefines.Down: case ButtonPredefines.SpinDown: case ButtonPredefines.Combo: case ButtonPredefines.DropDown: return "\u25bc";
-                    case ButtonPredefines.Left: case ButtonPredefines.SpinLeft: return "\u25c4";
-                    case ButtonPredefines.Right: case ButtonPredefines.SpinRight: return "\u25ba";
-                    case ButtonPredefines.Undo: return "\u21b6";
-                    case ButtonPredefines.Redo: return "\u21b7";
-                    case ButtonPredefines.Search: return "?";
-                    case ButtonPredefines.Glyph: case ButtonPredefines.Separator: return "";
-                    default: return "\u2026";
-                }
-            }
-        }
+        /// <summary>The symbol drawn on the button (only the plus and minus buttons of a ButtonEdit are drawn).</summary>
+        internal string Symbol => Kind == ButtonPredefines.Plus ? "+" : Kind == ButtonPredefines.Minus ? "\u2212" : "\u2026";
     }
 
     /// <summary>A list that tells its owner when it changes.</summary>
@@ -85,29 +62,19 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>One choice of a radio group: its value and its text.</summary>
     public class RadioGroupItem
     {
-        public RadioGroupItem() { }
-
         public RadioGroupItem(object value, string description)
         {
             Value = value;
             Description = description;
         }
 
-        public object Value { get; set; }
-        public string Description { get; set; }
+        public object Value { get; }
+        public string Description { get; }
     }
 
     public class RadioGroupItemCollection : NotifyingCollection<RadioGroupItem> { }
 
-    public class ButtonPressedEventArgs : EventArgs
-    {
-        public ButtonPressedEventArgs(EditorButton button)
-        {
-            Button = button;
-        }
-
-        public EditorButton Button { get; }
-    }
+    public class ButtonPressedEventArgs : EventArgs { }
 
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 }

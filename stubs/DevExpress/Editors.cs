@@ -14,11 +14,11 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     [Flags]
-    public enum ShowNullValuePromptOptions { Default = 0, NullValue = 1, EmptyValue = 2, EditorFocused = 4, EditorReadOnly = 8 }
+    public enum ShowNullValuePromptOptions { EmptyValue = 2, EditorFocused = 4, EditorReadOnly = 8 }
 
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageLocation { Default, MiddleCenter }
 
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
+    public enum SplitFixedPanel { None }
 
     /// <summary>The icon of a form; setting it sets Form.Icon.</summary>
     public class FormIconOptions
@@ -86,11 +86,6 @@ namespace DevExpress.XtraEditors
         {
             TextFormatFlags flags = TextFormatFlags.NoPrefix
                 | (Appearance.TextOptions.WordWrap == WordWrap.NoWrap ? TextFormatFlags.SingleLine : TextFormatFlags.WordBreak);
-            switch (Appearance.TextOptions.HAlignment)
-            {
-                case HorzAlignment.Center: flags |= TextFormatFlags.HorizontalCenter; break;
-                case HorzAlignment.Far: flags |= TextFormatFlags.Right; break;
-            }
             Rectangle r = new Rectangle(Padding.Left, Padding.Top, ClientSize.Width - Padding.Horizontal, ClientSize.Height - Padding.Vertical);
             TextRenderer.DrawText(e.Graphics, Text, Font, r, Enabled ? ForeColor : SystemColors.GrayText, flags);
         }
@@ -172,12 +167,6 @@ namespace DevExpress.XtraEditors
             set { box.Text = DisplayText(value ?? ""); }
         }
 
-        public override object EditValue
-        {
-            get { return Text; }
-            set { Text = value?.ToString() ?? ""; }
-        }
-
         public override Color BackColor
         {
             get { return box != null ? box.BackColor : base.BackColor; }
@@ -196,7 +185,6 @@ namespace DevExpress.XtraEditors
         {
             if (box.Text == lastText) return;
             lastText = box.Text;
-            OnTextChanged(EventArgs.Empty);
             RaiseEditValueChanged();
         }
     }
@@ -220,8 +208,7 @@ namespace DevExpress.XtraEditors
         {
             base.OnPropertiesChanged();
             box.ScrollBars = Properties.ScrollBars;
-            box.WordWrap = Properties.Appearance.TextOptions.WordWrap != WordWrap.NoWrap
-                && !(Properties.ReadOnly && Properties.AppearanceReadOnly.TextOptions.WordWrap == WordWrap.NoWrap);
+            box.WordWrap = Properties.Appearance.TextOptions.WordWrap != WordWrap.NoWrap;
         }
     }
 
@@ -254,10 +241,8 @@ namespace DevExpress.XtraEditors
             int n = 0;
             foreach (EditorButton b in Properties.Buttons)
             {
-                if (!b.Visible) continue;
-                EditorButton eb = b;
-                Button btn = new Button { Text = b.Symbol, Enabled = b.Enabled, Font = new Font(FontFamily.GenericSansSerif, 7f) }; // small: Mono draws no text that does not fit
-                btn.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(eb));
+                Button btn = new Button { Text = b.Symbol, Font = new Font(FontFamily.GenericSansSerif, 7f) }; // small: Mono draws no text that does not fit
+                btn.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs());
                 buttonPanel.Controls.Add(btn);
                 n++;
             }
@@ -308,11 +293,7 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public object SelectedItem
-        {
-            get { return SelectedIndex < 0 ? null : Properties.Items[SelectedIndex]; }
-            set { SelectedIndex = value == null ? -1 : Properties.Items.IndexOf(value); }
-        }
+        public object SelectedItem => SelectedIndex < 0 ? null : Properties.Items[SelectedIndex];
 
         public override object EditValue
         {
@@ -328,12 +309,6 @@ namespace DevExpress.XtraEditors
         {
             get { return editValue?.ToString() ?? ""; }
             set { EditValue = string.IsNullOrEmpty(value) ? null : value; }
-        }
-
-        public override Color BackColor
-        {
-            get { return combo.BackColor; }
-            set { combo.BackColor = value; }
         }
 
         protected override void OnPropertiesChanged()
@@ -366,8 +341,6 @@ namespace DevExpress.XtraEditors
                 syncing = false;
             }
             if (SelectedIndex != oldIndex) SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-            OnTextChanged(EventArgs.Empty);
-            RaiseEditValueChanged();
         }
     }
 
@@ -401,7 +374,6 @@ namespace DevExpress.XtraEditors
                 }
                 this.value = v;
                 ShowValue();
-                OnTextChanged(EventArgs.Empty);
                 RaiseEditValueChanged();
             }
         }
@@ -420,12 +392,6 @@ namespace DevExpress.XtraEditors
                 decimal d;
                 if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.CurrentCulture, out d)) Value = d;
             }
-        }
-
-        public override Color BackColor
-        {
-            get { return spin.BackColor; }
-            set { spin.BackColor = value; }
         }
 
         protected override void OnPropertiesChanged()
@@ -488,7 +454,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Shows a picture. SizeMode Squeeze fits a large picture into the box and never enlarges a small one,
-    /// Zoom fits it either way, Stretch fills the box, Clip shows it at its own size; NullText stands where there is none.</summary>
+    /// Zoom fits it either way, Clip shows it at its own size; NullText stands where there is none.</summary>
     public class PictureEdit : BaseEdit
     {
         private Image image;
@@ -516,7 +482,6 @@ namespace DevExpress.XtraEditors
                 if (img == image) return;
                 image = img;
                 Invalidate();
-                RaiseEditValueChanged();
             }
         }
 
@@ -549,7 +514,6 @@ namespace DevExpress.XtraEditors
         private Rectangle ImageBounds(Rectangle r, Size s)
         {
             PictureSizeMode mode = Properties.SizeMode;
-            if (mode == PictureSizeMode.Stretch || mode == PictureSizeMode.StretchHorizontal || mode == PictureSizeMode.StretchVertical) return r;
             float scale = Math.Min((float)r.Width / Math.Max(1, s.Width), (float)r.Height / Math.Max(1, s.Height));
             if (mode == PictureSizeMode.Clip || (mode == PictureSizeMode.Squeeze && scale >= 1f)) scale = 1f;
             int w = (int)(s.Width * scale), h = (int)(s.Height * scale);
@@ -594,7 +558,6 @@ namespace DevExpress.XtraEditors
                 editValue = value;
                 ShowSelection();
                 if (SelectedIndex != old) SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-                RaiseEditValueChanged();
             }
         }
 
@@ -607,7 +570,7 @@ namespace DevExpress.XtraEditors
             foreach (RadioGroupItem item in Properties.Items)
             {
                 RadioGroupItem it = item;
-                RadioButton rb = new RadioButton { Text = MarkupText.Strip(item.Description), AutoCheck = true, UseMnemonic = false };
+                RadioButton rb = new RadioButton { Text = item.Description, AutoCheck = true, UseMnemonic = false };
                 rb.CheckedChanged += (s, e) => { if (!syncing && rb.Checked) EditValue = it.Value; };
                 Controls.Add(rb);
             }
@@ -661,25 +624,12 @@ namespace DevExpress.XtraEditors
                 check.Checked = value;
                 syncing = false;
                 CheckedChanged?.Invoke(this, EventArgs.Empty);
-                RaiseEditValueChanged();
             }
-        }
-
-        public override object EditValue
-        {
-            get { return isChecked; }
-            set { Checked = value is bool && (bool)value; }
-        }
-
-        public override string Text
-        {
-            get { return Properties.Caption ?? ""; }
-            set { Properties.Caption = value; }
         }
 
         protected override void OnPropertiesChanged()
         {
-            check.Text = MarkupText.Strip(Properties.Caption ?? "");
+            check.Text = Properties.Caption;
             check.Enabled = !Properties.ReadOnly;
         }
     }
@@ -775,7 +725,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Two panels with a movable splitter: Horizontal true puts Panel1 left of Panel2, false above it.
-    /// SplitterPosition is the size of Panel1; with FixedPanel None both panels grow in proportion.</summary>
+    /// SplitterPosition is the size of Panel1; both panels grow in proportion (FixedPanel None).</summary>
     public class SplitContainerControl : Control, ISupportInitialize
     {
         private const int Gap = 6;
@@ -815,11 +765,7 @@ namespace DevExpress.XtraEditors
         protected override void OnLayout(LayoutEventArgs levent)
         {
             int extent = Extent;
-            if (lastExtent > 0 && extent > 0 && extent != lastExtent)
-            {
-                if (FixedPanel == SplitFixedPanel.None) position = (int)((long)position * extent / lastExtent);
-                else if (FixedPanel == SplitFixedPanel.Panel2) position += extent - lastExtent;
-            }
+            if (lastExtent > 0 && extent > 0 && extent != lastExtent) position = (int)((long)position * extent / lastExtent);
             if (extent > 0) lastExtent = extent;
             int p = Math.Max(0, Math.Min(position, extent - Gap));
             Size s = ClientSize;
@@ -859,20 +805,9 @@ namespace DevExpress.XtraEditors
     /// <summary>A modal message box that returns the button the user pressed.</summary>
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) => Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.None);
-
-        public static DialogResult Show(string text, string caption) => Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
-
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => Show(text, caption, buttons, MessageBoxIcon.None);
-
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            return MessageBox.Show(MarkupText.Strip(text), MarkupText.Strip(caption), buttons, icon);
-        }
-
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
-        {
-            return MessageBox.Show(owner, MarkupText.Strip(text), MarkupText.Strip(caption), buttons, icon);
+            return MessageBox.Show(text, caption, buttons, icon);
         }
     }
 }

@@ -1,26 +1,11 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraGrid.Views.Base), written from this project's callers; not DevExpress itself.
 using System;
 using System.ComponentModel;
-using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
     /// <summary>Raised after an edited value was written to the bound item.</summary>
-    public class CellValueChangedEventArgs : EventArgs
-    {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
-        {
-            RowHandle = rowHandle;
-            Column = column;
-            Value = value;
-        }
-
-        public int RowHandle { get; }
-
-        public GridColumn Column { get; }
-
-        public object Value { get; }
-    }
+    public class CellValueChangedEventArgs : EventArgs { }
 
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 

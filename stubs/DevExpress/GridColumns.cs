@@ -49,10 +49,10 @@ namespace DevExpress.XtraGrid.Columns
             set { visible = value; View?.Sync(); } // a column shown again shows the current values
         }
 
-        /// <summary>Position among the visible columns, -1 when hidden; a negative value hides the column.</summary>
+        /// <summary>The column's place as last set, -1 when hidden; a negative value hides the column.</summary>
         public int VisibleIndex
         {
-            get { return !visible ? -1 : View != null ? View.VisibleColumnIndex(this) : Math.Max(order, 0); }
+            get { return visible ? Math.Max(order, 0) : -1; }
             set
             {
                 visible = value >= 0;
@@ -98,13 +98,6 @@ namespace DevExpress.XtraGrid.Columns
         {
             base.InsertItem(index, item);
             item.View = view;
-            view.Sync();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].View = null;
-            base.RemoveItem(index);
             view.Sync();
         }
     }

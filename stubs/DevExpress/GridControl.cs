@@ -94,6 +94,7 @@ namespace DevExpress.XtraGrid
             SelectionMode = DataGridViewSelectionMode.CellSelect;
             EditMode = DataGridViewEditMode.EditOnEnter;
             ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
             BackgroundColor = SystemColors.Window;
             DataError += (s, e) => e.ThrowException = false;
         }

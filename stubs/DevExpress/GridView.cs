@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -50,7 +49,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : BaseView
     {
         private const int NoRow = int.MinValue;
-        private static readonly Regex Markup = new Regex("<[^>]*>");
         private PropertyInfo[] props = new PropertyInfo[0];
         private Type itemType;
         private IList shownList;
@@ -157,8 +155,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             box.RowHeadersVisible = OptionsView.ShowIndicator;
             box.EnterMoveNext = OptionsNavigation.EnterMoveNextColumn;
-            AppearanceObject header = Appearance.HeaderPanel;
-            box.ColumnHeadersDefaultCellStyle.WrapMode = header.Options.UseTextOptions && header.TextOptions.WordWrap == WordWrap.Wrap ? DataGridViewTriState.True : DataGridViewTriState.False;
             bool alternate = OptionsView.EnableAppearanceEvenRow || OptionsView.EnableAppearanceOddRow;
             box.AlternatingRowsDefaultCellStyle.BackColor = alternate ? Color.FromArgb(242, 245, 250) : Color.Empty;
             DataGridViewCell current = box.CurrentCell;
@@ -173,11 +169,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             int first = order.FindIndex(c => c.Visible);
             if (current != null && !current.OwningColumn.Visible && first >= 0) box.CurrentCell = box[first, current.RowIndex];
-        }
-
-        internal int VisibleColumnIndex(GridColumn column)
-        {
-            return DisplayOrder().Where(c => c.Visible).ToList().IndexOf(column);
         }
 
         /// <summary>The columns by VisibleIndex (a hidden column keeps its place); the table holds them in this order.</summary>
@@ -199,7 +190,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private string HeaderText(GridColumn c)
         {
             if (string.IsNullOrEmpty(c.Caption)) return c.FieldName ?? "";
-            return OptionsView.AllowHtmlDrawHeaders ? Markup.Replace(c.Caption, "") : c.Caption;
+            return OptionsView.AllowHtmlDrawHeaders ? MarkupText.Strip(c.Caption) : c.Caption;
         }
 
         private static Type ItemType(IList list)
@@ -354,9 +345,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 filling = false;
             }
             if (!ok) return;
-            GridColumn column = Col(box, col);
-            (column.ColumnEdit as RepositoryItemCheckEdit)?.RaiseCheckedChanged(box, EventArgs.Empty);
-            OnCellValueChanged(new CellValueChangedEventArgs(row, column, value));
+            (Col(box, col).ColumnEdit as RepositoryItemCheckEdit)?.RaiseCheckedChanged(box, EventArgs.Empty);
+            OnCellValueChanged(new CellValueChangedEventArgs());
         }
     }
 }

@@ -12,8 +12,6 @@ namespace DevExpress.LookAndFeel
     /// <summary>Sets the look and feel of all controls; here it holds the setting and draws nothing.</summary>
     public class DefaultLookAndFeel : Component
     {
-        public DefaultLookAndFeel() { }
-
         public DefaultLookAndFeel(IContainer container)
         {
             container?.Add(this);

@@ -13,29 +13,13 @@ using DevExpress.XtraNavBar.ViewInfo;
 
 namespace DevExpress.XtraNavBar
 {
-    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
+    public enum NavBarGroupStyle { Default, ControlContainer }
 
-    public class NavBarGroupEventArgs : EventArgs
-    {
-        public NavBarGroupEventArgs(NavBarGroup group)
-        {
-            Group = group;
-        }
-
-        public NavBarGroup Group { get; }
-    }
+    public class NavBarGroupEventArgs : EventArgs { }
 
     public delegate void NavBarGroupEventHandler(object sender, NavBarGroupEventArgs e);
 
-    public class NavBarLinkEventArgs : EventArgs
-    {
-        public NavBarLinkEventArgs(NavBarItemLink link)
-        {
-            Link = link;
-        }
-
-        public NavBarItemLink Link { get; }
-    }
+    public class NavBarLinkEventArgs : EventArgs { }
 
     public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
 
@@ -45,9 +29,6 @@ namespace DevExpress.XtraNavBar
     public class NavBarImageOptions
     {
         public int LargeImageIndex { get; set; } = -1;
-        public int SmallImageIndex { get; set; } = -1;
-        public Image LargeImage { get; set; }
-        public Image SmallImage { get; set; }
     }
 
     /// <summary>A command shown as a link in a group; clicking the link raises LinkClicked.</summary>
@@ -57,14 +38,12 @@ namespace DevExpress.XtraNavBar
 
         public string Caption { get; set; }
         public string Name { get; set; }
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
         public AppearanceObject AppearanceHotTracked { get; } = new AppearanceObject();
         public NavBarImageOptions ImageOptions { get; } = new NavBarImageOptions();
 
         internal void RaiseLinkClicked(NavBarItemLink link)
         {
-            LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link));
+            LinkClicked?.Invoke(this, new NavBarLinkEventArgs());
         }
     }
 
@@ -199,7 +178,7 @@ namespace DevExpress.XtraNavBar
         public NavBarItemCollection Items { get; } = new NavBarItemCollection();
         public NavBarAppearances Appearance { get; } = new NavBarAppearances();
         public NavPaneOptions OptionsNavPane { get; } = new NavPaneOptions();
-        public BaseViewInfoRegistrator View { get; set; }
+        public Office3ViewInfoRegistrator View { get; set; }
 
         public NavBarGroup ActiveGroup
         {
@@ -210,7 +189,7 @@ namespace DevExpress.XtraNavBar
                 active = value;
                 PerformLayout();
                 Invalidate();
-                ActiveGroupChanged?.Invoke(this, new NavBarGroupEventArgs(value));
+                ActiveGroupChanged?.Invoke(this, new NavBarGroupEventArgs());
             }
         }
 
@@ -277,15 +256,7 @@ namespace DevExpress.XtraNavBar
             foreach (NavBarItemLink link in g.ItemLinks)
             {
                 NavBarItemLink l = link;
-                LinkLabel ll = new LinkLabel
-                {
-                    Text = MarkupText.Strip(link.Item.Caption ?? ""),
-                    AutoSize = true,
-                    Location = new Point(12, y),
-                    Enabled = link.Item.Enabled,
-                    Visible = link.Item.Visible,
-                    LinkBehavior = LinkBehavior.HoverUnderline,
-                };
+                LinkLabel ll = new LinkLabel { Text = l.Item.Caption, AutoSize = true, Location = new Point(12, y), LinkBehavior = LinkBehavior.HoverUnderline };
                 ll.LinkClicked += (s, e) => l.Item.RaiseLinkClicked(l);
                 p.Controls.Add(ll);
                 y += Font.Height + 12;
@@ -308,7 +279,7 @@ namespace DevExpress.XtraNavBar
                 using (Brush b = new SolidBrush(back)) e.Graphics.FillRectangle(b, r);
                 e.Graphics.DrawLine(SystemPens.ControlLightLight, r.Left, r.Bottom - 1, r.Right, r.Bottom - 1);
                 Rectangle t = new Rectangle(r.X + 8, r.Y, r.Width - 16, r.Height);
-                TextRenderer.DrawText(e.Graphics, MarkupText.Strip(g.Caption ?? ""), Font, t, fore,
+                TextRenderer.DrawText(e.Graphics, g.Caption, Font, t, fore,
                     TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
             }
         }
@@ -347,7 +318,5 @@ namespace DevExpress.XtraNavBar
 namespace DevExpress.XtraNavBar.ViewInfo
 {
     /// <summary>The drawing style of a NavBarControl; only the side-bar look is drawn here.</summary>
-    public class BaseViewInfoRegistrator { }
-
-    public class Office3ViewInfoRegistrator : BaseViewInfoRegistrator { }
+    public class Office3ViewInfoRegistrator { }
 }

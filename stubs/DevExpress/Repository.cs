@@ -21,7 +21,6 @@ namespace DevExpress.XtraEditors.Repository
         internal event EventHandler PropertiesChanged;
 
         public string Name { get; set; }
-        public object Tag { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         public bool ReadOnly
@@ -174,7 +173,7 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         /// <summary>Raises CheckedChanged with the editor (a check box of the grid) as sender.</summary>
-        public void RaiseCheckedChanged(object sender, EventArgs e)
+        internal void RaiseCheckedChanged(object sender, EventArgs e)
         {
             CheckedChanged?.Invoke(sender, e);
         }

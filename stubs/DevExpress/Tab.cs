@@ -8,17 +8,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
-    public class TabPageChangedEventArgs : EventArgs
-    {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
-        {
-            PrevPage = prevPage;
-            Page = page;
-        }
-
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
-    }
+    public class TabPageChangedEventArgs : EventArgs { }
 
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
@@ -94,11 +84,10 @@ namespace DevExpress.XtraTab
             set
             {
                 if (value == selected) return;
-                XtraTabPage prev = selected;
                 selected = value;
                 PerformLayout();
                 Invalidate();
-                SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, value));
+                SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs());
             }
         }
 
@@ -162,7 +151,7 @@ namespace DevExpress.XtraTab
                 using (Brush b = new SolidBrush(sel ? SystemColors.Window : SystemColors.Control))
                     e.Graphics.FillRectangle(b, r);
                 e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - (sel ? 0 : 1));
-                TextRenderer.DrawText(e.Graphics, MarkupText.Strip(h.Item1.Text), Font, r, ForeColor,
+                TextRenderer.DrawText(e.Graphics, h.Item1.Text, Font, r, ForeColor,
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
             }
             e.Graphics.DrawLine(SystemPens.ControlDark, 0, HeaderHeight - 1, ClientSize.Width, HeaderHeight - 1);
@@ -183,7 +172,7 @@ namespace DevExpress.XtraTab
             foreach (XtraTabPage p in TabPages)
             {
                 if (!p.PageVisible) continue;
-                int w = TextRenderer.MeasureText(g, MarkupText.Strip(p.Text), Font).Width + 20;
+                int w = TextRenderer.MeasureText(g, p.Text, Font).Width + 20;
                 yield return Tuple.Create(p, new Rectangle(x, 2, w, HeaderHeight - 2));
                 x += w;
             }

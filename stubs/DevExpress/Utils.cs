@@ -8,11 +8,7 @@ namespace DevExpress.Utils
     public enum DefaultBoolean { True, False, Default }
 
     /// <summary>Word wrap of a text; DefaultIfEmpty is a value this project's code sets.</summary>
-    public enum WordWrap { Default, NoWrap, Wrap, DefaultIfEmpty }
-
-    public enum HorzAlignment { Default, Near, Center, Far }
-
-    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum WordWrap { Default, NoWrap, DefaultIfEmpty }
 
     public class AppearanceOptions
     {
@@ -20,8 +16,6 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -35,9 +29,6 @@ namespace DevExpress.Utils
             get { return wordWrap; }
             set { wordWrap = value; Changed?.Invoke(this, EventArgs.Empty); }
         }
-
-        public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
     }
 
     /// <summary>Colours, font and text options of one visual element. Setting a value tells the owner
@@ -61,23 +52,20 @@ namespace DevExpress.Utils
         public Font Font
         {
             get { return font; }
-            set { font = value; Options.UseFont = value != null; OnChanged(); }
+            set { font = value; OnChanged(); }
         }
 
         public Color ForeColor
         {
             get { return foreColor; }
-            set { foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); }
+            set { foreColor = value; OnChanged(); }
         }
 
         public Color BackColor
         {
             get { return backColor; }
-            set { backColor = value; Options.UseBackColor = !value.IsEmpty; OnChanged(); }
+            set { backColor = value; OnChanged(); }
         }
-
-        public Color BackColor2 { get; set; }
-        public Color BorderColor { get; set; }
 
         /// <summary>Copies the values that were set onto a WinForms control.</summary>
         internal void ApplyTo(System.Windows.Forms.Control c)
@@ -93,18 +81,14 @@ namespace DevExpress.Utils
         }
     }
 
-    /// <summary>The HTML-like text markup (&lt;b&gt;, &lt;sup&gt;, &lt;size=..&gt;, &lt;br&gt; ...) is shown as plain text.</summary>
+    /// <summary>The HTML-like text markup the code writes (&lt;b&gt;, &lt;sub&gt;, &lt;sup&gt;, &lt;size=..&gt;) is shown as plain text.</summary>
     internal static class MarkupText
     {
-        private static readonly Regex Tag = new Regex(
-            @"</?(b|i|u|s|r|sup|sub|size|color|backcolor|font|href|image|nbsp)(=[^>]*)?\s*/?>",
-            RegexOptions.IgnoreCase | RegexOptions.Compiled);
-        private static readonly Regex Br = new Regex(@"<br\s*/?>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+        private static readonly Regex Tag = new Regex(@"</?(b|sub|sup|size)(=[^>]*)?>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
         public static string Strip(string text)
         {
-            if (string.IsNullOrEmpty(text) || text.IndexOf('<') < 0) return text;
-            return Tag.Replace(Br.Replace(text, Environment.NewLine), "");
+            return string.IsNullOrEmpty(text) ? text : Tag.Replace(text, "");
         }
     }
 }
