@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 
 namespace DevExpress.XtraBars
@@ -17,53 +18,26 @@ namespace DevExpress.XtraBars
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
+    /// <summary>The pictures of an item; a link shows Image (LargeImage is kept).</summary>
     public class BarItemImageOptions
     {
-        private readonly BarItem owner;
-        private Image image, largeImage;
-
-        internal BarItemImageOptions(BarItem owner)
-        {
-            this.owner = owner;
-        }
-
-        public Image Image
-        {
-            get { return image; }
-            set { image = value; owner.UpdateLinks(); }
-        }
-
-        public Image LargeImage
-        {
-            get { return largeImage; }
-            set { largeImage = value; owner.UpdateLinks(); }
-        }
+        public Image Image { get; set; }
+        public Image LargeImage { get; set; }
     }
 
-    /// <summary>A command of the menu or toolbar. Every place it is shown (link) follows its Caption and Enabled;
-    /// a click or PerformClick raises ItemClick.</summary>
+    /// <summary>A command of the menu or toolbar, shown (as links) when the manager's initialisation ends. Every link
+    /// follows its Enabled; a click or PerformClick raises ItemClick.</summary>
     public class BarItem : Component
     {
         private readonly List<ToolStripItem> links = new List<ToolStripItem>();
-        private string caption;
         private bool enabled = true;
-
-        public BarItem()
-        {
-            ImageOptions = new BarItemImageOptions(this);
-        }
 
         public event ItemClickEventHandler ItemClick;
 
-        public BarItemImageOptions ImageOptions { get; }
+        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public int Id { get; set; }
         public string Name { get; set; }
-
-        public string Caption
-        {
-            get { return caption; }
-            set { caption = value; UpdateLinks(); }
-        }
+        public string Caption { get; set; }
 
         public bool Enabled
         {
@@ -99,44 +73,32 @@ namespace DevExpress.XtraBars
             return t;
         }
 
-        internal void UpdateLinks()
+        protected void UpdateLinks()
         {
             foreach (ToolStripItem t in links) UpdateLink(t);
         }
 
-        /// <summary>The picture a link shows: the large one on a toolbar if there is one.</summary>
-        internal Image LinkImage(ToolStripItem t)
-        {
-            bool onBar = !(t is ToolStripMenuItem);
-            return onBar && this is BarLargeButtonItem ? ImageOptions.LargeImage ?? ImageOptions.Image : ImageOptions.Image ?? ImageOptions.LargeImage;
-        }
-
         protected virtual void UpdateLink(ToolStripItem t)
         {
-            t.Text = caption;
-            t.ToolTipText = caption?.Replace("&", "");
+            t.Text = Caption;
+            t.ToolTipText = Caption?.Replace("&", "");
             t.Enabled = enabled;
-            t.Image = LinkImage(t);
-            if (!(t is ToolStripMenuItem) && t.Image != null)
-            {
-                BarLargeButtonItem large = this as BarLargeButtonItem;
-                t.DisplayStyle = large != null && !large.ShowCaptionOnBar ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.ImageAndText;
-                t.TextImageRelation = TextImageRelation.ImageAboveText;
-            }
+            t.Image = ImageOptions.Image;
         }
     }
 
     public class BarButtonItem : BarItem { }
 
-    /// <summary>A toolbar button with a large picture; ShowCaptionOnBar false shows the picture only.</summary>
+    /// <summary>A toolbar button with its picture above its text; ShowCaptionOnBar false shows the picture only.</summary>
     public class BarLargeButtonItem : BarButtonItem
     {
-        private bool showCaptionOnBar = true;
+        public bool ShowCaptionOnBar { get; set; } = true;
 
-        public bool ShowCaptionOnBar
+        protected override void UpdateLink(ToolStripItem t)
         {
-            get { return showCaptionOnBar; }
-            set { showCaptionOnBar = value; UpdateLinks(); }
+            base.UpdateLink(t);
+            t.DisplayStyle = ShowCaptionOnBar || t.Image == null ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
+            t.TextImageRelation = TextImageRelation.ImageAboveText;
         }
     }
 
@@ -147,7 +109,7 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateLink(bool inMenu)
         {
-            ToolStripDropDownItem t = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            ToolStripMenuItem t = new ToolStripMenuItem();
             LinksPersistInfo.AddTo(t.DropDownItems, true);
             return AddLink(t);
         }
@@ -191,10 +153,7 @@ namespace DevExpress.XtraBars
         protected override void UpdateLink(ToolStripItem t)
         {
             base.UpdateLink(t);
-            ToolStripMenuItem m = t as ToolStripMenuItem;
-            if (m != null) m.Checked = isChecked;
-            ToolStripButton b = t as ToolStripButton;
-            if (b != null) b.Checked = isChecked;
+            ((ToolStripMenuItem)t).Checked = isChecked;
         }
     }
 
@@ -213,18 +172,12 @@ namespace DevExpress.XtraBars
         public bool BeginGroup { get; }
     }
 
-    public class LinksInfo : Collection<LinkPersistInfo>
+    public class LinksInfo : NotifyingCollection<LinkPersistInfo>
     {
-        public void AddRange(LinkPersistInfo[] links)
-        {
-            foreach (LinkPersistInfo l in links) Add(l);
-        }
-
         internal void AddTo(ToolStripItemCollection target, bool inMenu)
         {
             foreach (LinkPersistInfo l in this)
             {
-                if (l.Item == null) continue;
                 if (l.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
                 target.Add(l.Item.CreateLink(inMenu));
             }
@@ -273,47 +226,19 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarCollection : Collection<Bar>
-    {
-        public void AddRange(Bar[] bars)
-        {
-            foreach (Bar b in bars) Add(b);
-        }
-    }
-
-    public class BarItems : Collection<BarItem>
-    {
-        private readonly BarManager manager;
-
-        internal BarItems(BarManager manager)
-        {
-            this.manager = manager;
-        }
-
-        public void AddRange(BarItem[] items)
-        {
-            foreach (BarItem i in items) Add(i);
-        }
-
-        protected override void InsertItem(int index, BarItem item)
-        {
-            base.InsertItem(index, item);
-            item.Manager = manager;
-        }
-    }
-
-    /// <summary>Holds the bars and items of a form and shows them when its initialisation ends (EndInit).</summary>
+    /// <summary>Holds the bars and items of a form and shows them in its top BarDockControl when its initialisation
+    /// ends (EndInit).</summary>
     public class BarManager : Component, ISupportInitialize, IDXMenuManager
     {
         public BarManager(IContainer container)
         {
-            Items = new BarItems(this);
+            Items = new NotifyingCollection<BarItem>(i => i.Manager = this);
             container?.Add(this);
         }
 
-        public BarCollection Bars { get; } = new BarCollection();
+        public NotifyingCollection<Bar> Bars { get; } = new NotifyingCollection<Bar>();
         public Collection<BarDockControl> DockControls { get; } = new Collection<BarDockControl>();
-        public BarItems Items { get; }
+        public NotifyingCollection<BarItem> Items { get; }
         public Control Form { get; set; }
         public Bar MainMenu { get; set; }
         public int MaxItemId { get; set; }
@@ -322,23 +247,8 @@ namespace DevExpress.XtraBars
 
         public void EndInit()
         {
-            BuildBars();
-        }
-
-        private void BuildBars()
-        {
-            BarDockControl host = DockControls.FirstOrDefault(d => d.Dock == DockStyle.Top) ?? DockControls.FirstOrDefault();
-            if (host == null)
-            {
-                if (Form == null) return;
-                host = new BarDockControl { Manager = this };
-                Form.Controls.Add(host);
-            }
-            foreach (BarDockControl d in DockControls)
-                if (d != host) d.Size = Size.Empty;
-            host.Dock = DockStyle.Top;
+            BarDockControl host = DockControls.First(d => d.Dock == DockStyle.Top);
             host.SuspendLayout();
-            host.Controls.Clear();
             foreach (Bar bar in Bars.OrderBy(b => b.DockRow).ThenBy(b => b.DockCol))
             {
                 bool menu = bar == MainMenu;

@@ -1,6 +1,5 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraEditors.Controls), written from this project's callers; not DevExpress itself.
 using System;
-using System.Collections.ObjectModel;
 
 namespace DevExpress.XtraEditors.Controls
 {
@@ -32,33 +31,6 @@ namespace DevExpress.XtraEditors.Controls
         internal string Symbol => Kind == ButtonPredefines.Plus ? "+" : Kind == ButtonPredefines.Minus ? "\u2212" : "\u2026";
     }
 
-    /// <summary>A list that tells its owner when it changes.</summary>
-    public class NotifyingCollection<T> : Collection<T>
-    {
-        internal event EventHandler Changed;
-
-        public void AddRange(T[] items)
-        {
-            foreach (T i in items) Items.Add(i);
-            OnChanged();
-        }
-
-        protected override void InsertItem(int index, T item) { base.InsertItem(index, item); OnChanged(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); OnChanged(); }
-        protected override void SetItem(int index, T item) { base.SetItem(index, item); OnChanged(); }
-        protected override void ClearItems() { base.ClearItems(); OnChanged(); }
-
-        private void OnChanged()
-        {
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-    }
-
-    public class EditorButtonCollection : NotifyingCollection<EditorButton> { }
-
-    /// <summary>The items of a combo box: any objects, shown with ToString().</summary>
-    public class ComboBoxItemCollection : NotifyingCollection<object> { }
-
     /// <summary>One choice of a radio group: its value and its text.</summary>
     public class RadioGroupItem
     {
@@ -71,8 +43,6 @@ namespace DevExpress.XtraEditors.Controls
         public object Value { get; }
         public string Description { get; }
     }
-
-    public class RadioGroupItemCollection : NotifyingCollection<RadioGroupItem> { }
 
     public class ButtonPressedEventArgs : EventArgs { }
 

@@ -122,6 +122,20 @@ namespace DevExpress.XtraEditors
             EditValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>Updates the inner control from code, with syncing set so that its own events are ignored.</summary>
+        protected void Quietly(Action update)
+        {
+            syncing = true;
+            try
+            {
+                update();
+            }
+            finally
+            {
+                syncing = false;
+            }
+        }
+
         /// <summary>Puts an inner WinForms control over the editor (laid out by hand: Mono does not stretch a docked
         /// multi-line text box).</summary>
         protected T Host<T>(T inner) where T : Control
@@ -313,33 +327,20 @@ namespace DevExpress.XtraEditors
 
         protected override void OnPropertiesChanged()
         {
-            syncing = true;
-            try
+            Quietly(() =>
             {
                 combo.BeginUpdate();
                 combo.Items.Clear();
                 foreach (object o in Properties.Items) combo.Items.Add(o ?? "");
                 combo.SelectedIndex = SelectedIndex;
                 combo.EndUpdate();
-            }
-            finally
-            {
-                syncing = false;
-            }
+            });
         }
 
         private void SetValue(object value, int oldIndex)
         {
             editValue = value;
-            syncing = true;
-            try
-            {
-                combo.SelectedIndex = SelectedIndex;
-            }
-            finally
-            {
-                syncing = false;
-            }
+            Quietly(() => combo.SelectedIndex = SelectedIndex);
             if (SelectedIndex != oldIndex) SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
         }
     }
@@ -396,17 +397,11 @@ namespace DevExpress.XtraEditors
 
         protected override void OnPropertiesChanged()
         {
-            syncing = true;
-            try
+            Quietly(() =>
             {
                 spin.ReadOnly = Properties.ReadOnly;
                 spin.DecimalPlaces = DecimalPlaces();
-                spin.Increment = 1m;
-            }
-            finally
-            {
-                syncing = false;
-            }
+            });
             ShowValue();
         }
 
@@ -430,15 +425,7 @@ namespace DevExpress.XtraEditors
 
         private void ShowValue()
         {
-            syncing = true;
-            try
-            {
-                spin.Value = Math.Max(spin.Minimum, Math.Min(spin.Maximum, value));
-            }
-            finally
-            {
-                syncing = false;
-            }
+            Quietly(() => spin.Value = Math.Max(spin.Minimum, Math.Min(spin.Maximum, value)));
         }
 
         /// <summary>Reads the typed text when the box is left: Mono's box drops a one-key edit that follows an unchanged text.</summary>
@@ -565,16 +552,16 @@ namespace DevExpress.XtraEditors
 
         protected override void OnPropertiesChanged()
         {
-            syncing = true;
-            Controls.Clear();
-            foreach (RadioGroupItem item in Properties.Items)
+            Quietly(() =>
             {
-                RadioGroupItem it = item;
-                RadioButton rb = new RadioButton { Text = item.Description, AutoCheck = true, UseMnemonic = false };
-                rb.CheckedChanged += (s, e) => { if (!syncing && rb.Checked) EditValue = it.Value; };
-                Controls.Add(rb);
-            }
-            syncing = false;
+                Controls.Clear();
+                foreach (RadioGroupItem item in Properties.Items)
+                {
+                    RadioButton rb = new RadioButton { Text = item.Description, AutoCheck = true, UseMnemonic = false };
+                    rb.CheckedChanged += (s, e) => { if (!syncing && rb.Checked) EditValue = item.Value; };
+                    Controls.Add(rb);
+                }
+            });
             ShowSelection();
             PerformLayout();
         }
@@ -590,10 +577,11 @@ namespace DevExpress.XtraEditors
 
         private void ShowSelection()
         {
-            syncing = true;
             int sel = SelectedIndex;
-            for (int i = 0; i < Controls.Count; i++) ((RadioButton)Controls[i]).Checked = i == sel;
-            syncing = false;
+            Quietly(() =>
+            {
+                for (int i = 0; i < Controls.Count; i++) ((RadioButton)Controls[i]).Checked = i == sel;
+            });
         }
     }
 
@@ -620,9 +608,7 @@ namespace DevExpress.XtraEditors
             {
                 if (value == isChecked) return;
                 isChecked = value;
-                syncing = true;
-                check.Checked = value;
-                syncing = false;
+                Quietly(() => check.Checked = value);
                 CheckedChanged?.Invoke(this, EventArgs.Empty);
             }
         }

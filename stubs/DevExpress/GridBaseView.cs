@@ -24,10 +24,9 @@ namespace DevExpress.XtraGrid.Views.Base
             set
             {
                 if (gridControl == value) return;
-                GridControl old = gridControl;
                 gridControl = value;
-                Attach(old, value);
-                if (value != null && value.MainView == null) value.MainView = this;
+                Attach(value);
+                if (value.MainView == null) value.MainView = this;
                 else Sync();
             }
         }
@@ -44,8 +43,8 @@ namespace DevExpress.XtraGrid.Views.Base
             CellValueChanged?.Invoke(this, e);
         }
 
-        /// <summary>Moves the view from one grid control to another.</summary>
-        internal abstract void Attach(GridControl from, GridControl to);
+        /// <summary>Listens to the table of the grid control the view is set to (once, by the designer code).</summary>
+        internal abstract void Attach(GridControl to);
 
         /// <summary>Shows the grid control's data source again.</summary>
         internal abstract void Sync();

@@ -1,6 +1,5 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraGrid.Columns), written from this project's callers; not DevExpress itself.
 using System;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -77,28 +76,6 @@ namespace DevExpress.XtraGrid.Columns
         private void Changed()
         {
             View?.LayoutColumns();
-        }
-    }
-
-    public class GridColumnCollection : Collection<GridColumn>
-    {
-        private readonly GridView view;
-
-        internal GridColumnCollection(GridView view)
-        {
-            this.view = view;
-        }
-
-        public void AddRange(GridColumn[] columns)
-        {
-            foreach (GridColumn c in columns) Add(c);
-        }
-
-        protected override void InsertItem(int index, GridColumn item)
-        {
-            base.InsertItem(index, item);
-            item.View = view;
-            view.Sync();
         }
     }
 }

@@ -1,25 +1,16 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraGrid), written from this project's callers; not DevExpress itself.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid
 {
-    /// <summary>A list of grid parts filled by the designer code with AddRange.</summary>
-    public class GridItemCollection<T> : Collection<T>
-    {
-        public void AddRange(T[] items)
-        {
-            foreach (T item in items) Add(item);
-        }
-    }
-
     /// <summary>Shows the bound list (DataSource) through its main view in a table.</summary>
     public class GridControl : Control, ISupportInitialize
     {
@@ -34,9 +25,9 @@ namespace DevExpress.XtraGrid
 
         internal GridBox Box { get; }
 
-        public GridItemCollection<RepositoryItem> RepositoryItems { get; } = new GridItemCollection<RepositoryItem>();
+        public NotifyingCollection<RepositoryItem> RepositoryItems { get; } = new NotifyingCollection<RepositoryItem>();
 
-        public GridItemCollection<BaseView> ViewCollection { get; } = new GridItemCollection<BaseView>();
+        public NotifyingCollection<BaseView> ViewCollection { get; } = new NotifyingCollection<BaseView>();
 
         public BaseView MainView
         {

@@ -56,10 +56,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridView()
         {
-            Columns = new GridColumnCollection(this);
+            Columns = new NotifyingCollection<GridColumn>(c =>
+            {
+                c.View = this;
+                Sync();
+            });
         }
 
-        public GridColumnCollection Columns { get; }
+        public NotifyingCollection<GridColumn> Columns { get; }
 
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
@@ -106,23 +110,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        internal override void Attach(GridControl from, GridControl to)
+        internal override void Attach(GridControl to)
         {
-            if (from != null)
-            {
-                from.Box.CellValidating -= BoxCellValidating;
-                from.Box.CellValueChanged -= BoxCellValueChanged;
-                from.Box.CellMouseClick -= BoxCellMouseClick;
-                from.Box.KeyDown -= BoxKeyDown;
-            }
-            if (to != null)
-            {
-                to.Box.CellValidating += BoxCellValidating;
-                to.Box.CellValueChanged += BoxCellValueChanged;
-                to.Box.CellMouseClick += BoxCellMouseClick;
-                to.Box.KeyDown += BoxKeyDown;
-            }
-            itemType = null;
+            to.Box.CellValidating += BoxCellValidating;
+            to.Box.CellValueChanged += BoxCellValueChanged;
+            to.Box.CellMouseClick += BoxCellMouseClick;
+            to.Box.KeyDown += BoxKeyDown;
         }
 
         internal override void Sync()

@@ -3,7 +3,6 @@
 // container, or its item links. Expanded = true makes a group the active one.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -57,14 +56,6 @@ namespace DevExpress.XtraNavBar
         public NavBarItem Item { get; }
     }
 
-    public class NavBarItemLinkCollection : Collection<NavBarItemLink>
-    {
-        public void AddRange(NavBarItemLink[] links)
-        {
-            foreach (NavBarItemLink l in links) Add(l);
-        }
-    }
-
     /// <summary>A group of the side bar: a header (Caption) and a body (ControlContainer, or its ItemLinks).</summary>
     public class NavBarGroup : Component
     {
@@ -81,7 +72,7 @@ namespace DevExpress.XtraNavBar
         public NavBarGroupControlContainer ControlContainer { get; set; }
         public int GroupClientHeight { get; set; }
         public NavBarGroupStyle GroupStyle { get; set; }
-        public NavBarItemLinkCollection ItemLinks { get; } = new NavBarItemLinkCollection();
+        public NotifyingCollection<NavBarItemLink> ItemLinks { get; } = new NotifyingCollection<NavBarItemLink>();
 
         /// <summary>True for the open group; setting true opens this group.</summary>
         public bool Expanded
@@ -116,35 +107,6 @@ namespace DevExpress.XtraNavBar
         internal Control Body => GroupStyle == NavBarGroupStyle.ControlContainer && ControlContainer != null ? (Control)ControlContainer : LinkPanel;
     }
 
-    public class NavBarGroupCollection : Collection<NavBarGroup>
-    {
-        private readonly NavBarControl owner;
-
-        internal NavBarGroupCollection(NavBarControl owner)
-        {
-            this.owner = owner;
-        }
-
-        public void AddRange(NavBarGroup[] groups)
-        {
-            foreach (NavBarGroup g in groups) Add(g);
-        }
-
-        protected override void InsertItem(int index, NavBarGroup item)
-        {
-            base.InsertItem(index, item);
-            owner.OnGroupAdded(item);
-        }
-    }
-
-    public class NavBarItemCollection : Collection<NavBarItem>
-    {
-        public void AddRange(NavBarItem[] items)
-        {
-            foreach (NavBarItem i in items) Add(i);
-        }
-    }
-
     public class NavBarAppearances
     {
         public AppearanceObject GroupHeader { get; } = new AppearanceObject();
@@ -168,14 +130,14 @@ namespace DevExpress.XtraNavBar
 
         public NavBarControl()
         {
-            Groups = new NavBarGroupCollection(this);
+            Groups = new NotifyingCollection<NavBarGroup>(OnGroupAdded);
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
         }
 
         public event NavBarGroupEventHandler ActiveGroupChanged;
 
-        public NavBarGroupCollection Groups { get; }
-        public NavBarItemCollection Items { get; } = new NavBarItemCollection();
+        public NotifyingCollection<NavBarGroup> Groups { get; }
+        public NotifyingCollection<NavBarItem> Items { get; } = new NotifyingCollection<NavBarItem>();
         public NavBarAppearances Appearance { get; } = new NavBarAppearances();
         public NavPaneOptions OptionsNavPane { get; } = new NavPaneOptions();
         public Office3ViewInfoRegistrator View { get; set; }
@@ -255,9 +217,8 @@ namespace DevExpress.XtraNavBar
             int y = 8;
             foreach (NavBarItemLink link in g.ItemLinks)
             {
-                NavBarItemLink l = link;
-                LinkLabel ll = new LinkLabel { Text = l.Item.Caption, AutoSize = true, Location = new Point(12, y), LinkBehavior = LinkBehavior.HoverUnderline };
-                ll.LinkClicked += (s, e) => l.Item.RaiseLinkClicked(l);
+                LinkLabel ll = new LinkLabel { Text = link.Item.Caption, AutoSize = true, Location = new Point(12, y), LinkBehavior = LinkBehavior.HoverUnderline };
+                ll.LinkClicked += (s, e) => link.Item.RaiseLinkClicked(link);
                 p.Controls.Add(ll);
                 y += Font.Height + 12;
             }

@@ -76,7 +76,7 @@ namespace DevExpress.XtraEditors.Repository
             Buttons.Changed += (s, e) => OnPropertiesChanged();
         }
 
-        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public NotifyingCollection<EditorButton> Buttons { get; } = new NotifyingCollection<EditorButton>();
 
         public TextEditStyles TextEditStyle
         {
@@ -92,7 +92,8 @@ namespace DevExpress.XtraEditors.Repository
             Items.Changed += (s, e) => OnPropertiesChanged();
         }
 
-        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        /// <summary>The items: any objects, shown with ToString().</summary>
+        public NotifyingCollection<object> Items { get; } = new NotifyingCollection<object>();
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
@@ -156,7 +157,7 @@ namespace DevExpress.XtraEditors.Repository
             Items.Changed += (s, e) => OnPropertiesChanged();
         }
 
-        public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
+        public NotifyingCollection<RadioGroupItem> Items { get; } = new NotifyingCollection<RadioGroupItem>();
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem

@@ -1,6 +1,5 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraTab: tab control), written from this project's callers; not DevExpress itself.
 using System;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -40,27 +39,6 @@ namespace DevExpress.XtraTab
         }
     }
 
-    public class XtraTabPageCollection : Collection<XtraTabPage>
-    {
-        private readonly XtraTabControl owner;
-
-        internal XtraTabPageCollection(XtraTabControl owner)
-        {
-            this.owner = owner;
-        }
-
-        public void AddRange(XtraTabPage[] pages)
-        {
-            foreach (XtraTabPage p in pages) Add(p);
-        }
-
-        protected override void InsertItem(int index, XtraTabPage item)
-        {
-            base.InsertItem(index, item);
-            owner.OnPageAdded(item);
-        }
-    }
-
     /// <summary>Pages with a row of headers on top (ShowTabHeader False: no headers). Only the selected page is
     /// shown; choosing another page, by a click or in code, raises SelectedPageChanged.</summary>
     public class XtraTabControl : Control, ISupportInitialize
@@ -70,13 +48,13 @@ namespace DevExpress.XtraTab
 
         public XtraTabControl()
         {
-            TabPages = new XtraTabPageCollection(this);
+            TabPages = new NotifyingCollection<XtraTabPage>(OnPageAdded);
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
         }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
 
-        public XtraTabPageCollection TabPages { get; }
+        public NotifyingCollection<XtraTabPage> TabPages { get; }
 
         public XtraTabPage SelectedTabPage
         {

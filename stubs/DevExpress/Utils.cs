@@ -1,5 +1,6 @@
 // Stand-in for DevExpress (namespace DevExpress.Utils), written from this project's callers; not DevExpress itself.
 using System;
+using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Text.RegularExpressions;
 
@@ -77,6 +78,37 @@ namespace DevExpress.Utils
 
         private void OnChanged()
         {
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>A list the designer code fills (AddRange); it tells its owner of each item added and of every change.</summary>
+    public class NotifyingCollection<T> : Collection<T>
+    {
+        private readonly Action<T> added;
+
+        internal NotifyingCollection(Action<T> added = null)
+        {
+            this.added = added;
+        }
+
+        internal event EventHandler Changed;
+
+        public void AddRange(T[] items)
+        {
+            foreach (T i in items) Add(i);
+        }
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            added?.Invoke(item);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
             Changed?.Invoke(this, EventArgs.Empty);
         }
     }
