@@ -97,7 +97,8 @@ namespace DevExpress.XtraBars
         protected override void UpdateLink(ToolStripItem t)
         {
             base.UpdateLink(t);
-            t.DisplayStyle = ShowCaptionOnBar || t.Image == null ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
+            if (t.Image == null) return;
+            t.DisplayStyle = ShowCaptionOnBar ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
             t.TextImageRelation = TextImageRelation.ImageAboveText;
         }
     }

@@ -157,7 +157,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A one-line text editor; EditValue is its Text.</summary>
+    /// <summary>A one-line text editor; a change of its Text raises EditValueChanged.</summary>
     public class TextEdit : BaseEdit
     {
         /// <summary>The text box; null in the editors that show another inner control.</summary>
@@ -252,15 +252,13 @@ namespace DevExpress.XtraEditors
             box.Visible = !hideText;
             box.ReadOnly |= Properties.TextEditStyle == TextEditStyles.DisableTextEditor;
             buttonPanel.Controls.Clear();
-            int n = 0;
             foreach (EditorButton b in Properties.Buttons)
             {
                 Button btn = new Button { Text = b.Symbol, Font = new Font(FontFamily.GenericSansSerif, 7f) }; // small: Mono draws no text that does not fit
                 btn.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs());
                 buttonPanel.Controls.Add(btn);
-                n++;
             }
-            buttonPanel.Width = n * 20;
+            buttonPanel.Width = Properties.Buttons.Count * 20;
             PerformLayout();
         }
 
@@ -325,6 +323,12 @@ namespace DevExpress.XtraEditors
             set { EditValue = string.IsNullOrEmpty(value) ? null : value; }
         }
 
+        public override Color BackColor
+        {
+            get { return combo.BackColor; }
+            set { combo.BackColor = value; }
+        }
+
         protected override void OnPropertiesChanged()
         {
             Quietly(() =>
@@ -382,7 +386,7 @@ namespace DevExpress.XtraEditors
         public override object EditValue
         {
             get { return value; }
-            set { Value = value == null || value is DBNull ? 0m : Convert.ToDecimal(value, CultureInfo.CurrentCulture); }
+            set { Value = Convert.ToDecimal(value, CultureInfo.CurrentCulture); }
         }
 
         public override string Text
@@ -393,6 +397,12 @@ namespace DevExpress.XtraEditors
                 decimal d;
                 if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.CurrentCulture, out d)) Value = d;
             }
+        }
+
+        public override Color BackColor
+        {
+            get { return spin.BackColor; }
+            set { spin.BackColor = value; }
         }
 
         protected override void OnPropertiesChanged()
@@ -616,7 +626,6 @@ namespace DevExpress.XtraEditors
         protected override void OnPropertiesChanged()
         {
             check.Text = Properties.Caption;
-            check.Enabled = !Properties.ReadOnly;
         }
     }
 

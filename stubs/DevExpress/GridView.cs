@@ -36,7 +36,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsView
     {
-        /// <summary>Captions may hold markup (&lt;sup&gt;, &lt;size=..&gt;, &lt;b&gt;); shown as plain text.</summary>
+        /// <summary>Captions may hold markup (&lt;sub&gt;); shown as plain text.</summary>
         public bool AllowHtmlDrawHeaders { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }

@@ -59,15 +59,9 @@ namespace DevExpress.XtraNavBar
     /// <summary>A group of the side bar: a header (Caption) and a body (ControlContainer, or its ItemLinks).</summary>
     public class NavBarGroup : Component
     {
-        private bool expanded, visible = true;
-        private string caption;
+        private bool visible = true;
 
-        public string Caption
-        {
-            get { return caption; }
-            set { caption = value; Owner?.Invalidate(); }
-        }
-
+        public string Caption { get; set; }
         public string Name { get; set; }
         public NavBarGroupControlContainer ControlContainer { get; set; }
         public int GroupClientHeight { get; set; }
@@ -77,10 +71,9 @@ namespace DevExpress.XtraNavBar
         /// <summary>True for the open group; setting true opens this group.</summary>
         public bool Expanded
         {
-            get { return Owner != null ? Owner.ActiveGroup == this : expanded; }
+            get { return Owner?.ActiveGroup == this; }
             set
             {
-                expanded = value;
                 if (value && Owner != null) Owner.ActiveGroup = this;
             }
         }
@@ -98,13 +91,10 @@ namespace DevExpress.XtraNavBar
 
         internal NavBarControl Owner { get; set; }
 
-        /// <summary>Expanded was set before the group joined a control.</summary>
-        internal bool ExpandedBeforeAdded => expanded;
-
         /// <summary>The links of a group without a control container.</summary>
         internal Panel LinkPanel { get; set; }
 
-        internal Control Body => GroupStyle == NavBarGroupStyle.ControlContainer && ControlContainer != null ? (Control)ControlContainer : LinkPanel;
+        internal Control Body => (Control)ControlContainer ?? LinkPanel;
     }
 
     public class NavBarAppearances
@@ -157,6 +147,9 @@ namespace DevExpress.XtraNavBar
 
         private int HeaderHeight => Font.Height + 12;
 
+        /// <summary>The height of the open group's body: what the visible headers leave.</summary>
+        private int BodyHeight => Math.Max(0, ClientSize.Height - Groups.Count(g => g.Visible) * HeaderHeight);
+
         public void BeginInit() { }
 
         public void EndInit() { }
@@ -164,7 +157,7 @@ namespace DevExpress.XtraNavBar
         internal void OnGroupAdded(NavBarGroup g)
         {
             g.Owner = this;
-            if ((active == null || g.ExpandedBeforeAdded) && g.Visible) active = g;
+            if (active == null && g.Visible) active = g;
             PerformLayout();
             Invalidate();
         }
@@ -179,13 +172,11 @@ namespace DevExpress.XtraNavBar
 
         private IEnumerable<Tuple<NavBarGroup, Rectangle>> Headers()
         {
-            int h = HeaderHeight, y = 0;
-            List<NavBarGroup> shown = Groups.Where(g => g.Visible).ToList();
-            int body = Math.Max(0, ClientSize.Height - shown.Count * h);
-            foreach (NavBarGroup g in shown)
+            int y = 0;
+            foreach (NavBarGroup g in Groups.Where(x => x.Visible))
             {
-                yield return Tuple.Create(g, new Rectangle(0, y, ClientSize.Width, h));
-                y += h + (g == active ? body : 0);
+                yield return Tuple.Create(g, new Rectangle(0, y, ClientSize.Width, HeaderHeight));
+                y += HeaderHeight + (g == active ? BodyHeight : 0);
             }
         }
 
@@ -195,8 +186,6 @@ namespace DevExpress.XtraNavBar
             {
                 if (g.Body == null && g.ItemLinks.Count > 0) g.LinkPanel = CreateLinkPanel(g);
             }
-            int h = HeaderHeight;
-            int body = Math.Max(0, ClientSize.Height - Groups.Count(g => g.Visible) * h);
             foreach (NavBarGroup g in Groups)
             {
                 if (g.Body != null) g.Body.Visible = false;
@@ -205,7 +194,7 @@ namespace DevExpress.XtraNavBar
             {
                 Control b = hr.Item1.Body;
                 if (hr.Item1 != active || b == null) continue;
-                b.SetBounds(0, hr.Item2.Bottom, ClientSize.Width, body);
+                b.SetBounds(0, hr.Item2.Bottom, ClientSize.Width, BodyHeight);
                 b.Visible = true;
             }
             base.OnLayout(levent);

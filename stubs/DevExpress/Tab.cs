@@ -31,12 +31,6 @@ namespace DevExpress.XtraTab
                 (Parent as XtraTabControl)?.OnPageVisibleChanged(this);
             }
         }
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            Parent?.Invalidate();
-        }
     }
 
     /// <summary>Pages with a row of headers on top (ShowTabHeader False: no headers). Only the selected page is
