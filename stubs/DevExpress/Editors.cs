@@ -14,11 +14,11 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     [Flags]
-    public enum ShowNullValuePromptOptions { Default = 0, NullValue = 1, EmptyValue = 2, EditorFocused = 4, EditorReadOnly = 8 }
+    public enum ShowNullValuePromptOptions { EmptyValue = 2, EditorFocused = 4, EditorReadOnly = 8 }
 
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageLocation { Default, MiddleCenter }
 
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
+    public enum SplitFixedPanel { None }
 
     /// <summary>The icon of a form; setting it sets Form.Icon.</summary>
     public class FormIconOptions
@@ -86,11 +86,6 @@ namespace DevExpress.XtraEditors
         {
             TextFormatFlags flags = TextFormatFlags.NoPrefix
                 | (Appearance.TextOptions.WordWrap == WordWrap.NoWrap ? TextFormatFlags.SingleLine : TextFormatFlags.WordBreak);
-            switch (Appearance.TextOptions.HAlignment)
-            {
-                case HorzAlignment.Center: flags |= TextFormatFlags.HorizontalCenter; break;
-                case HorzAlignment.Far: flags |= TextFormatFlags.Right; break;
-            }
             Rectangle r = new Rectangle(Padding.Left, Padding.Top, ClientSize.Width - Padding.Horizontal, ClientSize.Height - Padding.Vertical);
             TextRenderer.DrawText(e.Graphics, Text, Font, r, Enabled ? ForeColor : SystemColors.GrayText, flags);
         }
@@ -127,6 +122,20 @@ namespace DevExpress.XtraEditors
             EditValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>Updates the inner control from code, with syncing set so that its own events are ignored.</summary>
+        protected void Quietly(Action update)
+        {
+            syncing = true;
+            try
+            {
+                update();
+            }
+            finally
+            {
+                syncing = false;
+            }
+        }
+
         /// <summary>Puts an inner WinForms control over the editor (laid out by hand: Mono does not stretch a docked
         /// multi-line text box).</summary>
         protected T Host<T>(T inner) where T : Control
@@ -148,7 +157,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A one-line text editor; EditValue is its Text.</summary>
+    /// <summary>A one-line text editor; a change of its Text raises EditValueChanged.</summary>
     public class TextEdit : BaseEdit
     {
         /// <summary>The text box; null in the editors that show another inner control.</summary>
@@ -172,12 +181,6 @@ namespace DevExpress.XtraEditors
             set { box.Text = DisplayText(value ?? ""); }
         }
 
-        public override object EditValue
-        {
-            get { return Text; }
-            set { Text = value?.ToString() ?? ""; }
-        }
-
         public override Color BackColor
         {
             get { return box != null ? box.BackColor : base.BackColor; }
@@ -196,7 +199,6 @@ namespace DevExpress.XtraEditors
         {
             if (box.Text == lastText) return;
             lastText = box.Text;
-            OnTextChanged(EventArgs.Empty);
             RaiseEditValueChanged();
         }
     }
@@ -220,8 +222,7 @@ namespace DevExpress.XtraEditors
         {
             base.OnPropertiesChanged();
             box.ScrollBars = Properties.ScrollBars;
-            box.WordWrap = Properties.Appearance.TextOptions.WordWrap != WordWrap.NoWrap
-                && !(Properties.ReadOnly && Properties.AppearanceReadOnly.TextOptions.WordWrap == WordWrap.NoWrap);
+            box.WordWrap = Properties.Appearance.TextOptions.WordWrap != WordWrap.NoWrap;
         }
     }
 
@@ -251,17 +252,13 @@ namespace DevExpress.XtraEditors
             box.Visible = !hideText;
             box.ReadOnly |= Properties.TextEditStyle == TextEditStyles.DisableTextEditor;
             buttonPanel.Controls.Clear();
-            int n = 0;
             foreach (EditorButton b in Properties.Buttons)
             {
-                if (!b.Visible) continue;
-                EditorButton eb = b;
-                Button btn = new Button { Text = b.Symbol, Enabled = b.Enabled, Font = new Font(FontFamily.GenericSansSerif, 7f) }; // small: Mono draws no text that does not fit
-                btn.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(eb));
+                Button btn = new Button { Text = b.Symbol, Font = new Font(FontFamily.GenericSansSerif, 7f) }; // small: Mono draws no text that does not fit
+                btn.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs());
                 buttonPanel.Controls.Add(btn);
-                n++;
             }
-            buttonPanel.Width = n * 20;
+            buttonPanel.Width = Properties.Buttons.Count * 20;
             PerformLayout();
         }
 
@@ -308,11 +305,7 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public object SelectedItem
-        {
-            get { return SelectedIndex < 0 ? null : Properties.Items[SelectedIndex]; }
-            set { SelectedIndex = value == null ? -1 : Properties.Items.IndexOf(value); }
-        }
+        public object SelectedItem => SelectedIndex < 0 ? null : Properties.Items[SelectedIndex];
 
         public override object EditValue
         {
@@ -338,36 +331,21 @@ namespace DevExpress.XtraEditors
 
         protected override void OnPropertiesChanged()
         {
-            syncing = true;
-            try
+            Quietly(() =>
             {
                 combo.BeginUpdate();
                 combo.Items.Clear();
                 foreach (object o in Properties.Items) combo.Items.Add(o ?? "");
                 combo.SelectedIndex = SelectedIndex;
                 combo.EndUpdate();
-            }
-            finally
-            {
-                syncing = false;
-            }
+            });
         }
 
         private void SetValue(object value, int oldIndex)
         {
             editValue = value;
-            syncing = true;
-            try
-            {
-                combo.SelectedIndex = SelectedIndex;
-            }
-            finally
-            {
-                syncing = false;
-            }
+            Quietly(() => combo.SelectedIndex = SelectedIndex);
             if (SelectedIndex != oldIndex) SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-            OnTextChanged(EventArgs.Empty);
-            RaiseEditValueChanged();
         }
     }
 
@@ -401,7 +379,6 @@ namespace DevExpress.XtraEditors
                 }
                 this.value = v;
                 ShowValue();
-                OnTextChanged(EventArgs.Empty);
                 RaiseEditValueChanged();
             }
         }
@@ -409,7 +386,7 @@ namespace DevExpress.XtraEditors
         public override object EditValue
         {
             get { return value; }
-            set { Value = value == null || value is DBNull ? 0m : Convert.ToDecimal(value, CultureInfo.CurrentCulture); }
+            set { Value = Convert.ToDecimal(value, CultureInfo.CurrentCulture); }
         }
 
         public override string Text
@@ -430,17 +407,11 @@ namespace DevExpress.XtraEditors
 
         protected override void OnPropertiesChanged()
         {
-            syncing = true;
-            try
+            Quietly(() =>
             {
                 spin.ReadOnly = Properties.ReadOnly;
                 spin.DecimalPlaces = DecimalPlaces();
-                spin.Increment = 1m;
-            }
-            finally
-            {
-                syncing = false;
-            }
+            });
             ShowValue();
         }
 
@@ -464,15 +435,7 @@ namespace DevExpress.XtraEditors
 
         private void ShowValue()
         {
-            syncing = true;
-            try
-            {
-                spin.Value = Math.Max(spin.Minimum, Math.Min(spin.Maximum, value));
-            }
-            finally
-            {
-                syncing = false;
-            }
+            Quietly(() => spin.Value = Math.Max(spin.Minimum, Math.Min(spin.Maximum, value)));
         }
 
         /// <summary>Reads the typed text when the box is left: Mono's box drops a one-key edit that follows an unchanged text.</summary>
@@ -488,7 +451,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Shows a picture. SizeMode Squeeze fits a large picture into the box and never enlarges a small one,
-    /// Zoom fits it either way, Stretch fills the box, Clip shows it at its own size; NullText stands where there is none.</summary>
+    /// Zoom fits it either way, Clip shows it at its own size; NullText stands where there is none.</summary>
     public class PictureEdit : BaseEdit
     {
         private Image image;
@@ -516,7 +479,6 @@ namespace DevExpress.XtraEditors
                 if (img == image) return;
                 image = img;
                 Invalidate();
-                RaiseEditValueChanged();
             }
         }
 
@@ -549,7 +511,6 @@ namespace DevExpress.XtraEditors
         private Rectangle ImageBounds(Rectangle r, Size s)
         {
             PictureSizeMode mode = Properties.SizeMode;
-            if (mode == PictureSizeMode.Stretch || mode == PictureSizeMode.StretchHorizontal || mode == PictureSizeMode.StretchVertical) return r;
             float scale = Math.Min((float)r.Width / Math.Max(1, s.Width), (float)r.Height / Math.Max(1, s.Height));
             if (mode == PictureSizeMode.Clip || (mode == PictureSizeMode.Squeeze && scale >= 1f)) scale = 1f;
             int w = (int)(s.Width * scale), h = (int)(s.Height * scale);
@@ -594,7 +555,6 @@ namespace DevExpress.XtraEditors
                 editValue = value;
                 ShowSelection();
                 if (SelectedIndex != old) SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-                RaiseEditValueChanged();
             }
         }
 
@@ -602,16 +562,16 @@ namespace DevExpress.XtraEditors
 
         protected override void OnPropertiesChanged()
         {
-            syncing = true;
-            Controls.Clear();
-            foreach (RadioGroupItem item in Properties.Items)
+            Quietly(() =>
             {
-                RadioGroupItem it = item;
-                RadioButton rb = new RadioButton { Text = MarkupText.Strip(item.Description), AutoCheck = true, UseMnemonic = false };
-                rb.CheckedChanged += (s, e) => { if (!syncing && rb.Checked) EditValue = it.Value; };
-                Controls.Add(rb);
-            }
-            syncing = false;
+                Controls.Clear();
+                foreach (RadioGroupItem item in Properties.Items)
+                {
+                    RadioButton rb = new RadioButton { Text = item.Description, AutoCheck = true, UseMnemonic = false };
+                    rb.CheckedChanged += (s, e) => { if (!syncing && rb.Checked) EditValue = item.Value; };
+                    Controls.Add(rb);
+                }
+            });
             ShowSelection();
             PerformLayout();
         }
@@ -627,10 +587,11 @@ namespace DevExpress.XtraEditors
 
         private void ShowSelection()
         {
-            syncing = true;
             int sel = SelectedIndex;
-            for (int i = 0; i < Controls.Count; i++) ((RadioButton)Controls[i]).Checked = i == sel;
-            syncing = false;
+            Quietly(() =>
+            {
+                for (int i = 0; i < Controls.Count; i++) ((RadioButton)Controls[i]).Checked = i == sel;
+            });
         }
     }
 
@@ -657,30 +618,14 @@ namespace DevExpress.XtraEditors
             {
                 if (value == isChecked) return;
                 isChecked = value;
-                syncing = true;
-                check.Checked = value;
-                syncing = false;
+                Quietly(() => check.Checked = value);
                 CheckedChanged?.Invoke(this, EventArgs.Empty);
-                RaiseEditValueChanged();
             }
-        }
-
-        public override object EditValue
-        {
-            get { return isChecked; }
-            set { Checked = value is bool && (bool)value; }
-        }
-
-        public override string Text
-        {
-            get { return Properties.Caption ?? ""; }
-            set { Properties.Caption = value; }
         }
 
         protected override void OnPropertiesChanged()
         {
-            check.Text = MarkupText.Strip(Properties.Caption ?? "");
-            check.Enabled = !Properties.ReadOnly;
+            check.Text = Properties.Caption;
         }
     }
 
@@ -775,7 +720,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Two panels with a movable splitter: Horizontal true puts Panel1 left of Panel2, false above it.
-    /// SplitterPosition is the size of Panel1; with FixedPanel None both panels grow in proportion.</summary>
+    /// SplitterPosition is the size of Panel1; both panels grow in proportion (FixedPanel None).</summary>
     public class SplitContainerControl : Control, ISupportInitialize
     {
         private const int Gap = 6;
@@ -815,11 +760,7 @@ namespace DevExpress.XtraEditors
         protected override void OnLayout(LayoutEventArgs levent)
         {
             int extent = Extent;
-            if (lastExtent > 0 && extent > 0 && extent != lastExtent)
-            {
-                if (FixedPanel == SplitFixedPanel.None) position = (int)((long)position * extent / lastExtent);
-                else if (FixedPanel == SplitFixedPanel.Panel2) position += extent - lastExtent;
-            }
+            if (lastExtent > 0 && extent > 0 && extent != lastExtent) position = (int)((long)position * extent / lastExtent);
             if (extent > 0) lastExtent = extent;
             int p = Math.Max(0, Math.Min(position, extent - Gap));
             Size s = ClientSize;
@@ -859,20 +800,9 @@ namespace DevExpress.XtraEditors
     /// <summary>A modal message box that returns the button the user pressed.</summary>
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) => Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.None);
-
-        public static DialogResult Show(string text, string caption) => Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
-
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => Show(text, caption, buttons, MessageBoxIcon.None);
-
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            return MessageBox.Show(MarkupText.Strip(text), MarkupText.Strip(caption), buttons, icon);
-        }
-
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
-        {
-            return MessageBox.Show(owner, MarkupText.Strip(text), MarkupText.Strip(caption), buttons, icon);
+            return MessageBox.Show(text, caption, buttons, icon);
         }
     }
 }

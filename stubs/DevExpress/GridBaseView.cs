@@ -1,26 +1,11 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraGrid.Views.Base), written from this project's callers; not DevExpress itself.
 using System;
 using System.ComponentModel;
-using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
     /// <summary>Raised after an edited value was written to the bound item.</summary>
-    public class CellValueChangedEventArgs : EventArgs
-    {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
-        {
-            RowHandle = rowHandle;
-            Column = column;
-            Value = value;
-        }
-
-        public int RowHandle { get; }
-
-        public GridColumn Column { get; }
-
-        public object Value { get; }
-    }
+    public class CellValueChangedEventArgs : EventArgs { }
 
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
@@ -39,10 +24,9 @@ namespace DevExpress.XtraGrid.Views.Base
             set
             {
                 if (gridControl == value) return;
-                GridControl old = gridControl;
                 gridControl = value;
-                Attach(old, value);
-                if (value != null && value.MainView == null) value.MainView = this;
+                Attach(value);
+                if (value.MainView == null) value.MainView = this;
                 else Sync();
             }
         }
@@ -59,8 +43,8 @@ namespace DevExpress.XtraGrid.Views.Base
             CellValueChanged?.Invoke(this, e);
         }
 
-        /// <summary>Moves the view from one grid control to another.</summary>
-        internal abstract void Attach(GridControl from, GridControl to);
+        /// <summary>Listens to the table of the grid control the view is set to (once, by the designer code).</summary>
+        internal abstract void Attach(GridControl to);
 
         /// <summary>Shows the grid control's data source again.</summary>
         internal abstract void Sync();

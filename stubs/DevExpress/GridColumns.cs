@@ -1,6 +1,5 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraGrid.Columns), written from this project's callers; not DevExpress itself.
 using System;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -49,10 +48,10 @@ namespace DevExpress.XtraGrid.Columns
             set { visible = value; View?.Sync(); } // a column shown again shows the current values
         }
 
-        /// <summary>Position among the visible columns, -1 when hidden; a negative value hides the column.</summary>
+        /// <summary>The column's place as last set, -1 when hidden; a negative value hides the column.</summary>
         public int VisibleIndex
         {
-            get { return !visible ? -1 : View != null ? View.VisibleColumnIndex(this) : Math.Max(order, 0); }
+            get { return visible ? Math.Max(order, 0) : -1; }
             set
             {
                 visible = value >= 0;
@@ -77,35 +76,6 @@ namespace DevExpress.XtraGrid.Columns
         private void Changed()
         {
             View?.LayoutColumns();
-        }
-    }
-
-    public class GridColumnCollection : Collection<GridColumn>
-    {
-        private readonly GridView view;
-
-        internal GridColumnCollection(GridView view)
-        {
-            this.view = view;
-        }
-
-        public void AddRange(GridColumn[] columns)
-        {
-            foreach (GridColumn c in columns) Add(c);
-        }
-
-        protected override void InsertItem(int index, GridColumn item)
-        {
-            base.InsertItem(index, item);
-            item.View = view;
-            view.Sync();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].View = null;
-            base.RemoveItem(index);
-            view.Sync();
         }
     }
 }

@@ -3,7 +3,6 @@
 // container, or its item links. Expanded = true makes a group the active one.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -13,29 +12,13 @@ using DevExpress.XtraNavBar.ViewInfo;
 
 namespace DevExpress.XtraNavBar
 {
-    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
+    public enum NavBarGroupStyle { Default, ControlContainer }
 
-    public class NavBarGroupEventArgs : EventArgs
-    {
-        public NavBarGroupEventArgs(NavBarGroup group)
-        {
-            Group = group;
-        }
-
-        public NavBarGroup Group { get; }
-    }
+    public class NavBarGroupEventArgs : EventArgs { }
 
     public delegate void NavBarGroupEventHandler(object sender, NavBarGroupEventArgs e);
 
-    public class NavBarLinkEventArgs : EventArgs
-    {
-        public NavBarLinkEventArgs(NavBarItemLink link)
-        {
-            Link = link;
-        }
-
-        public NavBarItemLink Link { get; }
-    }
+    public class NavBarLinkEventArgs : EventArgs { }
 
     public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
 
@@ -45,9 +28,6 @@ namespace DevExpress.XtraNavBar
     public class NavBarImageOptions
     {
         public int LargeImageIndex { get; set; } = -1;
-        public int SmallImageIndex { get; set; } = -1;
-        public Image LargeImage { get; set; }
-        public Image SmallImage { get; set; }
     }
 
     /// <summary>A command shown as a link in a group; clicking the link raises LinkClicked.</summary>
@@ -57,14 +37,12 @@ namespace DevExpress.XtraNavBar
 
         public string Caption { get; set; }
         public string Name { get; set; }
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
         public AppearanceObject AppearanceHotTracked { get; } = new AppearanceObject();
         public NavBarImageOptions ImageOptions { get; } = new NavBarImageOptions();
 
         internal void RaiseLinkClicked(NavBarItemLink link)
         {
-            LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link));
+            LinkClicked?.Invoke(this, new NavBarLinkEventArgs());
         }
     }
 
@@ -78,39 +56,24 @@ namespace DevExpress.XtraNavBar
         public NavBarItem Item { get; }
     }
 
-    public class NavBarItemLinkCollection : Collection<NavBarItemLink>
-    {
-        public void AddRange(NavBarItemLink[] links)
-        {
-            foreach (NavBarItemLink l in links) Add(l);
-        }
-    }
-
     /// <summary>A group of the side bar: a header (Caption) and a body (ControlContainer, or its ItemLinks).</summary>
     public class NavBarGroup : Component
     {
-        private bool expanded, visible = true;
-        private string caption;
+        private bool visible = true;
 
-        public string Caption
-        {
-            get { return caption; }
-            set { caption = value; Owner?.Invalidate(); }
-        }
-
+        public string Caption { get; set; }
         public string Name { get; set; }
         public NavBarGroupControlContainer ControlContainer { get; set; }
         public int GroupClientHeight { get; set; }
         public NavBarGroupStyle GroupStyle { get; set; }
-        public NavBarItemLinkCollection ItemLinks { get; } = new NavBarItemLinkCollection();
+        public NotifyingCollection<NavBarItemLink> ItemLinks { get; } = new NotifyingCollection<NavBarItemLink>();
 
         /// <summary>True for the open group; setting true opens this group.</summary>
         public bool Expanded
         {
-            get { return Owner != null ? Owner.ActiveGroup == this : expanded; }
+            get { return Owner?.ActiveGroup == this; }
             set
             {
-                expanded = value;
                 if (value && Owner != null) Owner.ActiveGroup = this;
             }
         }
@@ -128,42 +91,10 @@ namespace DevExpress.XtraNavBar
 
         internal NavBarControl Owner { get; set; }
 
-        /// <summary>Expanded was set before the group joined a control.</summary>
-        internal bool ExpandedBeforeAdded => expanded;
-
         /// <summary>The links of a group without a control container.</summary>
         internal Panel LinkPanel { get; set; }
 
-        internal Control Body => GroupStyle == NavBarGroupStyle.ControlContainer && ControlContainer != null ? (Control)ControlContainer : LinkPanel;
-    }
-
-    public class NavBarGroupCollection : Collection<NavBarGroup>
-    {
-        private readonly NavBarControl owner;
-
-        internal NavBarGroupCollection(NavBarControl owner)
-        {
-            this.owner = owner;
-        }
-
-        public void AddRange(NavBarGroup[] groups)
-        {
-            foreach (NavBarGroup g in groups) Add(g);
-        }
-
-        protected override void InsertItem(int index, NavBarGroup item)
-        {
-            base.InsertItem(index, item);
-            owner.OnGroupAdded(item);
-        }
-    }
-
-    public class NavBarItemCollection : Collection<NavBarItem>
-    {
-        public void AddRange(NavBarItem[] items)
-        {
-            foreach (NavBarItem i in items) Add(i);
-        }
+        internal Control Body => (Control)ControlContainer ?? LinkPanel;
     }
 
     public class NavBarAppearances
@@ -189,17 +120,17 @@ namespace DevExpress.XtraNavBar
 
         public NavBarControl()
         {
-            Groups = new NavBarGroupCollection(this);
+            Groups = new NotifyingCollection<NavBarGroup>(OnGroupAdded);
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
         }
 
         public event NavBarGroupEventHandler ActiveGroupChanged;
 
-        public NavBarGroupCollection Groups { get; }
-        public NavBarItemCollection Items { get; } = new NavBarItemCollection();
+        public NotifyingCollection<NavBarGroup> Groups { get; }
+        public NotifyingCollection<NavBarItem> Items { get; } = new NotifyingCollection<NavBarItem>();
         public NavBarAppearances Appearance { get; } = new NavBarAppearances();
         public NavPaneOptions OptionsNavPane { get; } = new NavPaneOptions();
-        public BaseViewInfoRegistrator View { get; set; }
+        public Office3ViewInfoRegistrator View { get; set; }
 
         public NavBarGroup ActiveGroup
         {
@@ -210,11 +141,14 @@ namespace DevExpress.XtraNavBar
                 active = value;
                 PerformLayout();
                 Invalidate();
-                ActiveGroupChanged?.Invoke(this, new NavBarGroupEventArgs(value));
+                ActiveGroupChanged?.Invoke(this, new NavBarGroupEventArgs());
             }
         }
 
         private int HeaderHeight => Font.Height + 12;
+
+        /// <summary>The height of the open group's body: what the visible headers leave.</summary>
+        private int BodyHeight => Math.Max(0, ClientSize.Height - Groups.Count(g => g.Visible) * HeaderHeight);
 
         public void BeginInit() { }
 
@@ -223,7 +157,7 @@ namespace DevExpress.XtraNavBar
         internal void OnGroupAdded(NavBarGroup g)
         {
             g.Owner = this;
-            if ((active == null || g.ExpandedBeforeAdded) && g.Visible) active = g;
+            if (active == null && g.Visible) active = g;
             PerformLayout();
             Invalidate();
         }
@@ -238,13 +172,11 @@ namespace DevExpress.XtraNavBar
 
         private IEnumerable<Tuple<NavBarGroup, Rectangle>> Headers()
         {
-            int h = HeaderHeight, y = 0;
-            List<NavBarGroup> shown = Groups.Where(g => g.Visible).ToList();
-            int body = Math.Max(0, ClientSize.Height - shown.Count * h);
-            foreach (NavBarGroup g in shown)
+            int y = 0;
+            foreach (NavBarGroup g in Groups.Where(x => x.Visible))
             {
-                yield return Tuple.Create(g, new Rectangle(0, y, ClientSize.Width, h));
-                y += h + (g == active ? body : 0);
+                yield return Tuple.Create(g, new Rectangle(0, y, ClientSize.Width, HeaderHeight));
+                y += HeaderHeight + (g == active ? BodyHeight : 0);
             }
         }
 
@@ -254,8 +186,6 @@ namespace DevExpress.XtraNavBar
             {
                 if (g.Body == null && g.ItemLinks.Count > 0) g.LinkPanel = CreateLinkPanel(g);
             }
-            int h = HeaderHeight;
-            int body = Math.Max(0, ClientSize.Height - Groups.Count(g => g.Visible) * h);
             foreach (NavBarGroup g in Groups)
             {
                 if (g.Body != null) g.Body.Visible = false;
@@ -264,7 +194,7 @@ namespace DevExpress.XtraNavBar
             {
                 Control b = hr.Item1.Body;
                 if (hr.Item1 != active || b == null) continue;
-                b.SetBounds(0, hr.Item2.Bottom, ClientSize.Width, body);
+                b.SetBounds(0, hr.Item2.Bottom, ClientSize.Width, BodyHeight);
                 b.Visible = true;
             }
             base.OnLayout(levent);
@@ -276,17 +206,8 @@ namespace DevExpress.XtraNavBar
             int y = 8;
             foreach (NavBarItemLink link in g.ItemLinks)
             {
-                NavBarItemLink l = link;
-                LinkLabel ll = new LinkLabel
-                {
-                    Text = MarkupText.Strip(link.Item.Caption ?? ""),
-                    AutoSize = true,
-                    Location = new Point(12, y),
-                    Enabled = link.Item.Enabled,
-                    Visible = link.Item.Visible,
-                    LinkBehavior = LinkBehavior.HoverUnderline,
-                };
-                ll.LinkClicked += (s, e) => l.Item.RaiseLinkClicked(l);
+                LinkLabel ll = new LinkLabel { Text = link.Item.Caption, AutoSize = true, Location = new Point(12, y), LinkBehavior = LinkBehavior.HoverUnderline };
+                ll.LinkClicked += (s, e) => link.Item.RaiseLinkClicked(link);
                 p.Controls.Add(ll);
                 y += Font.Height + 12;
             }
@@ -308,7 +229,7 @@ namespace DevExpress.XtraNavBar
                 using (Brush b = new SolidBrush(back)) e.Graphics.FillRectangle(b, r);
                 e.Graphics.DrawLine(SystemPens.ControlLightLight, r.Left, r.Bottom - 1, r.Right, r.Bottom - 1);
                 Rectangle t = new Rectangle(r.X + 8, r.Y, r.Width - 16, r.Height);
-                TextRenderer.DrawText(e.Graphics, MarkupText.Strip(g.Caption ?? ""), Font, t, fore,
+                TextRenderer.DrawText(e.Graphics, g.Caption, Font, t, fore,
                     TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
             }
         }
@@ -347,7 +268,5 @@ namespace DevExpress.XtraNavBar
 namespace DevExpress.XtraNavBar.ViewInfo
 {
     /// <summary>The drawing style of a NavBarControl; only the side-bar look is drawn here.</summary>
-    public class BaseViewInfoRegistrator { }
-
-    public class Office3ViewInfoRegistrator : BaseViewInfoRegistrator { }
+    public class Office3ViewInfoRegistrator { }
 }

@@ -21,7 +21,6 @@ namespace DevExpress.XtraEditors.Repository
         internal event EventHandler PropertiesChanged;
 
         public string Name { get; set; }
-        public object Tag { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         public bool ReadOnly
@@ -77,7 +76,7 @@ namespace DevExpress.XtraEditors.Repository
             Buttons.Changed += (s, e) => OnPropertiesChanged();
         }
 
-        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public NotifyingCollection<EditorButton> Buttons { get; } = new NotifyingCollection<EditorButton>();
 
         public TextEditStyles TextEditStyle
         {
@@ -93,7 +92,8 @@ namespace DevExpress.XtraEditors.Repository
             Items.Changed += (s, e) => OnPropertiesChanged();
         }
 
-        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        /// <summary>The items: any objects, shown with ToString().</summary>
+        public NotifyingCollection<object> Items { get; } = new NotifyingCollection<object>();
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
@@ -157,7 +157,7 @@ namespace DevExpress.XtraEditors.Repository
             Items.Changed += (s, e) => OnPropertiesChanged();
         }
 
-        public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
+        public NotifyingCollection<RadioGroupItem> Items { get; } = new NotifyingCollection<RadioGroupItem>();
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -174,7 +174,7 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         /// <summary>Raises CheckedChanged with the editor (a check box of the grid) as sender.</summary>
-        public void RaiseCheckedChanged(object sender, EventArgs e)
+        internal void RaiseCheckedChanged(object sender, EventArgs e)
         {
             CheckedChanged?.Invoke(sender, e);
         }

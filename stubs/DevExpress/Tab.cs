@@ -1,6 +1,5 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraTab: tab control), written from this project's callers; not DevExpress itself.
 using System;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -8,17 +7,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
-    public class TabPageChangedEventArgs : EventArgs
-    {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
-        {
-            PrevPage = prevPage;
-            Page = page;
-        }
-
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
-    }
+    public class TabPageChangedEventArgs : EventArgs { }
 
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
@@ -42,33 +31,6 @@ namespace DevExpress.XtraTab
                 (Parent as XtraTabControl)?.OnPageVisibleChanged(this);
             }
         }
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            Parent?.Invalidate();
-        }
-    }
-
-    public class XtraTabPageCollection : Collection<XtraTabPage>
-    {
-        private readonly XtraTabControl owner;
-
-        internal XtraTabPageCollection(XtraTabControl owner)
-        {
-            this.owner = owner;
-        }
-
-        public void AddRange(XtraTabPage[] pages)
-        {
-            foreach (XtraTabPage p in pages) Add(p);
-        }
-
-        protected override void InsertItem(int index, XtraTabPage item)
-        {
-            base.InsertItem(index, item);
-            owner.OnPageAdded(item);
-        }
     }
 
     /// <summary>Pages with a row of headers on top (ShowTabHeader False: no headers). Only the selected page is
@@ -80,13 +42,13 @@ namespace DevExpress.XtraTab
 
         public XtraTabControl()
         {
-            TabPages = new XtraTabPageCollection(this);
+            TabPages = new NotifyingCollection<XtraTabPage>(OnPageAdded);
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
         }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
 
-        public XtraTabPageCollection TabPages { get; }
+        public NotifyingCollection<XtraTabPage> TabPages { get; }
 
         public XtraTabPage SelectedTabPage
         {
@@ -94,11 +56,10 @@ namespace DevExpress.XtraTab
             set
             {
                 if (value == selected) return;
-                XtraTabPage prev = selected;
                 selected = value;
                 PerformLayout();
                 Invalidate();
-                SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, value));
+                SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs());
             }
         }
 
@@ -162,7 +123,7 @@ namespace DevExpress.XtraTab
                 using (Brush b = new SolidBrush(sel ? SystemColors.Window : SystemColors.Control))
                     e.Graphics.FillRectangle(b, r);
                 e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - (sel ? 0 : 1));
-                TextRenderer.DrawText(e.Graphics, MarkupText.Strip(h.Item1.Text), Font, r, ForeColor,
+                TextRenderer.DrawText(e.Graphics, h.Item1.Text, Font, r, ForeColor,
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
             }
             e.Graphics.DrawLine(SystemPens.ControlDark, 0, HeaderHeight - 1, ClientSize.Width, HeaderHeight - 1);
@@ -183,7 +144,7 @@ namespace DevExpress.XtraTab
             foreach (XtraTabPage p in TabPages)
             {
                 if (!p.PageVisible) continue;
-                int w = TextRenderer.MeasureText(g, MarkupText.Strip(p.Text), Font).Width + 20;
+                int w = TextRenderer.MeasureText(g, p.Text, Font).Width + 20;
                 yield return Tuple.Create(p, new Rectangle(x, 2, w, HeaderHeight - 2));
                 x += w;
             }
