@@ -8,6 +8,7 @@ pkgs=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 # beside Application.StartupPath as it does beside VLoad.exe.
 bin=tests/VLoad.Tests/bin/Debug/net48
 cp -n "$pkgs"/xunit.runner.console/2.9.3/tools/net48/xunit.* "$bin/"
-run=(mono "$bin/xunit.console.exe" "$bin/VLoad.Tests.dll" -noshadow -parallel none)
+# A test run that hangs is ended after 20 minutes.
+run=(timeout 1200 mono "$bin/xunit.console.exe" "$bin/VLoad.Tests.dll" -noshadow -parallel none)
 export MONO_IOMAP=all
 if [ -z "$DISPLAY" ]; then xvfb-run -a "${run[@]}"; else "${run[@]}"; fi

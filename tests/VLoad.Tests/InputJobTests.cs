@@ -24,7 +24,6 @@ namespace VLoad.Tests
         /// name for a file dialog, or a function of the dialog. Without one left the answer is No.</summary>
         private static ProgramRun Run(Action<MainForm> body, string file, params object[] answers)
         {
-            Directory.CreateDirectory(Dir);
             Queue<object> queue = new Queue<object>(answers);
             return new ProgramRun { Answer = f => f is StartForm ? DialogResult.Yes : Reply(f, queue.Count > 0 ? queue.Dequeue() : DialogResult.No) }
                 .Run(body, file == null ? new string[0] : new[] { file });
@@ -72,7 +71,7 @@ namespace VLoad.Tests
 
         private static string Saved(string name)
         {
-            string file = Path.Combine(Dir, name);
+            string file = Path.Combine(Directory.CreateDirectory(Dir).FullName, name);
             File.Delete(file);
             return file;
         }

@@ -49,7 +49,8 @@ namespace VLoad.Tests
         static ProgramRun()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", AppData);
-            Directory.CreateDirectory(AppData);
+            // Mono's file dialogs start on the desktop folder and refuse a typed name where that folder is missing.
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(AppData).FullName, "user-dirs.dirs"), "XDG_DESKTOP_DIR=\"" + AppData + "\"\n");
             AppDomain.CurrentDomain.DomainUnload += (s, e) => Directory.Delete(AppData, true);
             UseProfileDb(true);
         }
@@ -116,7 +117,8 @@ namespace VLoad.Tests
                     if (timedOut)
                         f.Close();
                 };
-                if (f.InvokeRequired) f.BeginInvoke(close); else close();
+                // Answered from the message loop, not inside this tick: a dialog that the answer opens is answered too.
+                f.BeginInvoke(close);
             }
             if (timedOut && error == null)
                 error = new TimeoutException("The program did not end; open: " + string.Join(", ", open.Select(f => f.Text)));

@@ -149,24 +149,14 @@ namespace VLoad.Tests
             bool aboutOpen = false;
             string[] opened = OpenedBy(main => F<BarButtonItem>(main, "barButtonItemHelpAbout").PerformClick(), f =>
             {
+                if (f is InfoForm info)
+                    notice = F<LabelControl>(info, "labelControlName").Text + ": " + F<LabelControl>(info, "labelControlInfo").Text;
                 if (!(f is AboutForm))
                     return DialogResult.OK;
                 name = F<LabelControl>(f, "labelControlName").Text;
                 foreach (string link in new[] { "labelControlLinkMelvolin", "labelControlSpundwandLink", "labelControlLinkFenlevik", "labelControlMelvolinEmail", "labelControlSpundwandEmail" })
                     typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(F<LabelControl>(f, link), new object[] { EventArgs.Empty });
-                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (InfoForm info in Application.OpenForms.OfType<InfoForm>().ToList())
-                        {
-                            notice = F<LabelControl>(info, "labelControlName").Text + ": " + F<LabelControl>(info, "labelControlInfo").Text;
-                            info.DialogResult = DialogResult.OK;
-                        }
-                    };
-                    timer.Start();
-                    F<SimpleButton>(f, "simpleButtonHaftung").PerformClick();
-                }
+                F<SimpleButton>(f, "simpleButtonHaftung").PerformClick();
                 aboutOpen = f.Visible && f.DialogResult == DialogResult.None;
                 return DialogResult.OK;
             }, 5);
