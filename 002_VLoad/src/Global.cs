@@ -226,8 +226,6 @@ namespace VLoad
 			{
 				string target = info.FileName.Contains(":") ? info.FileName
 					: System.IO.Path.GetFullPath(System.IO.Path.Combine(info.WorkingDirectory, info.FileName.Replace('\\', '/')));
-				if (!target.Contains(":") && !System.IO.File.Exists(target))
-					throw new System.IO.FileNotFoundException(target); // as the shell does
 				info = new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + target + "\"") { UseShellExecute = false };
 			}
 			System.Diagnostics.Process.Start(info);

@@ -1,5 +1,3 @@
-using System;
-
 namespace VLoad
 {
     /// <summary>
@@ -15,32 +13,16 @@ namespace VLoad
 
         public static void SaveSettingsFile(UserOptions options, string path)
         {
-            try
-            {
-                common.BaseConfigFile.Save(path, options);
-            }
-            catch (Exception)
-            {
-            }
+            common.BaseConfigFile.Save(path, options);
         }
 
         /// <summary>
-        /// Replaces options with the settings read from path. A missing or unreadable file leaves
+        /// Fills options with the settings read from path. A missing or unreadable file leaves
         /// options as it is.
         /// </summary>
         public static void LoadSettingsFile(ref UserOptions options, string path)
         {
-            try
-            {
-                UserOptions loaded = new UserOptions();
-                if (common.BaseConfigFile.Load(path, loaded))
-                {
-                    options = loaded;
-                }
-            }
-            catch (Exception)
-            {
-            }
+            common.BaseConfigFile.Load(path, options);
         }
     }
 }

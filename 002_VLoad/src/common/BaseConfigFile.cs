@@ -19,7 +19,7 @@ namespace common
         {
             try
             {
-                if (target == null || !File.Exists(path))
+                if (!File.Exists(path))
                 {
                     return false;
                 }
@@ -28,16 +28,9 @@ namespace common
                 {
                     loaded = new XmlSerializer(target.GetType()).Deserialize(stream);
                 }
-                if (loaded == null)
-                {
-                    return false;
-                }
                 foreach (FieldInfo field in target.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
                 {
-                    if (!field.IsInitOnly)
-                    {
-                        field.SetValue(target, field.GetValue(loaded));
-                    }
+                    field.SetValue(target, field.GetValue(loaded));
                 }
                 return true;
             }
@@ -48,9 +41,9 @@ namespace common
         }
 
         /// <summary>
-        /// Writes source to path; false on any error.
+        /// Writes source to path; an error leaves the file as it is.
         /// </summary>
-        public static bool Save(string path, object source)
+        public static void Save(string path, object source)
         {
             try
             {
@@ -59,11 +52,9 @@ namespace common
                 {
                     serializer.Serialize(stream, source);
                 }
-                return true;
             }
             catch (Exception)
             {
-                return false;
             }
         }
     }
