@@ -3,11 +3,7 @@ using System;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines
-    {
-        Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft,
-        Minus, Plus, Redo, Undo, Delete, OK, DropDown, Clear, Search, Separator
-    }
+    public enum ButtonPredefines { Combo, Minus, Plus }
 
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
@@ -18,7 +14,7 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A button of a button editor; Kind tells which symbol it shows.</summary>
     public class EditorButton
     {
-        public EditorButton() : this(ButtonPredefines.Ellipsis) { }
+        public EditorButton() : this(ButtonPredefines.Combo) { }
 
         public EditorButton(ButtonPredefines kind)
         {
@@ -28,7 +24,7 @@ namespace DevExpress.XtraEditors.Controls
         public ButtonPredefines Kind { get; }
 
         /// <summary>The symbol drawn on the button (only the plus and minus buttons of a ButtonEdit are drawn).</summary>
-        internal string Symbol => Kind == ButtonPredefines.Plus ? "+" : Kind == ButtonPredefines.Minus ? "\u2212" : "\u2026";
+        internal string Symbol => Kind == ButtonPredefines.Plus ? "+" : "\u2212";
     }
 
     /// <summary>One choice of a radio group: its value and its text.</summary>

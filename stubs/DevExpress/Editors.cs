@@ -91,7 +91,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>Common base of the editors: EditValue, EditValueChanged and the Properties object.</summary>
+    /// <summary>Common base of the editors: EditValueChanged and the Properties object.</summary>
     public class BaseEdit : Control
     {
         /// <summary>True while the inner control is updated from code; its own events are then ignored.</summary>
@@ -101,15 +101,12 @@ namespace DevExpress.XtraEditors
         {
             Item = properties;
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            properties.PropertiesChanged += (s, e) => OnPropertiesChanged();
-            properties.Appearance.Changed += (s, e) => properties.Appearance.ApplyTo(this);
+            properties.PropertiesChanged += (s, e) => { properties.Appearance.ApplyTo(this); OnPropertiesChanged(); };
         }
 
         public event EventHandler EditValueChanged;
 
         public IDXMenuManager MenuManager { get; set; }
-
-        public virtual object EditValue { get; set; }
 
         internal RepositoryItem Item { get; }
 
@@ -147,12 +144,9 @@ namespace DevExpress.XtraEditors
 
         private Control hosted;
 
-        /// <summary>Width kept free at the right of the inner control (for editor buttons).</summary>
-        protected virtual int ButtonsWidth => 0;
-
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            hosted?.SetBounds(0, 0, Math.Max(0, ClientSize.Width - ButtonsWidth), ClientSize.Height);
+            hosted?.SetBounds(0, 0, ClientSize.Width, ClientSize.Height);
             base.OnLayout(levent);
         }
     }
@@ -160,7 +154,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A one-line text editor; a change of its Text raises EditValueChanged.</summary>
     public class TextEdit : BaseEdit
     {
-        /// <summary>The text box; null in the editors that show another inner control.</summary>
+        /// <summary>The text box.</summary>
         protected readonly TextBox box;
         private string lastText = "";
 
@@ -168,7 +162,6 @@ namespace DevExpress.XtraEditors
 
         protected TextEdit(RepositoryItemTextEdit properties, TextBox textBox) : base(properties)
         {
-            if (textBox == null) return;
             box = Host(textBox);
             box.TextChanged += (s, e) => OnBoxTextChanged();
         }
@@ -183,8 +176,8 @@ namespace DevExpress.XtraEditors
 
         public override Color BackColor
         {
-            get { return box != null ? box.BackColor : base.BackColor; }
-            set { if (box != null) box.BackColor = value; else base.BackColor = value; }
+            get { return box.BackColor; }
+            set { box.BackColor = value; }
         }
 
         /// <summary>The text as shown (MemoEdit removes markup).</summary>
@@ -192,7 +185,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnPropertiesChanged()
         {
-            if (box != null) box.ReadOnly = Properties.ReadOnly;
+            box.ReadOnly = Properties.ReadOnly;
         }
 
         private void OnBoxTextChanged()
@@ -226,63 +219,44 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A text editor with buttons; HideTextEditor shows the buttons only. A click raises ButtonClick.</summary>
-    public class ButtonEdit : TextEdit
+    /// <summary>The buttons of a button editor side by side, filling it (every ButtonEdit here hides its text editor).
+    /// A click raises ButtonClick.</summary>
+    public class ButtonEdit : BaseEdit
     {
-        private readonly Panel buttonPanel;
-
-        public ButtonEdit() : this(new RepositoryItemButtonEdit(), new TextBox()) { }
-
-        protected ButtonEdit(RepositoryItemButtonEdit properties, TextBox textBox) : base(properties, textBox)
-        {
-            if (textBox == null) return;
-            buttonPanel = new Panel { Width = 0 };
-            Controls.Add(buttonPanel);
-        }
+        public ButtonEdit() : base(new RepositoryItemButtonEdit()) { }
 
         public event ButtonPressedEventHandler ButtonClick;
 
-        public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)Item;
+        public RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)Item;
 
         protected override void OnPropertiesChanged()
         {
-            base.OnPropertiesChanged();
-            if (buttonPanel == null) return;
-            bool hideText = Properties.TextEditStyle == TextEditStyles.HideTextEditor;
-            box.Visible = !hideText;
-            box.ReadOnly |= Properties.TextEditStyle == TextEditStyles.DisableTextEditor;
-            buttonPanel.Controls.Clear();
+            Controls.Clear();
             foreach (EditorButton b in Properties.Buttons)
             {
                 Button btn = new Button { Text = b.Symbol, Font = new Font(FontFamily.GenericSansSerif, 7f) }; // small: Mono draws no text that does not fit
                 btn.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs());
-                buttonPanel.Controls.Add(btn);
+                Controls.Add(btn);
             }
-            buttonPanel.Width = Properties.Buttons.Count * 20;
             PerformLayout();
         }
-
-        protected override int ButtonsWidth => buttonPanel == null ? 0 : box.Visible ? buttonPanel.Width : ClientSize.Width;
 
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            if (buttonPanel == null) return;
-            int w = ButtonsWidth, n = buttonPanel.Controls.Count;
-            buttonPanel.SetBounds(ClientSize.Width - w, 0, w, ClientSize.Height);
-            for (int i = 0; i < n; i++) buttonPanel.Controls[i].SetBounds(i * w / n, 0, w / n, ClientSize.Height);
+            int w = ClientSize.Width, n = Controls.Count;
+            for (int i = 0; i < n; i++) Controls[i].SetBounds(i * w / n, 0, w / n, ClientSize.Height);
         }
     }
 
-    /// <summary>A drop-down list of items (any objects, shown with ToString()). EditValue is the selected item and
-    /// stays when the items change; SelectedIndex is its position in Items (-1: none). Setting an index outside
-    /// -1 .. Count-1 throws.</summary>
-    public class ComboBoxEdit : ButtonEdit
+    /// <summary>A drop-down list of items (any objects, shown with ToString()). The selected item stays when the
+    /// items change; SelectedIndex is its position in Items (-1: none). Setting an index outside -1 .. Count-1 throws.</summary>
+    public class ComboBoxEdit : BaseEdit
     {
         private readonly ComboBox combo;
         private object editValue;
 
-        public ComboBoxEdit() : base(new RepositoryItemComboBox(), null)
+        public ComboBoxEdit() : base(new RepositoryItemComboBox())
         {
             combo = Host(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, IntegralHeight = false });
             combo.SelectedIndexChanged += (s, e) => { if (!syncing) SelectedIndex = combo.SelectedIndex; };
@@ -290,7 +264,7 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler SelectedIndexChanged;
 
-        public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)Item;
+        public RepositoryItemComboBox Properties => (RepositoryItemComboBox)Item;
 
         public int SelectedIndex
         {
@@ -306,28 +280,6 @@ namespace DevExpress.XtraEditors
         }
 
         public object SelectedItem => SelectedIndex < 0 ? null : Properties.Items[SelectedIndex];
-
-        public override object EditValue
-        {
-            get { return editValue; }
-            set
-            {
-                if (Equals(value, editValue)) return;
-                SetValue(value, SelectedIndex);
-            }
-        }
-
-        public override string Text
-        {
-            get { return editValue?.ToString() ?? ""; }
-            set { EditValue = string.IsNullOrEmpty(value) ? null : value; }
-        }
-
-        public override Color BackColor
-        {
-            get { return combo.BackColor; }
-            set { combo.BackColor = value; }
-        }
 
         protected override void OnPropertiesChanged()
         {
@@ -349,14 +301,13 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A number editor with up/down buttons. EditValue is a decimal, kept within MinValue..MaxValue
-    /// (no limits while both are 0).</summary>
-    public class SpinEdit : ButtonEdit
+    /// <summary>A number editor with up/down buttons. EditValue is a decimal, kept within MinValue..MaxValue.</summary>
+    public class SpinEdit : BaseEdit
     {
         private readonly NumericUpDown spin;
         private decimal value;
 
-        public SpinEdit() : base(new RepositoryItemSpinEdit(), null)
+        public SpinEdit() : base(new RepositoryItemSpinEdit())
         {
             // Left-aligned: Mono draws a right-aligned NumericUpDown text scrolled out of sight.
             spin = Host(new SpinBox { Minimum = -1000000000m, Maximum = 1000000000m });
@@ -364,7 +315,7 @@ namespace DevExpress.XtraEditors
             ShowValue();
         }
 
-        public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)Item;
+        public RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)Item;
 
         public decimal Value
         {
@@ -383,54 +334,18 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public override object EditValue
+        public object EditValue
         {
             get { return value; }
             set { Value = Convert.ToDecimal(value, CultureInfo.CurrentCulture); }
         }
 
-        public override string Text
-        {
-            get { return spin.Text; }
-            set
-            {
-                decimal d;
-                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.CurrentCulture, out d)) Value = d;
-            }
-        }
-
-        public override Color BackColor
-        {
-            get { return spin.BackColor; }
-            set { spin.BackColor = value; }
-        }
-
-        protected override void OnPropertiesChanged()
-        {
-            Quietly(() =>
-            {
-                spin.ReadOnly = Properties.ReadOnly;
-                spin.DecimalPlaces = DecimalPlaces();
-            });
-            ShowValue();
-        }
-
         private decimal Clamp(decimal v)
         {
             RepositoryItemSpinEdit p = Properties;
-            if (p.MinValue == 0m && p.MaxValue == 0m) return v;
             if (v < p.MinValue) v = p.MinValue;
             if (p.MaxValue > p.MinValue && v > p.MaxValue) v = p.MaxValue;
             return v;
-        }
-
-        /// <summary>Decimal places from the edit mask ("n1", "f2", "d" ...), else 0 for whole numbers and 2 otherwise.</summary>
-        private int DecimalPlaces()
-        {
-            string m = Properties.Mask.EditMask;
-            if (!string.IsNullOrEmpty(m) && m.Length > 1 && char.IsDigit(m[m.Length - 1]) && "nNfFpP".IndexOf(m[0]) >= 0)
-                return Math.Min(10, int.Parse(m.Substring(1), CultureInfo.InvariantCulture));
-            return Properties.IsFloatValue ? 2 : 0;
         }
 
         private void ShowValue()
@@ -470,7 +385,7 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        public override object EditValue
+        public object EditValue
         {
             get { return image; }
             set
@@ -545,7 +460,7 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public override object EditValue
+        public object EditValue
         {
             get { return editValue; }
             set
@@ -719,12 +634,11 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    /// <summary>Two panels with a movable splitter: Horizontal true puts Panel1 left of Panel2, false above it.
-    /// SplitterPosition is the size of Panel1; both panels grow in proportion (FixedPanel None).</summary>
+    /// <summary>Two panels with a movable splitter, Panel1 above Panel2 (the one use sets Horizontal false).
+    /// SplitterPosition is the height of Panel1; both panels grow in proportion (FixedPanel None).</summary>
     public class SplitContainerControl : Control, ISupportInitialize
     {
         private const int Gap = 6;
-        private bool horizontal = true;
         private int position = 100, lastExtent, dragOffset = -1;
 
         public SplitContainerControl()
@@ -739,11 +653,7 @@ namespace DevExpress.XtraEditors
         public SplitGroupPanel Panel2 { get; }
         public SplitFixedPanel FixedPanel { get; set; }
 
-        public bool Horizontal
-        {
-            get { return horizontal; }
-            set { horizontal = value; PerformLayout(); }
-        }
+        public bool Horizontal { get; set; } = true;
 
         public int SplitterPosition
         {
@@ -751,7 +661,7 @@ namespace DevExpress.XtraEditors
             set { position = value; lastExtent = Extent; PerformLayout(); }
         }
 
-        private int Extent => horizontal ? ClientSize.Width : ClientSize.Height;
+        private int Extent => ClientSize.Height;
 
         public void BeginInit() { }
 
@@ -764,30 +674,22 @@ namespace DevExpress.XtraEditors
             if (extent > 0) lastExtent = extent;
             int p = Math.Max(0, Math.Min(position, extent - Gap));
             Size s = ClientSize;
-            if (horizontal)
-            {
-                Panel1.SetBounds(0, 0, p, s.Height);
-                Panel2.SetBounds(p + Gap, 0, Math.Max(0, s.Width - p - Gap), s.Height);
-            }
-            else
-            {
-                Panel1.SetBounds(0, 0, s.Width, p);
-                Panel2.SetBounds(0, p + Gap, s.Width, Math.Max(0, s.Height - p - Gap));
-            }
+            Panel1.SetBounds(0, 0, s.Width, p);
+            Panel2.SetBounds(0, p + Gap, s.Width, Math.Max(0, s.Height - p - Gap));
             base.OnLayout(levent);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
-            dragOffset = (horizontal ? e.X : e.Y) - position;
+            dragOffset = e.Y - position;
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            Cursor = horizontal ? Cursors.VSplit : Cursors.HSplit;
-            if (dragOffset >= 0 && e.Button == MouseButtons.Left) SplitterPosition = Math.Max(0, (horizontal ? e.X : e.Y) - dragOffset);
+            Cursor = Cursors.HSplit;
+            if (dragOffset >= 0 && e.Button == MouseButtons.Left) SplitterPosition = Math.Max(0, e.Y - dragOffset);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)

@@ -42,13 +42,13 @@ namespace DevExpress.XtraSplashScreen
     internal static class NamespacePlaceholder { }
 }
 
-namespace DevExpress.Data
+namespace DevExpress.Data.Utils
 {
     /// <summary>The code imports this namespace and uses nothing from it.</summary>
     internal static class NamespacePlaceholder { }
 }
 
-namespace DevExpress.Data.Utils
+namespace DevExpress.Utils.Drawing
 {
     /// <summary>The code imports this namespace and uses nothing from it.</summary>
     internal static class NamespacePlaceholder { }

@@ -69,20 +69,13 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        private TextEditStyles textEditStyle;
-
         public RepositoryItemButtonEdit()
         {
             Buttons.Changed += (s, e) => OnPropertiesChanged();
         }
 
         public NotifyingCollection<EditorButton> Buttons { get; } = new NotifyingCollection<EditorButton>();
-
-        public TextEditStyles TextEditStyle
-        {
-            get { return textEditStyle; }
-            set { textEditStyle = value; OnPropertiesChanged(); }
-        }
+        public TextEditStyles TextEditStyle { get; set; }
     }
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
@@ -98,55 +91,24 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
-        private decimal minValue, maxValue;
-        private bool isFloatValue = true;
-
-        /// <summary>False: the value steps and shows as a whole number.</summary>
-        public bool IsFloatValue
-        {
-            get { return isFloatValue; }
-            set { isFloatValue = value; OnPropertiesChanged(); }
-        }
-
-        /// <summary>Lower limit; MinValue = MaxValue = 0 means no limits.</summary>
-        public decimal MinValue
-        {
-            get { return minValue; }
-            set { minValue = value; OnPropertiesChanged(); }
-        }
-
-        public decimal MaxValue
-        {
-            get { return maxValue; }
-            set { maxValue = value; OnPropertiesChanged(); }
-        }
+        public bool IsFloatValue { get; set; } = true;
+        public decimal MinValue { get; set; }
+        public decimal MaxValue { get; set; }
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
-        private PictureSizeMode sizeMode;
         private string nullText;
-        private BorderStyles borderStyle;
 
         public bool ShowMenu { get; set; } = true;
-
-        public PictureSizeMode SizeMode
-        {
-            get { return sizeMode; }
-            set { sizeMode = value; OnPropertiesChanged(); }
-        }
+        public PictureSizeMode SizeMode { get; set; }
+        public BorderStyles BorderStyle { get; set; }
 
         /// <summary>Text drawn when there is no picture.</summary>
         public string NullText
         {
             get { return nullText; }
             set { nullText = value; OnPropertiesChanged(); }
-        }
-
-        public BorderStyles BorderStyle
-        {
-            get { return borderStyle; }
-            set { borderStyle = value; OnPropertiesChanged(); }
         }
     }
 

@@ -130,9 +130,3 @@ namespace DevExpress.Utils.Menu
     /// <summary>What an editor's MenuManager refers to (the form's BarManager).</summary>
     public interface IDXMenuManager { }
 }
-
-namespace DevExpress.Utils.Drawing
-{
-    /// <summary>The code imports this namespace and uses nothing from it.</summary>
-    internal static class NamespacePlaceholder { }
-}
