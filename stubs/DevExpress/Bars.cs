@@ -89,18 +89,9 @@ namespace DevExpress.XtraBars
 
     public class BarButtonItem : BarItem { }
 
-    /// <summary>A toolbar button with its picture above its text; ShowCaptionOnBar false shows the picture only.</summary>
     public class BarLargeButtonItem : BarButtonItem
     {
-        public bool ShowCaptionOnBar { get; set; } = true;
-
-        protected override void UpdateLink(ToolStripItem t)
-        {
-            base.UpdateLink(t);
-            if (t.Image == null) return;
-            t.DisplayStyle = ShowCaptionOnBar ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
-            t.TextImageRelation = TextImageRelation.ImageAboveText;
-        }
+        public bool ShowCaptionOnBar { get; set; }
     }
 
     /// <summary>A sub-menu holding the items of its LinksPersistInfo.</summary>
@@ -116,8 +107,8 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>A command with a check mark. Items of one manager with the same GroupIndex (not 0) act as radio
-    /// items: checking one unchecks the others, each change raises CheckedChanged.</summary>
+    /// <summary>A command with a check mark. Items of one manager with the same GroupIndex act as radio items:
+    /// checking one unchecks the others, each change raises CheckedChanged.</summary>
     public class BarCheckItem : BarItem
     {
         private bool isChecked;
@@ -135,7 +126,7 @@ namespace DevExpress.XtraBars
                 if (value == isChecked) return;
                 isChecked = value;
                 UpdateLinks();
-                if (value && GroupIndex != 0 && Manager != null)
+                if (value)
                 {
                     foreach (BarCheckItem other in Manager.Items.OfType<BarCheckItem>())
                         if (other != this && other.GroupIndex == GroupIndex) other.Checked = false;
@@ -147,7 +138,7 @@ namespace DevExpress.XtraBars
         internal override void OnClick()
         {
             // A checked radio item stays checked when clicked again.
-            if (!(isChecked && GroupIndex != 0)) Checked = !isChecked;
+            Checked = true;
             base.OnClick();
         }
 
@@ -187,8 +178,8 @@ namespace DevExpress.XtraBars
 
     public class BarOptions
     {
-        public bool AllowQuickCustomization { get; set; } = true;
-        public bool DrawDragBorder { get; set; } = true;
+        public bool AllowQuickCustomization { get; set; }
+        public bool DrawDragBorder { get; set; }
         public bool UseWholeRow { get; set; }
         public bool MultiLine { get; set; }
     }
@@ -250,17 +241,13 @@ namespace DevExpress.XtraBars
         {
             BarDockControl host = DockControls.First(d => d.Dock == DockStyle.Top);
             host.SuspendLayout();
-            foreach (Bar bar in Bars.OrderBy(b => b.DockRow).ThenBy(b => b.DockCol))
+            foreach (Bar bar in Bars.OrderBy(b => b.DockRow))
             {
                 bool menu = bar == MainMenu;
                 ToolStrip strip = menu ? new MenuStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
                 strip.Dock = DockStyle.None;
                 strip.Stretch = true;
                 bar.LinksPersistInfo.AddTo(strip.Items, menu);
-                int size = 16;
-                foreach (ToolStripItem t in strip.Items)
-                    if (t.Image != null) size = Math.Max(size, Math.Min(48, Math.Max(t.Image.Width, t.Image.Height)));
-                strip.ImageScalingSize = new Size(size, size);
                 host.Controls.Add(strip);
                 Form f = Form as Form;
                 if (menu && f != null) f.MainMenuStrip = (MenuStrip)strip;
