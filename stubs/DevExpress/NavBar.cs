@@ -27,7 +27,7 @@ namespace DevExpress.XtraNavBar
 
     public class NavBarImageOptions
     {
-        public int LargeImageIndex { get; set; } = -1;
+        public int LargeImageIndex { get; set; }
     }
 
     /// <summary>A command shown as a link in a group; clicking the link raises LinkClicked.</summary>
@@ -40,7 +40,7 @@ namespace DevExpress.XtraNavBar
         public AppearanceObject AppearanceHotTracked { get; } = new AppearanceObject();
         public NavBarImageOptions ImageOptions { get; } = new NavBarImageOptions();
 
-        internal void RaiseLinkClicked(NavBarItemLink link)
+        internal void RaiseLinkClicked()
         {
             LinkClicked?.Invoke(this, new NavBarLinkEventArgs());
         }
@@ -157,7 +157,6 @@ namespace DevExpress.XtraNavBar
         internal void OnGroupAdded(NavBarGroup g)
         {
             g.Owner = this;
-            if (active == null && g.Visible) active = g;
             PerformLayout();
             Invalidate();
         }
@@ -165,7 +164,6 @@ namespace DevExpress.XtraNavBar
         internal void OnGroupVisibleChanged(NavBarGroup g)
         {
             if (!g.Visible && g == active) ActiveGroup = Groups.FirstOrDefault(x => x.Visible);
-            else if (g.Visible && (active == null || !active.Visible)) ActiveGroup = g;
             PerformLayout();
             Invalidate();
         }
@@ -207,7 +205,7 @@ namespace DevExpress.XtraNavBar
             foreach (NavBarItemLink link in g.ItemLinks)
             {
                 LinkLabel ll = new LinkLabel { Text = link.Item.Caption, AutoSize = true, Location = new Point(12, y), LinkBehavior = LinkBehavior.HoverUnderline };
-                ll.LinkClicked += (s, e) => link.Item.RaiseLinkClicked(link);
+                ll.LinkClicked += (s, e) => link.Item.RaiseLinkClicked();
                 p.Controls.Add(ll);
                 y += Font.Height + 12;
             }

@@ -38,7 +38,7 @@ namespace DevExpress.XtraTab
     public class XtraTabControl : Control, ISupportInitialize
     {
         private XtraTabPage selected;
-        private DefaultBoolean showTabHeader = DefaultBoolean.Default;
+        private DefaultBoolean showTabHeader;
 
         public XtraTabControl()
         {
@@ -78,7 +78,6 @@ namespace DevExpress.XtraTab
         internal void OnPageAdded(XtraTabPage page)
         {
             Controls.Add(page);
-            if (selected == null && page.PageVisible) selected = page;
             PerformLayout();
             Invalidate();
         }
@@ -116,7 +115,7 @@ namespace DevExpress.XtraTab
         {
             base.OnPaint(e);
             if (HeaderHeight == 0) return;
-            foreach (var h in Headers(e.Graphics))
+            foreach (var h in Headers())
             {
                 bool sel = h.Item1 == selected;
                 Rectangle r = h.Item2;
@@ -133,18 +132,17 @@ namespace DevExpress.XtraTab
         {
             base.OnMouseDown(e);
             if (HeaderHeight == 0) return;
-            using (Graphics g = CreateGraphics())
-                foreach (var h in Headers(g))
-                    if (h.Item2.Contains(e.Location)) SelectedTabPage = h.Item1;
+            foreach (var h in Headers())
+                if (h.Item2.Contains(e.Location)) SelectedTabPage = h.Item1;
         }
 
-        private System.Collections.Generic.IEnumerable<Tuple<XtraTabPage, Rectangle>> Headers(Graphics g)
+        private System.Collections.Generic.IEnumerable<Tuple<XtraTabPage, Rectangle>> Headers()
         {
             int x = 2;
             foreach (XtraTabPage p in TabPages)
             {
                 if (!p.PageVisible) continue;
-                int w = TextRenderer.MeasureText(g, p.Text, Font).Width + 20;
+                int w = TextRenderer.MeasureText(p.Text, Font).Width + 20;
                 yield return Tuple.Create(p, new Rectangle(x, 2, w, HeaderHeight - 2));
                 x += w;
             }

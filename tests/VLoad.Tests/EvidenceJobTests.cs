@@ -72,7 +72,7 @@ namespace VLoad.Tests
                 Action[] starts =
                 {
                     () => Evidence(main),
-                    () => typeof(NavBarItem).GetMethod("RaiseLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null }),
+                    () => typeof(NavBarItem).GetMethod("RaiseLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null),
                     () => { tabs.SelectedTabPage = F<XtraTabPage>(main, "xtraTabPageInput"); tabs.SelectedTabPage = F<XtraTabPage>(main, "xtraTabPageEvidence"); },
                 };
                 foreach (Action start in starts)
