@@ -26,8 +26,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (gridControl == value) return;
                 gridControl = value;
                 Attach(value);
-                if (value.MainView == null) value.MainView = this;
-                else Sync();
             }
         }
 

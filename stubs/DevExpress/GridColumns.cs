@@ -9,11 +9,8 @@ namespace DevExpress.XtraGrid.Columns
 {
     public class ColumnOptions
     {
-        /// <summary>Columns are never moved by the user here; stored only.</summary>
-        public bool AllowMove { get; set; } = true;
-
-        /// <summary>Rows are never sorted here (they keep list order); stored only.</summary>
-        public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
+        public bool AllowMove { get; set; }
+        public DefaultBoolean AllowSort { get; set; }
     }
 
     /// <summary>A column of a grid view, showing the item property named by FieldName.</summary>
@@ -21,9 +18,8 @@ namespace DevExpress.XtraGrid.Columns
     {
         private string caption = "";
         private bool visible = true;
-        private int order = -1;
+        private int order;
         private int width = 75;
-        private RepositoryItem columnEdit;
 
         public string Name { get; set; }
 
@@ -32,9 +28,6 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnOptions OptionsColumn { get; } = new ColumnOptions();
 
         internal GridView View { get; set; }
-
-        /// <summary>VisibleIndex as last set, -1 if never; kept while hidden, so a column shown again takes its old place.</summary>
-        internal int Order => order;
 
         public string Caption
         {
@@ -48,16 +41,11 @@ namespace DevExpress.XtraGrid.Columns
             set { visible = value; View?.Sync(); } // a column shown again shows the current values
         }
 
-        /// <summary>The column's place as last set, -1 when hidden; a negative value hides the column.</summary>
+        /// <summary>The column's place; kept while hidden, so a column shown again takes its old place.</summary>
         public int VisibleIndex
         {
-            get { return visible ? Math.Max(order, 0) : -1; }
-            set
-            {
-                visible = value >= 0;
-                if (visible) order = value;
-                Changed();
-            }
+            get { return order; }
+            set { order = value; Changed(); }
         }
 
         public int Width
@@ -67,11 +55,7 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         /// <summary>The editor of the cells; a RepositoryItemCheckEdit shows check boxes.</summary>
-        public RepositoryItem ColumnEdit
-        {
-            get { return columnEdit; }
-            set { columnEdit = value; View?.Sync(); }
-        }
+        public RepositoryItem ColumnEdit { get; set; }
 
         private void Changed()
         {

@@ -35,7 +35,7 @@ namespace DevExpress.XtraGrid
             set
             {
                 mainView = value;
-                if (value != null && value.GridControl != this) value.GridControl = this;
+                value.GridControl = this;
                 RefreshDataSource();
             }
         }
@@ -54,15 +54,12 @@ namespace DevExpress.XtraGrid
         /// <summary>Reads the list again (rows added, removed or changed in code).</summary>
         public void RefreshDataSource()
         {
-            if (mainView != null && mainView.GridControl == this) mainView.Sync();
+            mainView?.Sync();
         }
 
         public void BeginInit() { }
 
-        public void EndInit()
-        {
-            RefreshDataSource();
-        }
+        public void EndInit() { }
 
         protected override void OnEnabledChanged(EventArgs e)
         {
@@ -117,10 +114,20 @@ namespace DevExpress.XtraGrid
             return true;
         }
 
+        /// <summary>Writes a pending edit to the cell; an edit that cannot be read is dropped.</summary>
+        internal void FinishEdit()
+        {
+            if (IsCurrentCellInEditMode && !EndEdit())
+            {
+                CancelEdit();
+                EndEdit();
+            }
+        }
+
         /// <summary>Leaving the table commits a pending edit.</summary>
         protected override void OnLeave(EventArgs e)
         {
-            if (IsCurrentCellInEditMode && !EndEdit()) CancelEdit();
+            FinishEdit();
             base.OnLeave(e);
         }
     }

@@ -22,11 +22,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsBehavior
     {
-        /// <summary>No new-item row is offered for a plain list; stored only.</summary>
-        public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
-
-        /// <summary>Rows are deleted by the program's own buttons only; stored only.</summary>
-        public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
     }
 
     public class GridOptionsNavigation
@@ -40,8 +37,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowHtmlDrawHeaders { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        /// <summary>Grouping is not offered; stored only.</summary>
-        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowGroupPanel { get; set; }
         public bool ShowIndicator { get; set; } = true;
     }
 
@@ -76,19 +72,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The focused row, which is the index of its item in the list; negative when there is none.</summary>
         public int FocusedRowHandle => Box?.CurrentCell?.RowIndex ?? NoRow;
 
-        private GridBox Box => GridControl != null && GridControl.MainView == this ? GridControl.Box : null;
+        private GridBox Box => GridControl?.Box;
 
         private IList List => GridControl?.DataSource as IList;
 
         /// <summary>Writes a pending in-cell edit to the item; an edit that cannot be read is dropped.</summary>
         public void CloseEditor()
         {
-            GridBox box = Box;
-            if (box != null && box.IsCurrentCellInEditMode && !box.EndEdit())
-            {
-                box.CancelEdit();
-                box.EndEdit();
-            }
+            Box?.FinishEdit();
         }
 
         /// <summary>Sets each visible column's width to fit its caption and cell texts.</summary>
@@ -125,12 +116,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             IList list = List;
             Type type = ItemType(list);
             List<GridColumn> order = DisplayOrder();
-            bool same = type == itemType && InOrder(box, order);
-            for (int i = 0; same && i < order.Count; i++)
-            {
-                same = box.Columns[i] is DataGridViewCheckBoxColumn == IsCheck(order[i], props[i]);
-            }
-            if (!same) BuildColumns(box, type, order);
+            if (type != itemType || !InOrder(box, order)) BuildColumns(box, type, order);
             LayoutColumns();
             FillRows(box, list);
         }
@@ -151,7 +137,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             bool alternate = OptionsView.EnableAppearanceEvenRow || OptionsView.EnableAppearanceOddRow;
             box.AlternatingRowsDefaultCellStyle.BackColor = alternate ? Color.FromArgb(242, 245, 250) : Color.Empty;
             DataGridViewCell current = box.CurrentCell;
-            if (current != null && !order[current.ColumnIndex].Visible && box.IsCurrentCellInEditMode && !box.EndEdit()) box.CancelEdit();
+            if (current != null && !order[current.ColumnIndex].Visible) box.FinishEdit();
             for (int i = 0; i < order.Count; i++)
             {
                 GridColumn c = order[i];
@@ -167,7 +153,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The columns by VisibleIndex (a hidden column keeps its place); the table holds them in this order.</summary>
         private List<GridColumn> DisplayOrder()
         {
-            return Columns.OrderBy(c => c.Order < 0 ? Columns.IndexOf(c) : c.Order).ThenBy(c => Columns.IndexOf(c)).ToList();
+            return Columns.OrderBy(c => c.VisibleIndex).ToList();
         }
 
         private static bool InOrder(GridBox box, List<GridColumn> order)
@@ -188,20 +174,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private static Type ItemType(IList list)
         {
-            if (list == null) return null;
-            Type generic = list.GetType().GetInterfaces().FirstOrDefault(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IList<>));
-            return generic?.GetGenericArguments()[0] ?? (list.Count > 0 ? list[0]?.GetType() : null);
-        }
-
-        private static bool IsCheck(GridColumn c, PropertyInfo p)
-        {
-            return c.ColumnEdit is RepositoryItemCheckEdit || p?.PropertyType == typeof(bool);
+            Type generic = list?.GetType().GetInterfaces().FirstOrDefault(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IList<>));
+            return generic?.GetGenericArguments()[0];
         }
 
         private void BuildColumns(GridBox box, Type type, List<GridColumn> order)
         {
-            filling = true;
-            try
+            Filling(() =>
             {
                 box.CancelEdit();
                 box.Rows.Clear();
@@ -212,26 +191,21 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     PropertyInfo p = type?.GetProperty(order[i].FieldName ?? "", BindingFlags.Public | BindingFlags.Instance);
                     props[i] = p;
-                    DataGridViewColumn dc = IsCheck(order[i], p) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                    DataGridViewColumn dc = order[i].ColumnEdit is RepositoryItemCheckEdit ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                     dc.ValueType = dc is DataGridViewCheckBoxColumn ? typeof(bool) : typeof(string);
                     dc.SortMode = DataGridViewColumnSortMode.NotSortable;
                     dc.ReadOnly = dc is DataGridViewCheckBoxColumn || p?.GetSetMethod() == null;
                     dc.Tag = order[i];
                     box.Columns.Add(dc);
                 }
-            }
-            finally
-            {
-                filling = false;
-            }
+            });
         }
 
         /// <summary>Shows the list's items, keeping the focused cell when the row count did not change.</summary>
         private void FillRows(GridBox box, IList list)
         {
             int count = list != null && box.Columns.Count > 0 ? list.Count : 0;
-            filling = true;
-            try
+            Filling(() =>
             {
                 if (box.IsCurrentCellInEditMode && (list != shownList || count != box.RowCount)) box.CancelEdit();
                 shownList = list;
@@ -243,6 +217,16 @@ namespace DevExpress.XtraGrid.Views.Grid
                         ShowCell(box, list[r], i, r);
                     }
                 }
+            });
+        }
+
+        /// <summary>Runs a change of the table's cells that the cell events must not take for an edit.</summary>
+        private void Filling(Action change)
+        {
+            filling = true;
+            try
+            {
+                change();
             }
             finally
             {
@@ -328,15 +312,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 ok = false;
             }
-            filling = true;
-            try
-            {
-                ShowCell(box, item, col, row);
-            }
-            finally
-            {
-                filling = false;
-            }
+            Filling(() => ShowCell(box, item, col, row));
             if (!ok) return;
             (Col(box, col).ColumnEdit as RepositoryItemCheckEdit)?.RaiseCheckedChanged(box, EventArgs.Empty);
             OnCellValueChanged(new CellValueChangedEventArgs());
