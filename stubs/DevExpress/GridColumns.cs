@@ -1,5 +1,4 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraGrid.Columns), written from this project's callers; not DevExpress itself.
-using System;
 using System.ComponentModel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
