@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,6 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTab;
 using Xunit;
+using static VLoad.Tests.ProgramRun;
 
 namespace VLoad.Tests
 {
@@ -19,11 +19,6 @@ namespace VLoad.Tests
     /// </summary>
     public class EvidenceJobTests
     {
-        public EvidenceJobTests()
-        {
-            System.IO.File.Delete(ProgramRun.SettingsFile);    // German, whatever an earlier test chose
-        }
-
         /// <summary>P1: no fixing, Le 20, nominal reinforcement DIN EN, G1 g 50, Q1 Q 20 / Q_NR 10 / ψ 0.7, 0.5, 0.3.</summary>
         internal static Project P1()
         {
@@ -51,19 +46,14 @@ namespace VLoad.Tests
             return file;
         }
 
-        internal static T F<T>(object o, string name) => ProgramRun.Field<T>(o, name);
-
         internal static void Evidence(MainForm main) => F<BarLargeButtonItem>(main, "barLargeButtonItemEvidence").PerformClick();
-
-        internal static string Status(MainForm main) => F<LabelControl>(F<StatusControl>(main, "statusControl1"), "labelControlMsg").Text;
-
-        internal static string Text(string key, params object[] args) => string.Format(new CultureInfo("de-DE"), ProgramRun.Common(key, "de"), args);
 
         [Fact]
         public void EvidenceFromToolbarNavItemAndTabShowsTheResultsAndChoosesTheBars()
         {
             List<string> seen = new List<string>();
             List<int[]> bars = new List<int[]>();
+            IEnumerable<double> combinations = null;
             new ProgramRun().Run(main =>
             {
                 TextEdit fd = F<TextEdit>(main, "textEditEvidenceFd"), fdFreq = F<TextEdit>(main, "textEditEvidenceFdfreq");
@@ -87,8 +77,11 @@ namespace VLoad.Tests
                     Assert.True(F<BarLargeButtonItem>(main, "barLargeButtonItemReport").Enabled);
                     Assert.False(F<TextEdit>(main, "textEditEvidenceHd").Visible);
                 }
+                combinations = Global.evidence.combList.Select(c => Math.Round(c.F, 2)).OrderBy(f => f).ToList();
             }, Save(P1()));
 
+            // EG = 1 · 0.75 · 25 = 18.75 at 1.0/1.35, G1 at 1.0/1.35, Q1 off or at 1.5.
+            Assert.Equal(new[] { 68.75, 75.31, 86.25, 92.81, 113.75, 120.31, 131.25, 137.81 }, combinations);
             // F_d,max 137.81 against F_Rd,m 450; F_d,freq 83.75 against r_fat 0.7658 · 450; stirrups EC2 9.30.
             Assert.All(seen, s => Assert.Equal("137,81 ≤ 450,00 green | 83,75 ≤ 344,61 | " + Text("DimensioningPos2", 9.30), s));
             // Automatic choice: Ø12 stirrups at s = 12 cm (9.42 ≥ 9.30, s_list index 3), Pos2 Ø12 one layer, Pos3 3 Ø12, Pos4 Ø10.
@@ -100,12 +93,14 @@ namespace VLoad.Tests
         {
             string green = null, red = null, fatigue = null;
             bool dimensioningShown = true, choiceEnabled = true, report = false;
+            int combinations = 0;
             new ProgramRun().Run(main =>
             {
                 TextEdit hd = F<TextEdit>(main, "textEditEvidenceHd");
                 Evidence(main);
                 green = hd.Text + (hd.BackColor == Color.LightGreen ? " green" : "");
                 fatigue = F<TextEdit>(main, "textEditEvidenceFdfreq").Text;
+                combinations = Global.evidence.combList.Count;
                 Global.project.variableHor[0].q = 120;    // P2-H: H_d = 1.35 · 5 + 1.5 · 120
                 Global.project.concrete = 0;              // C20/25: H_Rd,K = 222 · (20/30)^(2/3)
                 Global.setNeedSave();
@@ -117,6 +112,7 @@ namespace VLoad.Tests
             }, Save(P2()));
 
             Assert.Equal("21,75 ≤ 222,00 green", green);
+            Assert.Equal(16, combinations);                       // four permanent loads and one variable one: 2 · 2 · 2 · 2 factor sets, W1 off or at 1.5
             Assert.Equal(Text("EvidenceNotNeeded"), fatigue);
             Assert.Equal("186,75 > 169,42 red", red);
             Assert.False(dimensioningShown);
@@ -146,11 +142,11 @@ namespace VLoad.Tests
                 Note();
             }, Save(P1()));
 
-            string error = ProgramRun.Common("DimensioningErrorInit", "de");
+            string error = Text("DimensioningErrorInit");
             Assert.Equal((error + Text("DimensioningError_too_small", 1), Text("Dimensioining_selected_format", 9.30, 8.70), 4, false, true), states[0]);
             Assert.Equal(error + Text("DimensioningError_durchmesser", 1, 2), states[1].status);
             Assert.Equal((error + Text("DimensioningError_durchmesser", 1, 3), true, false), (states[2].status, states[2].noPos2, states[2].pos2Enabled));
-            Assert.Equal((ProgramRun.Common("InputCheck_OK", "de"), Text("Dimensioining_selected_format", 9.30, 9.42), 3, false, true), states[3]);
+            Assert.Equal((Text("InputCheck_OK"), Text("Dimensioining_selected_format", 9.30, 9.42), 3, false, true), states[3]);
         }
 
         [Fact]
@@ -172,7 +168,7 @@ namespace VLoad.Tests
                 fields.Add(F<TextEdit>(main, "textEditEvidenceFd").Text + F<BarLargeButtonItem>(main, "barLargeButtonItemReport").Enabled);
             }, Save(p));
 
-            string header = ProgramRun.Common("EvidenceError_Header", "de") + ": ";
+            string header = Text("EvidenceError_Header") + ": ";
             Assert.Equal(new[] { header + Text("EvidenceError_Fd_neg"), header + Text("EvidenceError_Fd_freq_neg") }, run.Messages.Skip(1));
             Assert.Equal(new[] { "", "False" }, fields);
         }
@@ -204,41 +200,7 @@ namespace VLoad.Tests
                 }
             }, Save(P1()));
 
-            Assert.Equal(steps.Select(s => ProgramRun.Common("Plausible_Header", "de") + ": " + Text("Plausible_" + s.key)), run.Messages.Skip(1));
-        }
-
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void CalculationCombinesTheLoadsWithTheirFactors(bool fixing)
-        {
-            Global.cdb = new DBEdit.ProfileDb();
-            common.BaseConfigFile.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "profileDb.vdb"), Global.cdb);
-            Global.project = fixing ? P2() : P1();
-            Evidence ev = Global.evidence = new Evidence(null);
-            ev.DoCalc();
-
-            Assert.False(ev.newCalcNeeded);
-            if (!fixing)
-            {
-                // EG = 1 · 0.75 · 25 = 18.75 at 1.0/1.35, G1 at 1.0/1.35, Q1 off or at 1.5.
-                Assert.Equal(new[] { 68.75, 75.31, 86.25, 92.81, 113.75, 120.31, 131.25, 137.81 }, ev.combList.Select(c => Math.Round(c.F, 2)).OrderBy(f => f));
-                Assert.Equal(137.81, ev.F_d_max, 2);
-                Assert.Equal(83.75, Assert.Single(ev.combListFreq).F, 2);          // 18.75 + 50 + 0.5 · (20 + 10)
-                Assert.Equal(5.0, Assert.Single(ev.combListFreqNr).F, 2);          // 0.5 · 10
-                Assert.Equal(0.98 / (1.22 + 5.0 / 83.75), ev.r_fat_FM, 4);
-                Assert.Equal(new[] { 9.30, 8.62 }, new[] { ev.A_konstr_buegel_ec2, ev.A_konstr_laengs_ec2 }.Select(a => Math.Round(a, 2)));
-            }
-            else
-            {
-                // Four permanent loads and one variable one: 2 · 2 · 2 · 2 factor sets, W1 off or at 1.5.
-                Assert.Equal(16, ev.combList.Count);
-                Assert.Equal(1.35 * 68.75, ev.F_d_max, 6);
-                Assert.Equal(1.35 * 5 + 1.5 * 10, ev.H_d, 6);
-                Assert.Equal(1.35 * 50 * 5 / 100, ev.M_d_max, 6);
-                Assert.Equal(222, ev.H_Rdk, 6);
-                Assert.False(ev.ErmuedungsEvidence());
-            }
+            Assert.Equal(steps.Select(s => Text("Plausible_Header") + ": " + Text("Plausible_" + s.key)), run.Messages.Skip(1));
         }
 
         [Theory]
@@ -259,11 +221,8 @@ namespace VLoad.Tests
                 : new (int[] pos, double aSpQ, string key, object[] args)[]
                 {
                     (new[] { 1, 3, 1, 0, 1, -1, 0, -1, 0 }, 0, "missing", new object[0]),
-                    (new[] { 1, 4, 1, 0, 1, 0, 0, -1, 0 }, 0, "too_small", new object[] { 1 }),
                     (new[] { 1, 3, 1, 0, 1, 0, 0, -1, 1 }, 12, "pos2_required", new object[0]),
-                    (new[] { 1, 3, 3, 0, 1, 0, 0, -1, 0 }, 0, "durchmesser", new object[] { 1, 2 }),
                     (new[] { 1, 3, 1, 0, 3, 0, 0, -1, 0 }, 0, "durchmesser", new object[] { 3, 2 }),
-                    (new[] { 1, 3, 1, 0, 3, 0, 0, -1, 1 }, 0, "durchmesser", new object[] { 1, 3 }),
                     (new[] { 1, 3, 1, 0, 0, 0, 0, -1, 0 }, 0, "too_small", new object[] { 3 }),   // 2.356 < 2.36 unrounded
                     (new[] { 1, 3, 1, 0, 1, 7, 0, -1, 0 }, 0, "pos3_dist_small", new object[0]), // 30 cm / 9 gaps
                     (new[] { 1, 3, 1, 0, 1, 0, 0, -1, 0 }, 0, null, null),

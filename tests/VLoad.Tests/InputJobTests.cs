@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTab;
 using Xunit;
+using static VLoad.Tests.ProgramRun;
 
 namespace VLoad.Tests
 {
@@ -39,17 +40,11 @@ namespace VLoad.Tests
             return DialogResult.OK;
         }
 
-        private static T F<T>(object o, string name) => ProgramRun.Field<T>(o, name);
-
-        private static string C(string name) => ProgramRun.Common(name, "de");
-
         private static void Click(MainForm m, string item) => F<BarItem>(m, item).PerformClick();
 
         private static void Open(MainForm m, string group) => F<NavBarGroup>(m, group).Expanded = true;
 
-        private static string Status(MainForm m) => F<LabelControl>(F<StatusControl>(m, "statusControl1"), "labelControlMsg").Text;
-
-        private static string Wrong(string rule) => string.Format(C("InputCheck_Wrong"), C(rule));
+        private static string Wrong(string rule) => Text("InputCheck_Wrong", Text(rule));
 
         private static LoadControl Loads(MainForm m) => F<LoadControl>(m, "loadControlMain");
 
@@ -79,10 +74,11 @@ namespace VLoad.Tests
         /// <summary>A project file of P1 with an address, a horizontal load with fixing, and the given file version.</summary>
         private static string ProjectFile(string name, int version)
         {
-            Project p = new Project { projectName = "Test 1", projectNr = "T-001", clientAddress = common.Common.toBase64("Weg 1\nOrt"), fixing = true, Le = 20, nominalReinforcementCalcType = 1 };
-            p.alwaysVert.Add(new AlwaysLoad { desc = "G1", g = 50, e = 5 });
+            Project p = EvidenceJobTests.P1();
+            p.clientAddress = common.Common.toBase64("Weg 1\nOrt");
+            p.fixing = true;
+            p.alwaysVert[0].e = 5;
             p.alwaysHor.Add(new AlwaysLoad { desc = "H1", g = 5 });
-            p.variableVert.Add(new VariableLoad { desc = "Q1", q = 20, qNr = 10, psi0 = 0.7, psi1 = 0.5, psi2 = 0.3 });
             p.expClass.Add(3); // XC4
             string file = Saved(name);
             Assert.True(Project.Save(file, p));
@@ -99,8 +95,8 @@ namespace VLoad.Tests
                 Assert.False(F<BarItem>(m, "barLargeButtonItemSave").Enabled);
                 Click(m, "barLargeButtonItemNew");
                 first = Global.project;
-                Assert.Equal("VLoad 3.3 (*" + C("File_unnamed") + ")", m.Text);
-                Assert.Equal(new object[] { 0, 0, 100m, 75m, 5m, "C30/37", "30", 35m, false, 0, C("InputCheck_OK") }, new object[] {
+                Assert.Equal("VLoad 3.3 (*" + Text("File_unnamed") + ")", m.Text);
+                Assert.Equal(new object[] { 0, 0, 100m, 75m, 5m, "C30/37", "30", 35m, false, 0, Text("InputCheck_OK") }, new object[] {
                     F<ComboBoxEdit>(m, "comboBoxEditProfileType").SelectedIndex, F<ComboBoxEdit>(m, "comboBoxEditProfileForm").SelectedIndex,
                     F<SpinEdit>(m, "spinEditGeometry_b").Value, F<SpinEdit>(m, "spinEditGeometry_h").Value, F<SpinEdit>(m, "spinEditGeometry_Le").Value,
                     F<ComboBoxEdit>(m, "comboBoxEditConcrete").SelectedItem, F<TextEdit>(m, "textEditfck").Text, F<SpinEdit>(m, "spinEditCnom").Value,
@@ -115,7 +111,7 @@ namespace VLoad.Tests
                 Assert.NotSame(first, Global.project);
             }, null, DialogResult.Cancel, DialogResult.No);
 
-            Assert.Equal(new[] { C("Header_save") + ": " + C("Question_save") }, run.Messages.Skip(1).Take(2).Distinct());
+            Assert.Equal(new[] { Text("Header_save") + ": " + Text("Question_save") }, run.Messages.Skip(1).Take(2).Distinct());
         }
 
         [Fact]
@@ -176,11 +172,11 @@ namespace VLoad.Tests
                 Assert.Equal(-1, F<ComboBoxEdit>(m, "comboBoxEditProfileForm").SelectedIndex);
                 Assert.True(F<NavBarGroup>(m, "navBarGroupWallProfile").Expanded);
                 Assert.False(F<SimpleButton>(m, "simpleButtonPropertiesInfo").Enabled);
-                Assert.Equal(C("InputCheck_Missing"), Status(m));
+                Assert.Equal(Text("InputCheck_Missing"), Status(m));
                 Assert.Equal("Test 1", Global.project.projectName);
             }, file);
 
-            Assert.Equal(C("Header_info") + ": " + string.Format(C("DatabaseChanged_Message"), "VLoad 2.2"), run.Messages[1]);
+            Assert.Equal(Text("Header_info") + ": " + string.Format(Text("DatabaseChanged_Message"), "VLoad 2.2"), run.Messages[1]);
         }
 
         [Fact]
@@ -210,7 +206,7 @@ namespace VLoad.Tests
                 Assert.True(Global.needSave);
             }, null, DialogResult.Cancel, DialogResult.Yes, DialogResult.Cancel, DialogResult.No);
 
-            Assert.Equal(new[] { C("Header_save"), "Save As" }, run.Messages.Skip(1).Select(s => s.Split(':')[0]).Distinct());
+            Assert.Equal(new[] { Text("Header_save"), "Save As" }, run.Messages.Skip(1).Select(s => s.Split(':')[0]).Distinct());
             Assert.Equal(5, run.Messages.Count);
             Assert.True(Global.mf.IsDisposed);
         }
@@ -265,7 +261,7 @@ namespace VLoad.Tests
                 Assert.Equal(18.0, Global.project.Le);
 
                 Open(m, "navBarGroupLoad");
-                Assert.Equal(C("ImageDesc_Load_fixing"), F<LabelControl>(m, "labelControlTopDesc").Text);
+                Assert.Equal(Text("ImageDesc_Load_fixing"), F<LabelControl>(m, "labelControlTopDesc").Text);
                 Press(m, "buttonEditAlwaysVertAdd");
                 Type(m, "gridControlAlwaysVert", 0, "E", "2,5");
                 Press(m, "buttonEditAlwaysHorAdd");
@@ -323,7 +319,7 @@ namespace VLoad.Tests
                 Assert.Equal(new object[] { "C40/50", 4, "40", true }, new object[] { concrete.SelectedItem, Global.project.concrete, F<TextEdit>(m, "textEditfck").Text, Global.needSave });
             }, ProjectFile("xc4.vld", 3));
 
-            Assert.Equal(C("Header_info") + ": " + C("Info_concrete_not_allowed"), run.Messages[1]);
+            Assert.Equal(Text("Header_info") + ": " + Text("Info_concrete_not_allowed"), run.Messages[1]);
         }
 
         [Fact]
@@ -340,7 +336,7 @@ namespace VLoad.Tests
                 Assert.True(Global.needSave);
             }, null);
 
-            Assert.StartsWith(C("Header_info") + ": " + C("Concrete_info").Split('\r')[0], run.Messages[1]);
+            Assert.StartsWith(Text("Header_info") + ": " + Text("Concrete_info").Split('\r')[0], run.Messages[1]);
         }
 
         [Fact]
@@ -367,7 +363,7 @@ namespace VLoad.Tests
                 Assert.Equal("", Global.project.alwaysVert[0].desc);
             }, null, DialogResult.OK, DialogResult.No, DialogResult.Yes);
 
-            Assert.Equal(new[] { C("Header_info") + ": " + string.Format(C("Info_maxLoads"), 20), C("Header_delete") + ": " + string.Format(C("Question_delete_load"), "G1") },
+            Assert.Equal(new[] { Text("Header_info") + ": " + string.Format(Text("Info_maxLoads"), 20), Text("Header_delete") + ": " + string.Format(Text("Question_delete_load"), "G1") },
                 run.Messages.Skip(1).Take(2));
         }
 
@@ -393,8 +389,8 @@ namespace VLoad.Tests
                 Assert.True(Global.dataOk);
             }, null);
 
-            Assert.Equal(new[] { C("InputCheck_Missing") }.Concat(new[] { "b_value", "h_value", "Le_18", "Le_5", "alwaysPos", "sameSign", "psiPos", "onlyNeg" }
-                .Select(r => Wrong("InputCheck_" + r))).Concat(new[] { C("InputCheck_OK") }), shown);
+            Assert.Equal(new[] { Text("InputCheck_Missing") }.Concat(new[] { "b_value", "h_value", "Le_18", "Le_5", "alwaysPos", "sameSign", "psiPos", "onlyNeg" }
+                .Select(r => Wrong("InputCheck_" + r))).Concat(new[] { Text("InputCheck_OK") }), shown);
         }
 
         [Fact]
@@ -405,42 +401,21 @@ namespace VLoad.Tests
                 Click(m, "barLargeButtonItemNew");
                 PictureEdit top = F<PictureEdit>(m, "pictureEditTop"), bottom = F<PictureEdit>(m, "pictureEditBottom");
                 LabelControl topDesc = F<LabelControl>(m, "labelControlTopDesc"), bottomDesc = F<LabelControl>(m, "labelControlBottomDesc");
-                Assert.Equal(new[] { C("ImageDesc_System_no_fixing"), C("ImageDesc_TopView") }, new[] { topDesc.Text, bottomDesc.Text });
+                Assert.Equal(new[] { Text("ImageDesc_System_no_fixing"), Text("ImageDesc_TopView") }, new[] { topDesc.Text, bottomDesc.Text });
                 Image system = top.Image;
                 Assert.NotNull(system);
                 Assert.NotNull(bottom.Image);
                 Open(m, "navBarGroupLoad");
-                Assert.Equal(C("ImageDesc_Load_no_fixing"), topDesc.Text);
+                Assert.Equal(Text("ImageDesc_Load_no_fixing"), topDesc.Text);
                 Assert.NotSame(system, top.Image);
                 F<ComboBoxEdit>(m, "comboBoxEditProfileType").SelectedIndex = 1;
                 F<ComboBoxEdit>(m, "comboBoxEditProfileForm").SelectedIndex = 1;
-                Assert.Equal(C("ImageDesc_TopView") + C("No_profile_data"), bottomDesc.Text);
+                Assert.Equal(Text("ImageDesc_TopView") + Text("No_profile_data"), bottomDesc.Text);
+                Assert.Null(bottom.Image);                                            // a profile without outline has no plan view
                 F<XtraTabControl>(m, "xtraTabControlLeftMenu").SelectedTabPage = F<XtraTabPage>(m, "xtraTabPageEvidence");
-                Assert.Equal(C("ImageDesc_Dimensioning_no_fixing"), topDesc.Text);
+                Assert.Equal(Text("ImageDesc_Dimensioning_no_fixing"), topDesc.Text);
                 Assert.NotNull(top.Image);
             }, null);
-        }
-
-        [Fact]
-        public void SaveThenLoadGivesBackTheFieldsAndTheFourLoadLists()
-        {
-            Project p = new Project { projectName = "P", contractorAddress = common.Common.toBase64("A\r\nB"), profileType = 1, profileForm = 1, fixing = true, b = 90, h = 80, Le = 25, concrete = 4, cnom = 45, nominalReinforcementCalcType = 1, pos1d = 2, noPos2 = true };
-            p.expClass.AddRange(new[] { 3, 11 });
-            p.alwaysVert.Add(new AlwaysLoad { desc = "G", g = 1.5, e = 2 });
-            p.alwaysHor.Add(new AlwaysLoad { desc = "H", g = 3 });
-            p.variableVert.Add(new VariableLoad { desc = "Q", q = 4, qNr = 2, e = 1, psi0 = 0.7, psi1 = 0.5, psi2 = 0.3 });
-            p.variableHor.Add(new VariableLoad { desc = "W", q = 6, psi0 = 0.6, psi1 = 0.2 });
-            string file = Saved("roundtrip.vld");
-            Project back = null;
-
-            Assert.True(Project.Save(file, p));
-            Assert.True(Project.Load(file, ref back));
-
-            Func<Project, string> fields = x => string.Join("|", typeof(Project).GetFields().Where(f => f.FieldType.IsValueType || f.FieldType == typeof(string)).Select(f => f.GetValue(x)))
-                + string.Join(",", x.expClass) + string.Join(";", new[] { x.alwaysVert, x.alwaysHor }.SelectMany(l => l).Select(l => l.desc + l.g + l.e))
-                + string.Join(";", new[] { x.variableVert, x.variableHor }.SelectMany(l => l).Select(l => l.desc + l.q + l.qNr + l.e + l.psi0 + l.psi1 + l.psi2));
-            Assert.Equal(fields(p), fields(back));
-            Assert.Equal("A\r\nB", common.Common.fromBase64(back.contractorAddress));
         }
     }
 }

@@ -9,6 +9,7 @@ using System.Resources;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace VLoad.Tests
 {
@@ -34,6 +35,9 @@ namespace VLoad.Tests
         /// <summary>Answers a modal dialog (it may fill the dialog in first). Default: Yes to StartForm, OK else.</summary>
         public Func<Form, DialogResult> Answer = f => f is StartForm ? DialogResult.Yes : DialogResult.OK;
 
+        /// <summary>Starts with the settings.xml an earlier run left; without it the program starts with its defaults (German).</summary>
+        public bool KeepSettings;
+
         public readonly List<string> Messages = new List<string>();
 
         /// <summary>The main window once it was shown; null when the program ended before.</summary>
@@ -55,23 +59,28 @@ namespace VLoad.Tests
             UseProfileDb(true);
         }
 
+        /// <summary>The profileDb.vdb that the build copies beside the tests.</summary>
+        public static string ShippedProfileDb => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "profileDb.vdb");
+
         /// <summary>Puts the shipped profileDb.vdb where MainForm reads it, or moves it aside.</summary>
         public static void UseProfileDb(bool present)
         {
-            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "profileDb.vdb"), aside = ProfileDbFile + ".aside";
+            string aside = ProfileDbFile + ".aside";
             if (File.Exists(aside) && !File.Exists(ProfileDbFile))
                 File.Move(aside, ProfileDbFile);
             File.Delete(aside);
             if (!present)
                 File.Move(ProfileDbFile, aside);
-            else if (Path.GetFullPath(ProfileDbFile) != Path.GetFullPath(shipped))
-                File.Copy(shipped, ProfileDbFile, true);
+            else if (Path.GetFullPath(ProfileDbFile) != Path.GetFullPath(ShippedProfileDb))
+                File.Copy(ShippedProfileDb, ProfileDbFile, true);
         }
 
         /// <summary>Runs Program.Main(args) to its end, body inside the shown main window; rethrows the body's failure.</summary>
         public ProgramRun Run(Action<MainForm> body, params string[] args)
         {
             this.body = body;
+            if (!KeepSettings)
+                File.Delete(SettingsFile);
             typeof(Global).TypeInitializer.Invoke(null, null);
             CultureInfo culture = Thread.CurrentThread.CurrentCulture, uiCulture = Thread.CurrentThread.CurrentUICulture;
             Stopwatch watch = Stopwatch.StartNew();
@@ -134,13 +143,20 @@ namespace VLoad.Tests
             }
         }
 
-        /// <summary>A text of the program's Common resources in a culture ("de", "en"; null: the current UI culture).</summary>
-        public static string Common(string name, string culture = null) => new ResourceManager("VLoad.Properties.Common", typeof(MainForm).Assembly).GetString(name, culture == null ? null : new CultureInfo(culture));
+        /// <summary>A German text of the program's Common resources, filled in with the arguments when there are any.</summary>
+        public static string Text(string key, params object[] args)
+        {
+            string text = new ResourceManager("VLoad.Properties.Common", typeof(MainForm).Assembly).GetString(key, new CultureInfo("de"));
+            return args.Length == 0 ? text : string.Format(new CultureInfo("de-DE"), text, args);
+        }
+
+        /// <summary>The text of the main window's status line.</summary>
+        public static string Status(MainForm main) => F<LabelControl>(F<StatusControl>(main, "statusControl1"), "labelControlMsg").Text;
 
         /// <summary>The control and all controls inside it.</summary>
         public static IEnumerable<Control> Controls(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Controls));
 
-        /// <summary>A private field of a form, e.g. a designer control: Field&lt;ComboBoxEdit&gt;(main, "comboBoxEditConcrete").</summary>
-        public static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        /// <summary>A private field of a form, e.g. a designer control: F&lt;ComboBoxEdit&gt;(main, "comboBoxEditConcrete").</summary>
+        public static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
     }
 }

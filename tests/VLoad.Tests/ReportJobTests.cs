@@ -14,17 +14,13 @@ using DevExpress.XtraTab;
 using common;
 using Xunit;
 using static VLoad.Tests.EvidenceJobTests;
+using static VLoad.Tests.ProgramRun;
 
 namespace VLoad.Tests
 {
     /// <summary>The report-content chooser, the report with its wait window and preview, Help and About (jobs.md U25–U30).</summary>
     public class ReportJobTests
     {
-        public ReportJobTests()
-        {
-            System.IO.File.Delete(ProgramRun.SettingsFile);
-        }
-
         private static ListBox List(MainForm main, string name) => F<ListBox>(F<Control>(main, "reportContentControl"), name);
 
         /// <summary>Opens the Report tab and moves every available section into the report.</summary>
@@ -40,7 +36,7 @@ namespace VLoad.Tests
         }
 
         /// <summary>Every text printed on the built pages of the report.</summary>
-        private static List<string> Texts(PageList pages) => pages.SelectMany(p => Bricks(p)).Select(b => (string)b.GetType().GetField("Text").GetValue(b)).Where(t => t != null).ToList();
+        internal static List<string> Texts(PageList pages) => pages.SelectMany(p => Bricks(p)).Select(b => (string)b.GetType().GetField("Text").GetValue(b)).Where(t => t != null).ToList();
 
         private static IEnumerable<object> Bricks(Page page) => ((IEnumerable)typeof(Page).GetProperty("Bricks", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).Cast<object>();
 
@@ -72,6 +68,8 @@ namespace VLoad.Tests
             List<string> sections = null, texts = null;
             int pages = 0, pictures = 0;
             List<string> dialogs = new List<string>();
+            Project p = P1();
+            p.clientAddress = Common.toBase64("Hauptstr. 1\n12345 Musterstadt");
             new ProgramRun { Answer = f => Answer(f, dialogs) }.Run(main =>
             {
                 Evidence(main);
@@ -82,13 +80,15 @@ namespace VLoad.Tests
                 pages = rep.Pages.Count;
                 texts = Texts(rep.Pages);
                 pictures = rep.Pages.SelectMany(Bricks).Count(b => b.GetType().GetField("Image").GetValue(b) != null);
-            }, Save(P1()));
+            }, Save(p));
 
             Assert.Equal(new[] { "ReportPreviewForm" }, dialogs);                // the preview window, answered
             Assert.Contains(texts, t => t.StartsWith("Projekt: Test 1"));
             Assert.All(sections, s => Assert.Contains(texts, t => t.StartsWith(s)));
-            // Self-weight, Q1's row, F_d with its combination, the comparison, Pos 4, EC2 minimum, the chosen stirrups, the 8th combination.
-            foreach (string value in new[] { "18,8", "20,0", "137,81 ≤ 450,00", "erf. a_s = 9,30 cm²/m", "Ø 12 / 12 cm", "1.35 * G1 + 1.5 * Q1", "344,6" })
+            Assert.Subset(new HashSet<string>(texts), new HashSet<string> { "Hauptstr. 1", "12345 Musterstadt" });      // the address, a line a row
+            // The project number, profile and concrete, self-weight, Q1's row, F_d with its combination, the comparison,
+            // Pos 4, EC2 minimum, the chosen stirrups, the 8th combination.
+            foreach (string value in new[] { "T-001", "TP-300", "C30/37", "18,8", "20,0", "137,81 ≤ 450,00", "erf. a_s = 9,30 cm²/m", "Ø 12 / 12 cm", "1.35 * G1 + 1.5 * Q1", "344,6" })
                 Assert.Contains(texts, t => t.Contains(value));
             Assert.Contains(texts, t => t.StartsWith("Fd = 137,8 kN/m (00008"));
             Assert.True(pictures >= 6);                                           // system, loads and reinforcement, each in section and plan

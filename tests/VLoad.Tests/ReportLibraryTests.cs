@@ -1,88 +1,70 @@
+using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using reportGeneration;
 using System.Collections.Generic;
-using System.Globalization;
-using System.Linq;
-using System.Threading;
 using Xunit;
 
 namespace VLoad.Tests
 {
+    /// <summary>The report library's table calls that VLoad does not make (jobs.md L01, L02, L04), as examples/ReportExample makes them.</summary>
     public class ReportLibraryTests
     {
-        private List<ReportGenerationSetting> available, chosen;
-        private List<string> exclude = new List<string>(), allowed = new List<string>();
-        private Dictionary<string, GenerateSubreport> gen;
-        private Dictionary<string, EditSubreportOptions> edit;
-        private Dictionary<string, VerifySubreportOptions> verify;
-
-        /// <summary>Registers the sections as MainForm does: the library's call, then the sections, then Init.</summary>
-        private ReportContentControl Chooser(params string[] ids)
+        /// <summary>A row of the table reports: its public properties are the columns.</summary>
+        public class Beam : TableData
         {
-            ReportContentControl c = new ReportContentControl();
-            c.FillReportAvailableSettings(ref available, ref chosen, ref exclude, ref gen, ref edit, ref verify);
-            foreach (string id in ids)
-                available.Add(new ReportGenerationSetting { id = id, shortDescription = id });
-            c.Init(ref available, ref chosen, ref exclude, ref allowed, ref gen, ref edit, ref verify);
-            return c;
+            public string Name { get; set; }
+
+            public double Load { get; set; }
+        }
+
+        private static readonly List<TableData> Beams = new List<TableData> { new Beam { Name = "Träger 1", Load = 12.4 }, new Beam { Name = "Träger 2", Load = 20.6 } };
+
+        private static readonly List<ColDesc> BeamColumns = new List<ColDesc>
+        {
+            new ColDesc(800, "Bauteil", "", 0, "", TextAlignment.MiddleLeft) { fieldName = "Name" },
+            new ColDesc(500, "q", "kN/m", 1, "{0:f0} kN", TextAlignment.MiddleRight) { fieldName = "Load" },
+        };
+
+        /// <summary>The texts printed on the report's built pages.</summary>
+        private static List<string> Printed(XtraReport report)
+        {
+            report.CreateDocument();
+            return ReportJobTests.Texts(report.Pages);
         }
 
         [Fact]
-        public void StandardSelectionLeavesOutExcludedIdsAndKeepsOrder()
+        public void TableReportPrintsTheHeaderTheUnitsAndEachRowFormatted()
         {
-            using (ReportContentControl c = Chooser("Project", "Help", "LoadCase", "Loads", "DimensioningDetail", "Dimensioning"))
-            {
-                exclude.AddRange(new[] { "LoadCase", "DimensioningDetail" });
-                c.FillReportStandardSettings();
-                Assert.Equal(new[] { "Project", "Help", "Loads", "Dimensioning" }, chosen.Select(r => r.id));
-            }
+            TableReport report = new TableReport();
+            report.SetData(Beams, "grid", BeamColumns);
+            report.CreateTable();
+
+            Assert.Equal(new[] { "Bauteil", "q", "", "kN/m", "Träger 1", "12 kN", "Träger 2", "21 kN" }, Printed(report));
         }
 
         [Fact]
-        public void CreateCustomSubReportsCallsChosenGeneratorsInOrderWithTheReport()
+        public void LargeTableReportPrintsTheHeaderTheUnitsAndEachRowFormatted()
         {
-            using (ReportContentControl c = Chooser("A", "B", "C"))
-            {
-                List<string> calls = new List<string>();
-                BaseReport rep = new BaseReportArial();
-                foreach (ReportGenerationSetting rgs in available)
-                    gen.Add(rgs.id, (br, s) => calls.Add(s.id + (br == rep ? "" : "?")));
-                chosen.Add(new ReportGenerationSetting(available[2]));
-                chosen.Add(new ReportGenerationSetting(available[0]));
-                c.CreateCustomSubReports(rep);
-                Assert.Equal(new[] { "C", "A" }, calls);
-            }
+            LargeTableReport report = new LargeTableReport();
+            report.SetData(Beams, "standard", BeamColumns);
+            report.CreateLabelTable(0, 50, 40, 45);
+
+            Assert.Equal(new[] { "Bauteil", "q", "", "kN/m", "Träger 1", "12 kN", "Träger 2", "21 kN" }, Printed(report));
         }
 
         [Fact]
-        public void FillNonExTableFormatsEachCellWithItsColumnsFormat()
+        public void LargeTablePutsItsHeaderAndDataRowIntoTheGivenBands()
         {
-            CultureInfo old = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-            try
-            {
-                List<ReportColumnParams> cols = new List<ReportColumnParams>
-                {
-                    new ReportColumnParams("Belastung", "", "l", "", 1200, true),
-                    new ReportColumnParams("G", "kN/m", "c", "f1", 200),
-                    new ReportColumnParams("e{_x_}", "cm", "c", "f0", 200),
-                };
-                XRPanel panel = new XRPanel();
-                ReportGeneration.FillNonExTable(cols, new List<List<object>> { new List<object> { "Eigengewicht", 3.14159, 7 } }, 0, panel.Controls,
-                    ReportGeneration.boldSmallArial, ReportGeneration.normalSmallArial, ReportGeneration.normalSmallArialGray, false);
-                string[] texts = panel.Controls.Cast<XRControl>().Select(l => l.Text).ToArray();
-                Assert.Equal(new[] { "Belastung", "G", "e<sub>x</sub>", "", "kN/m", "cm", "Eigengewicht", "3,1", "7" }, texts);
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = old;
-            }
-        }
+            List<LargeTableData> cases = new List<LargeTableData> { new LargeTableData { Val1 = "00001", Val2 = "68.8" }, new LargeTableData { Val1 = "00002", Val2 = "75.3" } };
+            ReportHeaderBand header = new ReportHeaderBand();
+            DetailBand detail = new DetailBand();
+            XtraReport report = new XtraReport { DataSource = cases };
+            report.Bands.AddRange(new Band[] { header, detail });
+            LargeTable table = new LargeTable();
+            table.SetData(cases, new List<ReportColumnParams> { new ReportColumnParams("LFK", "", "l", "", 300, true), new ReportColumnParams("Fd", "kN/m", "c", "f1", 500) });
+            table.CreateLabelTable(header.Controls, detail.Controls);
 
-        [Fact]
-        public void SetMarkupTextTurnsMarkersIntoMarkup()
-        {
-            Assert.Equal("M<sub>Rd,K</sub> x<sup>2</sup> <b>fett</b>", ReportDinA4.SetMarkupText("M{_Rd,K_} x{^2^} {%fett%}"));
+            Assert.Equal(new[] { "LFK", "Fd", "", "kN/m", "00001", "68.8", "00002", "75.3" }, Printed(report));
         }
     }
 }

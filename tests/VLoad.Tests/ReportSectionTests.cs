@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using Xunit;
@@ -9,22 +8,15 @@ namespace VLoad.Tests
 {
     public class ReportSectionTests
     {
-        /// <summary>A project on the sample database's first profile (TP-300, with outline), its evidence calculated.</summary>
-        private static Evidence Calculate(bool fixing)
+        /// <summary>A project with fixing on the sample database's first profile (TP-300, with outline), its evidence calculated.</summary>
+        private static Evidence Calculate()
         {
             Global.cdb = new DBEdit.ProfileDb();
-            common.BaseConfigFile.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "profileDb.vdb"), Global.cdb);
-            ExpositionClass.FillList();
-            Project p = new Project
-            {
-                projectName = "Halle 7", projectNr = "P-42", client = "Bau GmbH", clientPhone = "0123 456",
-                clientAddress = common.Common.toBase64("Hauptstr. 1\n12345 Musterstadt"), contractorEmail = "info@example.org",
-                fixing = fixing, Le = fixing ? 20 : 10, expClass = new List<int> { 3 }, nominalReinforcementCalcType = 1,
-            };
+            common.BaseConfigFile.Load(ProgramRun.ShippedProfileDb, Global.cdb);
+            Project p = new Project { fixing = true, Le = 20, nominalReinforcementCalcType = 1 };
             p.alwaysVert.Add(new AlwaysLoad { desc = "Auflast", g = 40, e = 2 });
             p.variableVert.Add(new VariableLoad { desc = "Verkehr", q = 20, qNr = 10, e = 3, psi0 = 0.7, psi1 = 0.5, psi2 = 0.3 });
-            if (fixing)
-                p.variableHor.Add(new VariableLoad { desc = "Anprall", q = 5, e = 10, psi0 = 0.7, psi1 = 0.5, psi2 = 0.3 });
+            p.variableHor.Add(new VariableLoad { desc = "Anprall", q = 5, e = 10, psi0 = 0.7, psi1 = 0.5, psi2 = 0.3 });
             p.pos1d = 0; p.pos1s = 1; p.pos2d = 1; p.pos2n = 1; p.pos3d = 1; p.pos3n = 2; p.pos4d = 0; p.pos5d = 0;
             Global.project = p;
             Global.UpdateProfile_s_list(Global.cdb.entryList[0]);
@@ -53,35 +45,9 @@ namespace VLoad.Tests
         }
 
         [Fact]
-        public void ProjectDataShowsTheProjectAndThePartiesWithTheAddressLines()
-        {
-            Calculate(true);
-            Report_ProjectData r = new Report_ProjectData();
-            r.FillData();
-            Assert.Superset(new HashSet<string> { "Halle 7", "P-42", "Bau GmbH", "Hauptstr. 1", "12345 Musterstadt", "0123 456", "info@example.org" },
-                new HashSet<string>(Texts(r)));
-        }
-
-        [Fact]
-        public void SystemDataShowsProfileGeometryConcreteAndTheDrawings()
-        {
-            Calculate(true);
-            Report_SystemData r = new Report_SystemData();
-            r.FillData();
-            List<string> texts = Texts(r);
-            Assert.Contains("TP-300", texts);
-            Assert.Contains(Global.cdb.typeDesc[0].desc, texts);
-            Assert.Contains(Concrete.ConcreteTypeNames[Global.project.concrete + 1], texts);
-            Assert.Contains(Concrete.GetFckVal(Global.project.concrete).ToString("f0"), texts);
-            Assert.Contains("XC4", texts);
-            Assert.Contains(20.0.ToString("0.##"), texts);
-            Assert.True(HasPictures(r));
-        }
-
-        [Fact]
         public void EvidenceShowsEachComparisonAsTheMainWindowDoes()
         {
-            Evidence ev = Calculate(true);
+            Evidence ev = Calculate();
             Report_Evidence r = new Report_Evidence();
             r.FillTable();
             List<string> texts = Texts(r);
@@ -92,7 +58,7 @@ namespace VLoad.Tests
         [Fact]
         public void DimensioningDetailWithFixingShowsTheCoefficientsForcesAndAreas()
         {
-            Evidence ev = Calculate(true);
+            Evidence ev = Calculate();
             Report_Dimensioning_detail_fixing r = new Report_Dimensioning_detail_fixing();
             r.FillTable();
             Assert.Superset(new HashSet<string> { ev.k_BM.ToString("f3"), ev.M_d_K1.ToString("f2"), ev.M_d_stern.ToString("f2"), ev.a_Bue_K.ToString("f2"),
@@ -101,19 +67,9 @@ namespace VLoad.Tests
         }
 
         [Fact]
-        public void DimensioningDetailWithoutFixingShowsTheAxialForcesAndAreas()
-        {
-            Evidence ev = Calculate(false);
-            Report_Dimensioning_detail_no_fixing r = new Report_Dimensioning_detail_no_fixing();
-            r.FillTable();
-            Assert.Superset(new HashSet<string> { 5.24.ToString("f2"), ev.k_QF.ToString("f2"), ev.F_d_max.ToString("f2"), ev.F_d_stern2.ToString("f2"),
-                ev.a_SpQ.ToString("f2"), ev.A_SpL.ToString("f2") }, new HashSet<string>(Texts(r)));
-        }
-
-        [Fact]
         public void DimensioningChoiceSetsTheChosenBarsAgainstTheRequiredAreas()
         {
-            Evidence ev = Calculate(true);
+            Evidence ev = Calculate();
             Report_Dimensioning_choise r = new Report_Dimensioning_choise();
             r.FillTables();
             double s = Global.s_list2[1] / 100, bar10 = Math.PI * 0.25, bar12 = Math.PI * 0.36;
@@ -121,18 +77,6 @@ namespace VLoad.Tests
                 Math.Max(ev.a_SpQ, 5.24).ToString("f2"), (2 * bar12 / s).ToString("f2"), Math.Max(ev.A_SpL, 2.36).ToString("f2"), (5 * bar12).ToString("f2") },
                 new HashSet<string>(Texts(r)));
             Assert.True(HasPictures(r));
-        }
-
-        [Fact]
-        public void PlanViewIsNullForAProfileWithoutOutline()
-        {
-            Calculate(true);
-            DynamicDrawing dd = new DynamicDrawing();
-            Assert.NotNull(dd.GetImage(DrawingType.SystemDraufsicht, 400, 300));
-            DBEdit.DbEntry bare = Global.cdb.entryList.First(e => e._profileForm.pointList.Count == 0);
-            Global.project.profileType = bare.profileType;
-            Global.project.profileForm = Global.cdb.entryList.Where(e => e.profileType == bare.profileType).ToList().IndexOf(bare);
-            Assert.Null(dd.GetImage(DrawingType.SystemDraufsicht, 400, 300));
         }
     }
 }

@@ -2,6 +2,7 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using Xunit;
+using static VLoad.Tests.ProgramRun;
 
 namespace VLoad.Tests
 {
@@ -10,66 +11,51 @@ namespace VLoad.Tests
         [Fact]
         public void NoAtTheStartNoticeEndsTheProgramBeforeTheMainWindow()
         {
-            File.Delete(ProgramRun.SettingsFile);
-
             ProgramRun run = new ProgramRun { Answer = f => DialogResult.No }.Run(main => Assert.Fail("main window opened"));
 
             Assert.Null(run.Main);
             Assert.Null(Global.mf);
             Assert.StartsWith("VLoad:", Assert.Single(run.Messages));
-            Assert.True(File.Exists(ProgramRun.SettingsFile));
+            Assert.True(File.Exists(SettingsFile));
         }
 
         [Fact]
         public void TheLanguageChosenInTheMenuIsWrittenOnCloseAndReadAtTheNextStart()
         {
-            File.Delete(ProgramRun.SettingsFile);
-
-            ProgramRun first = new ProgramRun().Run(main => ProgramRun.Field<BarCheckItem>(main, "barCheckItemEnglish").PerformClick());
-            ProgramRun next = new ProgramRun { Answer = f => DialogResult.No }.Run(null);
-
-            Assert.Equal("de-DE", first.Culture.Name);
-            Assert.Contains(ProgramRun.Common("Header_info", "de") + ": " + ProgramRun.Common("Language_changed", "de"), first.Messages);
-            Assert.Contains("<language>en</language>", File.ReadAllText(ProgramRun.SettingsFile));
-            Assert.Equal("en", Global.options.language);
-            Assert.Equal("en-US", next.Culture.Name);
-        }
-
-        [Fact]
-        public void TheLanguageOptionSelectsTheCultureAndTheTexts()
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(ProgramRun.SettingsFile));
-            UserOptions.SaveSettingsFile(new UserOptions { language = "fr" }, ProgramRun.SettingsFile);
             string menu = null;
             bool english = false;
 
-            ProgramRun run = new ProgramRun().Run(main =>
+            ProgramRun first = new ProgramRun().Run(main => F<BarCheckItem>(main, "barCheckItemEnglish").PerformClick());
+            ProgramRun next = new ProgramRun { KeepSettings = true }.Run(main =>
             {
-                menu = ProgramRun.Field<BarSubItem>(main, "barSubItemLanguage").Caption;
-                english = ProgramRun.Field<BarCheckItem>(main, "barCheckItemEnglish").Checked;
+                menu = F<BarSubItem>(main, "barSubItemLanguage").Caption;
+                english = F<BarCheckItem>(main, "barCheckItemEnglish").Checked;
             });
 
-            Assert.Equal("en-US", run.Culture.Name);
+            Assert.Equal("de-DE", first.Culture.Name);
+            Assert.Contains(Text("Header_info") + ": " + Text("Language_changed"), first.Messages);
+            Assert.Contains("<language>en</language>", File.ReadAllText(SettingsFile));
+            Assert.Equal("en", Global.options.language);
+            Assert.Equal("en-US", next.Culture.Name);
             Assert.Equal("Language", menu);
-            Assert.StartsWith("VLoad: This program", run.Messages[0]);
+            Assert.StartsWith("VLoad: This program", next.Messages[0]);
             Assert.True(english);
         }
 
         [Fact]
         public void WithoutTheProfileDatabaseTheErrorShowsAndTheMainWindowCloses()
         {
-            File.Delete(ProgramRun.SettingsFile);
-            ProgramRun.UseProfileDb(false);
+            UseProfileDb(false);
             try
             {
                 ProgramRun run = new ProgramRun().Run(main => Assert.Fail("main window stayed open"));
 
-                Assert.Equal(ProgramRun.Common("Header_error", "de") + ": " + ProgramRun.Common("Error_DbError", "de"), run.Messages[1]);
+                Assert.Equal(Text("Header_error") + ": " + Text("Error_DbError"), run.Messages[1]);
                 Assert.True(Global.mf.IsDisposed);
             }
             finally
             {
-                ProgramRun.UseProfileDb(true);
+                UseProfileDb(true);
             }
         }
     }
