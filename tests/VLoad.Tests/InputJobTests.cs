@@ -176,7 +176,7 @@ namespace VLoad.Tests
                 Assert.Equal("Test 1", Global.project.projectName);
             }, file);
 
-            Assert.Equal(Text("Header_info") + ": " + string.Format(Text("DatabaseChanged_Message"), "VLoad 2.2"), run.Messages[1]);
+            Assert.Equal(Text("Header_info") + ": " + Text("DatabaseChanged_Message", "VLoad 2.2"), run.Messages[1]);
         }
 
         [Fact]
@@ -363,7 +363,7 @@ namespace VLoad.Tests
                 Assert.Equal("", Global.project.alwaysVert[0].desc);
             }, null, DialogResult.OK, DialogResult.No, DialogResult.Yes);
 
-            Assert.Equal(new[] { Text("Header_info") + ": " + string.Format(Text("Info_maxLoads"), 20), Text("Header_delete") + ": " + string.Format(Text("Question_delete_load"), "G1") },
+            Assert.Equal(new[] { Text("Header_info") + ": " + Text("Info_maxLoads", 20), Text("Header_delete") + ": " + Text("Question_delete_load", "G1") },
                 run.Messages.Skip(1).Take(2));
         }
 
