@@ -1,5 +1,4 @@
 // Stand-in for DevExpress (namespace DevExpress.Drawing), written from this project's callers; not DevExpress itself.
-using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
@@ -34,22 +33,14 @@ namespace DevExpress.Drawing
         }
     }
 
-    /// <summary>Resource form "Arial, 9.75pt, style=Bold", as for a GDI+ font.</summary>
+    /// <summary>Resource form "Arial, 9.75pt, style=Bold", read as a GDI+ font.</summary>
     public class DXFontConverter : TypeConverter
     {
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
             if (value is string s)
-            {
-                int st = s.IndexOf("style=", StringComparison.OrdinalIgnoreCase);
-                FontStyle style = st < 0 ? FontStyle.Regular : (FontStyle)Enum.Parse(typeof(FontStyle), s.Substring(st + 6), true);
-                string[] parts = (st < 0 ? s : s.Substring(0, st)).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                string name = parts[0].Trim();
-                float size = 9.75f;
-                if (parts.Length > 1)
-                    size = float.Parse(parts[1].Trim().Replace("pt", ""), CultureInfo.InvariantCulture);
-                return new DXFont(name, size, style);
-            }
+                using (Font font = (Font)new FontConverter().ConvertFromInvariantString(s))
+                    return (DXFont)font;
             return base.ConvertFrom(context, culture, value);
         }
     }
@@ -79,7 +70,7 @@ namespace DevExpress.Drawing
         {
             if (value is string s)
             {
-                float[] v = Floats.Parse(s, 4);
+                float[] v = Floats.Parse(s);
                 return new DXMargins(v[0], v[1], v[2], v[3]);
             }
             return base.ConvertFrom(context, culture, value);
@@ -89,10 +80,10 @@ namespace DevExpress.Drawing
     /// <summary>Reads the comma-separated numbers of a resource value.</summary>
     internal static class Floats
     {
-        public static float[] Parse(string s, int count)
+        public static float[] Parse(string s)
         {
             string[] parts = s.Split(',');
-            float[] v = new float[Math.Max(count, parts.Length)];
+            float[] v = new float[parts.Length];
             for (int i = 0; i < parts.Length; i++)
                 v[i] = float.Parse(parts[i].Trim(), CultureInfo.InvariantCulture);
             return v;

@@ -25,7 +25,7 @@ namespace DevExpress.Utils
         {
             if (value is string s)
             {
-                float[] v = DevExpress.Drawing.Floats.Parse(s, 2);
+                float[] v = DevExpress.Drawing.Floats.Parse(s);
                 return new PointFloat(v[0], v[1]);
             }
             return base.ConvertFrom(context, culture, value);

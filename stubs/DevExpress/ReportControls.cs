@@ -75,7 +75,7 @@ namespace DevExpress.XtraReports.UI
 
         public BorderSide Borders
         {
-            get { return borders ?? (this is Band ? BorderSide.None : Parent?.Borders ?? BorderSide.None); }
+            get { return borders ?? Parent?.Borders ?? BorderSide.None; }
             set { borders = value; }
         }
 
@@ -114,7 +114,7 @@ namespace DevExpress.XtraReports.UI
 
         public float BottomF => TopF + HeightF;
 
-        public int Width { get => (int)Math.Round(WidthF); set => WidthF = value; }
+        public int Width => (int)Math.Round(WidthF);
         public int Height { get => (int)Math.Round(HeightF); set => HeightF = value; }
 
         public PointFloat LocationFloat

@@ -7,8 +7,8 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using System.Text.RegularExpressions;
 using DevExpress.Drawing;
+using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.UI
@@ -29,7 +29,6 @@ namespace DevExpress.XtraReports.UI
         public TextAlignment Alignment;
         public bool WordWrap;
         public Image Image;
-        public ImageSizeMode Sizing;
         public string PageInfoFormat;
         public int PageNumber;
 
@@ -46,8 +45,7 @@ namespace DevExpress.XtraReports.UI
         /// <summary>The text of a page-number brick on its page.</summary>
         public string PageText(int total)
         {
-            string fmt = string.IsNullOrEmpty(PageInfoFormat) ? "{0} / {1}" : PageInfoFormat;
-            try { return string.Format(CultureInfo.CurrentCulture, fmt, PageNumber, total); }
+            try { return string.Format(CultureInfo.CurrentCulture, PageInfoFormat, PageNumber, total); }
             catch (FormatException) { return PageNumber.ToString(CultureInfo.CurrentCulture); }
         }
     }
@@ -154,7 +152,7 @@ namespace DevExpress.XtraReports.UI
             string key = f.Name + "|" + f.Size + "|" + (int)f.Style;
             if (!fonts.TryGetValue(key, out Font font))
             {
-                font = new Font(f.Name, Math.Max(0.5f, f.Size), f.Style, GraphicsUnit.Point);
+                font = (Font)f;
                 fonts[key] = font;
             }
             return font;
@@ -266,14 +264,7 @@ namespace DevExpress.XtraReports.UI
                 object v = Evaluate(b.Expression.Trim(), row);
                 SetProperty(control, b.PropertyName, v);
             }
-            foreach (XRControl c in Children(control)) Apply(c, row);
-        }
-
-        public static IEnumerable<XRControl> Children(XRControl c)
-        {
-            if (c is XRTable t) return t.Rows;
-            if (c is XRTableRow r) return r.Cells;
-            return c.ChildControls;
+            foreach (XRControl c in control.ChildControls) Apply(c, row);
         }
 
         public static object Evaluate(string expr, object row)
@@ -319,11 +310,8 @@ namespace DevExpress.XtraReports.UI
         private static object Field(object row, string name)
         {
             if (row == null || string.IsNullOrEmpty(name)) return null;
-            Type t = row.GetType();
-            PropertyInfo p = t.GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
-            if (p != null && p.GetIndexParameters().Length == 0) return p.GetValue(row, null);
-            FieldInfo f = t.GetField(name, BindingFlags.Public | BindingFlags.Instance);
-            return f?.GetValue(row);
+            PropertyInfo p = row.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+            return p != null && p.GetIndexParameters().Length == 0 ? p.GetValue(row, null) : null;
         }
 
         private static void SetProperty(XRControl control, string name, object value)
@@ -337,17 +325,7 @@ namespace DevExpress.XtraReports.UI
                 return;
             }
             if (t == typeof(string)) value = Convert.ToString(value, CultureInfo.CurrentCulture);
-            else if (t == typeof(Color) && !(value is Color))
-            {
-                string s = value.ToString();
-                try { value = s.StartsWith("#") ? ColorTranslator.FromHtml(s) : Color.FromName(s); }
-                catch (Exception) { return; }
-            }
-            else if (!t.IsInstanceOfType(value))
-            {
-                try { value = Convert.ChangeType(value, t, CultureInfo.CurrentCulture); }
-                catch (Exception) { return; }
-            }
+            else if (!t.IsInstanceOfType(value)) return;
             p.SetValue(control, value, null);
         }
     }
@@ -355,15 +333,12 @@ namespace DevExpress.XtraReports.UI
     /// <summary>Lays out bands and controls into flows of bricks.</summary>
     internal sealed class Layouter
     {
-        private static readonly Regex Tags = new Regex("<[^>]*>");
         private readonly XtraReport report;
-        private readonly Func<bool> stopped;
         private int rowIndex = -1;
 
-        public Layouter(XtraReport report, Func<bool> stopped)
+        public Layouter(XtraReport report)
         {
             this.report = report;
-            this.stopped = stopped;
         }
 
         private IEnumerable<Band> Visible(IEnumerable<Band> bands) => bands.Where(b => b.Visible);
@@ -397,11 +372,10 @@ namespace DevExpress.XtraReports.UI
             DetailBand detail = bands.OfType<DetailBand>().FirstOrDefault();
             if (detail != null)
             {
-                IList rows = Rows(report.DataSource);
+                IList rows = report.DataSource as IList;
                 int n = rows?.Count ?? 1;
                 for (int r = 0; r < n; r++)
                 {
-                    if (stopped()) throw new OperationCanceledException();
                     if (rows != null) Expressions.Apply(detail, rows[r]);
                     rowIndex = rows != null ? r : -1;
                     if (detail.PageBreak == PageBreak.BeforeBandExceptFirstEntry && r > 0)
@@ -424,14 +398,6 @@ namespace DevExpress.XtraReports.UI
             BlockItem last = items.OfType<BlockItem>().LastOrDefault();
             if (last != null) last.KeepWithNext = true;
             return items;
-        }
-
-        private static IList Rows(object dataSource)
-        {
-            if (dataSource == null || dataSource is string) return null;
-            if (dataSource is IList l) return l;
-            if (dataSource is IEnumerable e) return e.Cast<object>().ToList();
-            return new[] { dataSource };
         }
 
         /// <summary>A band's controls; page breaks of a band are set on the detail band only.</summary>
@@ -480,7 +446,7 @@ namespace DevExpress.XtraReports.UI
                         yield return pending;
                     }
                     h = 0;
-                    IEnumerable<FlowItem> items = l != null ? l.Items : new Layouter(((XRSubreport)c).ReportSource, stopped).Body(true);
+                    IEnumerable<FlowItem> items = l != null ? l.Items : new Layouter(((XRSubreport)c).ReportSource).Body(true);
                     foreach (FlowItem i in items)
                     {
                         h += Laid.HeightOf(new[] { i });
@@ -502,18 +468,16 @@ namespace DevExpress.XtraReports.UI
         {
             switch (c)
             {
-                case XRSubreport s:
-                    if (s.ReportSource == null) return Laid.Of(new List<Brick>(), 0);
-                    List<FlowItem> sub = new Layouter(s.ReportSource, stopped).Body(true).ToList();
-                    return new Laid { Items = sub, Height = Laid.HeightOf(sub) };
+                case XRSubreport _:
+                    return Laid.Of(new List<Brick>(), 0);
                 case XRPageBreak _:
                     return new Laid { Items = { new BreakItem() }, Height = 0 };
                 case XRTable t:
                     return Table(t);
                 case XRRichText rt:
-                    return TextControl(c, RtfText.ToPlainText(rt.Rtf));
+                    return TextControl(c, rt.Text);
                 case XRLabel lb:
-                    string text = lb.AllowMarkupText ? Tags.Replace(lb.Text, "") : lb.Text;
+                    string text = lb.AllowMarkupText ? MarkupText.Strip(lb.Text) : lb.Text;
                     return TextControl(c, text);
                 case XRPictureBox pb:
                     return Laid.Of(new List<Brick> { Picture(pb, pb.HeightF) }, pb.HeightF);
@@ -548,10 +512,10 @@ namespace DevExpress.XtraReports.UI
                 BorderWidth = c.BorderWidth,
                 Borders = c.Borders,
                 Alignment = c.TextAlignment,
-                PadLeft = pad.ToUnits(pad.Left),
-                PadRight = pad.ToUnits(pad.Right),
-                PadTop = pad.ToUnits(pad.Top),
-                PadBottom = pad.ToUnits(pad.Bottom),
+                PadLeft = pad.Left,
+                PadRight = pad.Right,
+                PadTop = pad.Top,
+                PadBottom = pad.Bottom,
                 WordWrap = c.WordWrap
             };
         }
@@ -588,7 +552,6 @@ namespace DevExpress.XtraReports.UI
         {
             Brick b = Appearance(pb, BrickKind.Image, height);
             b.Image = pb.Image;
-            b.Sizing = pb.Sizing;
             return b;
         }
 
@@ -637,7 +600,7 @@ namespace DevExpress.XtraReports.UI
         private readonly XtraReport report;
         private readonly Func<bool> stopped;
         private readonly float pageWidth, pageHeight, left, top;
-        private readonly BlockItem header, footer, topMargin, bottomMargin;
+        private readonly BlockItem header, footer;
         private readonly List<List<FlowItem>> repeats = new List<List<FlowItem>>();
         private Page page;
         private float y, bottom;
@@ -651,11 +614,9 @@ namespace DevExpress.XtraReports.UI
             pageHeight = report.PageHeight;
             left = report.Margins.Left;
             top = report.Margins.Top;
-            Layouter l = new Layouter(report, stopped);
+            Layouter l = new Layouter(report);
             header = Band<PageHeaderBand>(l);
             footer = Band<PageFooterBand>(l);
-            topMargin = Band<TopMarginBand>(l);
-            bottomMargin = Band<BottomMarginBand>(l);
         }
 
         private BlockItem Band<T>(Layouter l) where T : Band
@@ -666,7 +627,7 @@ namespace DevExpress.XtraReports.UI
 
         public void Run()
         {
-            IEnumerator<FlowItem> flow = new Layouter(report, stopped).Body(false).GetEnumerator();
+            IEnumerator<FlowItem> flow = new Layouter(report).Body(false).GetEnumerator();
             FlowItem next = flow.MoveNext() ? flow.Current : null;
             NewPage();
             while (next != null)
@@ -702,7 +663,6 @@ namespace DevExpress.XtraReports.UI
         {
             if (page != null) FinishPage();
             page = new Page(report.Pages.Count, new SizeF(pageWidth, pageHeight));
-            Put(topMargin, 0);
             Put(header, top);
             y = top + header.Height;
             bottom = pageHeight - report.Margins.Bottom - footer.Height;
@@ -714,7 +674,6 @@ namespace DevExpress.XtraReports.UI
         private void FinishPage()
         {
             Put(footer, pageHeight - report.Margins.Bottom - footer.Height);
-            Put(bottomMargin, pageHeight - report.Margins.Bottom);
             report.Pages.Add(page);
             page = null;
         }

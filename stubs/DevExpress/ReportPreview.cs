@@ -68,14 +68,12 @@ namespace DevExpress.XtraReports.UI
             return sf;
         }
 
-        /// <summary>Squeeze keeps the aspect ratio, never enlarges and centres; Normal draws at natural size (one image pixel a screen pixel).</summary>
+        /// <summary>Squeezed (the code sets no other sizing): keeps the aspect ratio, never enlarges and centres.</summary>
         private static void DrawImage(Graphics g, Brick b, RectangleF r)
         {
-            float f = b.Sizing == ImageSizeMode.Squeeze ? Math.Min(1f, Math.Min(r.Width / b.Image.Width, r.Height / b.Image.Height)) : 1f;
+            float f = Math.Min(1f, Math.Min(r.Width / b.Image.Width, r.Height / b.Image.Height));
             SizeF sz = new SizeF(b.Image.Width * f, b.Image.Height * f);
-            RectangleF dest = b.Sizing == ImageSizeMode.Squeeze
-                ? new RectangleF(r.X + (r.Width - sz.Width) / 2, r.Y + (r.Height - sz.Height) / 2, sz.Width, sz.Height)
-                : new RectangleF(r.Location, sz);
+            RectangleF dest = new RectangleF(r.X + (r.Width - sz.Width) / 2, r.Y + (r.Height - sz.Height) / 2, sz.Width, sz.Height);
             GraphicsState st = g.Save();
             g.SetClip(r);
             g.InterpolationMode = InterpolationMode.HighQualityBicubic; // a drawing made larger keeps its thin lines
