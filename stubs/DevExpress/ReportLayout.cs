@@ -81,12 +81,12 @@ namespace DevExpress.XtraReports.UI
     /// <summary>A header printed here and again at the top of each new page until the matching RepeatEnd.</summary>
     internal sealed class RepeatStart : FlowItem
     {
-        public List<FlowItem> Header;
+        public BlockItem Header;
         public bool KeepWithNext;
 
         public override FlowItem Moved(float dx)
         {
-            return new RepeatStart { Header = Header.Select(i => i.Moved(dx)).ToList(), KeepWithNext = KeepWithNext };
+            return new RepeatStart { Header = (BlockItem)Header.Moved(dx), KeepWithNext = KeepWithNext };
         }
     }
 
@@ -110,18 +110,14 @@ namespace DevExpress.XtraReports.UI
             return l;
         }
 
-        /// <summary>All blocks stacked into one (page header and footer).</summary>
+        /// <summary>All blocks stacked into one (page header and footer, repeated headers).</summary>
         public BlockItem Flatten()
         {
             BlockItem all = new BlockItem();
-            foreach (FlowItem i in Items)
+            foreach (BlockItem b in Items.OfType<BlockItem>())
             {
-                IEnumerable<FlowItem> parts = i is RepeatStart rs ? rs.Header : new[] { i };
-                foreach (BlockItem b in parts.OfType<BlockItem>())
-                {
-                    all.Bricks.AddRange(b.Bricks.Select(x => x.Moved(0, all.Height)));
-                    all.Height += b.Height;
-                }
+                all.Bricks.AddRange(b.Bricks.Select(x => x.Moved(0, all.Height)));
+                all.Height += b.Height;
             }
             return all;
         }
@@ -132,7 +128,7 @@ namespace DevExpress.XtraReports.UI
             foreach (FlowItem i in items)
             {
                 if (i is BlockItem b) h += b.Height;
-                else if (i is RepeatStart r) h += HeightOf(r.Header);
+                else if (i is RepeatStart r) h += r.Header.Height;
             }
             return h;
         }
@@ -357,14 +353,14 @@ namespace DevExpress.XtraReports.UI
                 foreach (PageHeaderBand b in bands.OfType<PageHeaderBand>())
                 {
                     repeats++;
-                    yield return new RepeatStart { Header = LayoutBand(b).Items };
+                    yield return new RepeatStart { Header = LayoutBand(b).Flatten() };
                 }
             foreach (GroupHeaderBand g in bands.OfType<GroupHeaderBand>().OrderByDescending(g => g.Level))
             {
                 if (g.RepeatEveryPage)
                 {
                     repeats++;
-                    yield return new RepeatStart { Header = LayoutBand(g).Items, KeepWithNext = true };
+                    yield return new RepeatStart { Header = LayoutBand(g).Flatten(), KeepWithNext = true };
                 }
                 else
                     foreach (FlowItem i in g.GroupUnion == GroupUnion.None ? BandFlow(g) : Header(BandFlow(g))) yield return i;
@@ -601,7 +597,7 @@ namespace DevExpress.XtraReports.UI
         private readonly Func<bool> stopped;
         private readonly float pageWidth, pageHeight, left, top;
         private readonly BlockItem header, footer;
-        private readonly List<List<FlowItem>> repeats = new List<List<FlowItem>>();
+        private readonly List<BlockItem> repeats = new List<BlockItem>();
         private Page page;
         private float y, bottom;
         private bool fresh;
@@ -641,9 +637,9 @@ namespace DevExpress.XtraReports.UI
                         if (!fresh) NewPage();
                         break;
                     case RepeatStart r:
-                        float need = Laid.HeightOf(r.Header) + (r.KeepWithNext && next is BlockItem nb ? nb.FirstLine : 0);
+                        float need = r.Header.Height + (r.KeepWithNext && next is BlockItem nb ? nb.FirstLine : 0);
                         if (!fresh && need > bottom - y) NewPage();
-                        foreach (BlockItem b in r.Header.OfType<BlockItem>()) Place(b);
+                        Place(r.Header);
                         repeats.Add(r.Header);
                         break;
                     case RepeatEnd _:
@@ -666,8 +662,7 @@ namespace DevExpress.XtraReports.UI
             Put(header, top);
             y = top + header.Height;
             bottom = pageHeight - report.Margins.Bottom - footer.Height;
-            foreach (List<FlowItem> h in repeats)
-                foreach (BlockItem b in h.OfType<BlockItem>()) Place(b);
+            foreach (BlockItem h in repeats) Place(h);
             fresh = true;
         }
 
