@@ -217,6 +217,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                         ShowCell(box, list[r], i, r);
                     }
                 }
+                // An editor that the new rows opened still shows the cell before it was filled.
+                if (box.IsCurrentCellInEditMode && !box.IsCurrentCellDirty) box.RefreshEdit();
             });
         }
 

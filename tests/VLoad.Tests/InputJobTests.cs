@@ -58,6 +58,7 @@ namespace VLoad.Tests
         {
             DataGridView t = Table(F<GridControl>(Loads(m), grid));
             int col = Enumerable.Range(0, t.ColumnCount).Single(i => ((GridColumn)t.Columns[i].Tag).FieldName == field);
+            t.Focus();
             t.CurrentCell = t[col, row];
             t.BeginEdit(true);
             t.EditingControl.Text = text;
@@ -191,6 +192,29 @@ namespace VLoad.Tests
                 Assert.Equal("T-001", F<TextEdit>(m, "textEditProjectNr").Text);
                 Assert.Equal("G1", Global.project.alwaysVert.Single().desc);
             }, null, DialogResult.No, file);
+        }
+
+        [Fact]
+        public void AProjectOpenedAfterEditingALoadTableKeepsItsLoadNamesAndBarChoice()
+        {
+            Project p = EvidenceJobTests.P1();
+            (p.pos1d, p.pos1s, p.pos2d, p.pos2n, p.pos3d, p.pos3n, p.pos4d) = (2, 5, 1, 0, 1, 1, 0);     // Pos 1 Ø14 s 14, Pos 3 4 Ø12
+            string file = Saved("sel.vld"), again = Saved("sel3.vld");
+            Assert.True(Project.Save(file, p));
+            Run(m =>
+            {
+                Click(m, "barLargeButtonItemNew");
+                Open(m, "navBarGroupLoad");
+                Press(m, "buttonEditVariableVertAdd");
+                Type(m, "gridControlVariableVert", 0, "Psi2", "0,2");
+                Click(m, "barLargeButtonItemOpen");
+                EvidenceJobTests.Evidence(m);
+                Click(m, "barLargeButtonItemSaveAs");
+            }, null, DialogResult.No, file, again);
+
+            Project kept = null;
+            Assert.True(Project.Load(again, ref kept));
+            Assert.Equal(new object[] { "G1", "Q1", 2, 5, 1, 1 }, new object[] { kept.alwaysVert[0].desc, kept.variableVert[0].desc, kept.pos1d, kept.pos1s, kept.pos3d, kept.pos3n });
         }
 
         [Fact]
