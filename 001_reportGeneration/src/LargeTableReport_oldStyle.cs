@@ -65,8 +65,8 @@ namespace reportGeneration
                 hlp.SelectedText = text;
 
                 string rtfText = hlp.Rtf;
-                // Mono's RichTextBox leaves a brace that ends the text unescaped; escape it as .NET does.
-                rtfText = System.Text.RegularExpressions.Regex.Replace(rtfText, @"(?<=[\^_%])\}(?=\\par)", @"\}");
+                // Mono's RichTextBox leaves the text's last closing brace unescaped; escape each brace that closes a marker, as .NET does.
+                rtfText = System.Text.RegularExpressions.Regex.Replace(rtfText, @"(?<=[\^_%])\}", @"\}");
 
                 // RichTextBox escapes literal braces in its RTF output, so a marker written as
                 // "{^" arrives here as "\{^"; the replacements must match that escaped form or the

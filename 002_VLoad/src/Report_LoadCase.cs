@@ -59,7 +59,7 @@ namespace VLoad
             cp.Add(new ReportColumnParams(ReportText.Lastfall, "", "l", "", 1200, true));
             cp.Add(new ReportColumnParams("F", "kN/m", "c", "f1", 200));
             cp.Add(new ReportColumnParams("H", "kN/m", "c", "f1", 200));
-            cp.Add(new ReportColumnParams("M", "kN/m", "c", "f1", 200));
+            cp.Add(new ReportColumnParams("M", "kNm/m", "c", "f1", 200));
             // Only the header of the description column is centred; its cells stay left-aligned.
             cp[0]._headerFormat = "c";
 

@@ -19,8 +19,10 @@ namespace ReportExample
         /// <summary>TableReport calls this for each row: the last row is marked.</summary>
         public override void CustomRowHandler(TableData row, XRTableRow xrRow, int rowIndex, int rowCount)
         {
+            // The cells take the colour: the row's own colour gives way to the odd/even row style.
             if (rowIndex == rowCount - 1)
-                xrRow.BackColor = Color.LightYellow;
+                foreach (XRTableCell cell in xrRow.Cells)
+                    cell.BackColor = Color.LightYellow;
         }
     }
 

@@ -64,6 +64,10 @@ namespace VLoad.Tests
             Assert.Superset(new HashSet<string> { ev.k_BM.ToString("f3"), ev.M_d_K1.ToString("f2"), ev.M_d_stern.ToString("f2"), ev.a_Bue_K.ToString("f2"),
                 ev.k_QK.ToString("f3"), ev.F_d2.ToString("f2"), ev.a_SpQ.ToString("f2"), ev.F_d_stern3.ToString("f2"), ev.A_SpL.ToString("f2") },
                 new HashSet<string>(Texts(r)));
+            Report_Evidence_detail_fixing detail = new Report_Evidence_detail_fixing();
+            detail.FillTable();
+            detail.CreateDocument();
+            Assert.Contains("MRd,K(Fd)", ReportJobTests.Texts(detail.Pages));     // a header of the M–N table: "M{_Rd,K_}(F{_d_})"
         }
 
         [Fact]
