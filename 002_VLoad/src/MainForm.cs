@@ -413,6 +413,7 @@ namespace VLoad
 							// After a failed load there is no project. UpdateView then disables
 							// the input panel and the save, report and evidence buttons.
 							Global.project = null;
+							Global.needSave = false;
 							Global.Error(VLoad.Properties.Common.Error_load_failed, VLoad.Properties.Common.Header_error);
 						}
 						// Any load attempt, whether it succeeds or fails, discards earlier results
@@ -433,6 +434,7 @@ namespace VLoad
 					else
 					{
 						Global.project = null;
+						Global.needSave = false;
 						Global.Error(VLoad.Properties.Common.Error_load_failed, VLoad.Properties.Common.Header_error);
 					}
 					Global.evidence.newCalcNeeded = true;

@@ -218,6 +218,24 @@ namespace VLoad.Tests
         }
 
         [Fact]
+        public void AFailedOpenLeavesNoProjectAndExitAsksNothing()
+        {
+            string text = Saved("text.vld");
+            File.WriteAllText(text, "kein Projekt");
+            ProgramRun run = Run(m =>
+            {
+                Click(m, "barLargeButtonItemNew");
+                F<TextEdit>(m, "textEditProjectName").Text = "Test 1";
+                Click(m, "barLargeButtonItemOpen");
+                Assert.Null(Global.project);
+                Click(m, "barButtonItemFileExit");
+                Assert.True(m.IsDisposed);
+            }, null, DialogResult.No, text);
+
+            Assert.Equal(new[] { Text("Header_save"), "Open", Text("Header_error") }, run.Messages.Skip(1).Select(s => s.Split(':')[0]));
+        }
+
+        [Fact]
         public void ExitAsksToSaveAndStaysOnCancelOrACancelledSaveDialog()
         {
             ProgramRun run = Run(m =>
