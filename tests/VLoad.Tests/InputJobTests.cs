@@ -207,10 +207,11 @@ namespace VLoad.Tests
                 Open(m, "navBarGroupLoad");
                 Press(m, "buttonEditVariableVertAdd");
                 Type(m, "gridControlVariableVert", 0, "Psi2", "0,2");
+                Click(m, "barLargeButtonItemNew");
                 Click(m, "barLargeButtonItemOpen");
                 EvidenceJobTests.Evidence(m);
                 Click(m, "barLargeButtonItemSaveAs");
-            }, null, DialogResult.No, file, again);
+            }, null, DialogResult.No, DialogResult.No, file, again);
 
             Project kept = null;
             Assert.True(Project.Load(again, ref kept));
