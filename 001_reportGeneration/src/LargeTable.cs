@@ -192,14 +192,14 @@ namespace reportGeneration
 
                 left = 0;
                 // The first column's flag decides the unit row for all columns. An empty column
-                // list throws here, and the catch returns with only two empty panels added to cc.
+                // list throws here, and the catch passes the error on with two empty panels in cc.
                 if (reportColumnParams[0]._secondRow)
                 {
                     for (int Current = 0; Current < reportColumnParams.Count; Current++)
                     {
                         DevExpress.XtraReports.UI.XRLabel label = new DevExpress.XtraReports.UI.XRLabel();
                         panel.Controls.Add(label);
-                        label.TopF = top;
+                        label.TopF = 0;
                         label.LeftF = left;
                         label.WidthF = reportColumnParams[Current].Width;
                         label.Text = reportColumnParams[Current].Unit;
@@ -208,16 +208,14 @@ namespace reportGeneration
 
                         left += reportColumnParams[Current].Width;
                     }
-
-                    top = (int)cc[cc.Count - 1].BottomF;
                 }
 
-                // The top for this panel comes from the rows in cc, even though the panel is
-                // placed in cc2.
+                // The data panel sits at the top of cc2, which holds the data row alone, so no
+                // gap is left above each printed row.
                 panel = new DevExpress.XtraReports.UI.XRPanel();
                 cc2.Add(panel);
                 panel.WidthF = 1800f;
-                panel.TopF = top;
+                panel.TopF = 0;
                 panel.CanGrow = true;
 
                 left = 0;
@@ -225,7 +223,7 @@ namespace reportGeneration
                 {
                     DevExpress.XtraReports.UI.XRLabel label = new DevExpress.XtraReports.UI.XRLabel();
                     panel.Controls.Add(label);
-                    label.TopF = top;
+                    label.TopF = 0;
                     label.LeftF = left;
                     label.WidthF = reportColumnParams[Current].Width;
                     label.CanGrow = true;
@@ -238,7 +236,7 @@ namespace reportGeneration
             }
             catch (Exception)
             {
-                return;
+                throw;
             }
         }
     }

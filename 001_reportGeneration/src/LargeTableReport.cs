@@ -38,9 +38,9 @@ namespace reportGeneration
          */
         public void SetData(List<TableData> data, TableStyle tabStyle, List<ColDesc> colDesc)
         {
-            // Any exception, including a null list, is swallowed; the report then keeps its
-            // earlier data, style and columns, or only part of the new ones if the failure came
-            // after the cache loop.
+            // Any exception, including a null list, is passed on to the caller; the report then
+            // keeps its earlier data, style and columns, or only part of the new ones if the
+            // failure came after the cache loop.
             try {
                 foreach (object obj in data)
                 {
@@ -56,9 +56,9 @@ namespace reportGeneration
                 this.colDesc = colDesc;
                 this.DataSource = data;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
+                throw;
             }
         }
 
@@ -88,9 +88,9 @@ namespace reportGeneration
                 this.colDesc = colDesc;
                 this.DataSource = data;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
+                throw;
             }
         }
 
@@ -117,9 +117,9 @@ namespace reportGeneration
                 this.colHeaderDesc = colHeaderDesc;
                 this.DataSource = data;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
+                throw;
             }
         }
 
@@ -134,8 +134,8 @@ namespace reportGeneration
          */
         public void CreateLabelTable(float colDescHeight, float headerHeight, float unitHeight, float dataHeight, bool captionOnEveryPage = false)
         {
-            // Any exception stops label creation at that point and is swallowed, leaving a partly
-            // built table with no error shown.
+            // Any exception stops label creation at that point and is passed on to the caller,
+            // leaving a partly built table.
             try
             {
                 this.captionOnEveryPage = captionOnEveryPage;
@@ -194,7 +194,7 @@ namespace reportGeneration
                         // its width is the sum of their widths. Example: combineCells 2 and 3 over
                         // widths 200, 150, 100, 100, 250 give group widths 350 and 450. The
                         // combineCells values must add up to at most colDesc.Count, otherwise
-                        // colDesc is indexed past its end and the whole layout is abandoned.
+                        // colDesc is indexed past its end and the layout stops with that error.
                         for(int  j = 0; j < colHeaderDesc[i].combineCells; j++)
                         {
                             combinedWidth += colDesc[posCounter].width;
@@ -457,9 +457,9 @@ namespace reportGeneration
                 // nor shrink.
                 this.Detail.HeightF = 0;
             }
-            catch(Exception ex)
+            catch(Exception)
             {
-
+                throw;
             }
             
         }

@@ -47,9 +47,10 @@ namespace reportGeneration {
 						propInfo.Add(obj.GetType(), obj.GetType().GetProperties());
 					}
 				}
-				// objData and dataList are never cleared by the other overload. Once objData is
-				// set, the table is built from it even if a TableData list is set later.
+				// objData is cleared, so these rows replace object rows set by an earlier call. The
+				// object-row overloads keep dataList, but their objData is read first.
 				this.dataList = data;
+				this.objData = null;
 				this.tabStyle = tabStyle;
 				this.colDesc = colDesc;
 				this.colHeaderDesc = colHeaderDesc;
@@ -70,6 +71,7 @@ namespace reportGeneration {
 					}
 				}
 				this.dataList = data;
+				this.objData = null;
 				this.tabStyle = reportStyle.getStyle(tabStyleName);
 				this.colDesc = colDesc;
 				this.colHeaderDesc = colHeaderDesc;
@@ -500,7 +502,7 @@ namespace reportGeneration {
 								pbox.AnchorHorizontal = HorizontalAnchorStyles.None;
 								pbox.CanGrow = true;
 								pbox.CanShrink = false;
-							} else {
+							} else if (objval.GetType() != typeof(string)) {
 								xrTableCell.Text = objval.ToString();
 							}
 						}
@@ -603,12 +605,12 @@ namespace reportGeneration {
 								cs = colDesc[i].headerFont;
 							}
 							var str = colDesc[i].headerText;
-							SizeF len = PrintingSystem.Graph.MeasureString(str);
+							SizeF len = PrintingSystem.Graph.MeasureString(str, cs);
 							float wi = GraphicsUnitConverter.Convert(len.Width, GraphicsUnit.Document, GraphicsUnit.Millimeter) * 10;
 							cellWidth[i] = wi;
 							if (tabStyle.headerUnitRow) {
 								str = colDesc[i].headerUnit;
-								len = PrintingSystem.Graph.MeasureString(str);
+								len = PrintingSystem.Graph.MeasureString(str, cs);
 								wi = GraphicsUnitConverter.Convert(len.Width, GraphicsUnit.Document, GraphicsUnit.Millimeter) * 10;
 								cellWidth[i] = Math.Max(cellWidth[i], wi);
 								cellWidth[i] = Math.Min(cellWidth[i], tabStyle.maxCellWidth);
@@ -643,7 +645,7 @@ namespace reportGeneration {
 									formatValue = objval.ToString();
 								}
 							}
-							SizeF len = PrintingSystem.Graph.MeasureString(formatValue);
+							SizeF len = PrintingSystem.Graph.MeasureString(formatValue, cs);
 							float wi = GraphicsUnitConverter.Convert(len.Width, GraphicsUnit.Document, GraphicsUnit.Millimeter) * 10;
 							cellWidth[i] = Math.Max(cellWidth[i], wi);
 

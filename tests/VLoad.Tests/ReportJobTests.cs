@@ -38,7 +38,7 @@ namespace VLoad.Tests
         /// <summary>Every text printed on the built pages of the report.</summary>
         internal static List<string> Texts(PageList pages) => pages.SelectMany(p => Bricks(p)).Select(b => (string)b.GetType().GetField("Text").GetValue(b)).Where(t => t != null).ToList();
 
-        private static IEnumerable<object> Bricks(Page page) => ((IEnumerable)typeof(Page).GetProperty("Bricks", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).Cast<object>();
+        internal static IEnumerable<object> Bricks(Page page) => ((IEnumerable)typeof(Page).GetProperty("Bricks", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).Cast<object>();
 
         [Fact]
         public void ChooserShowsTheStandardSectionsAndTakesTheOthers()

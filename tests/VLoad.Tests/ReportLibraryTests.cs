@@ -1,7 +1,10 @@
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using reportGeneration;
+using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using Xunit;
 
 namespace VLoad.Tests
@@ -40,6 +43,13 @@ namespace VLoad.Tests
             report.CreateTable();
 
             Assert.Equal(new[] { "Bauteil", "q", "", "kN/m", "Träger 1", "12 kN", "Träger 2", "21 kN" }, Printed(report));
+
+            // A rich-text value gets no plain cell text: its rich text control prints it.
+            string cellText = null;
+            TableReport rich = new TableReport();
+            rich.SetData(new List<TableData> { new Beam { Name = "F{_d_}" } }, "grid", new List<ColDesc> { new ColDesc(800, "Bauteil", "", 0, "", TextAlignment.MiddleLeft) { fieldName = "Name", customCell = (cell, v) => cellText = cell.Text } });
+            rich.CreateTable();
+            Assert.Equal("", cellText);
         }
 
         [Fact]
@@ -50,6 +60,11 @@ namespace VLoad.Tests
             report.CreateLabelTable(0, 50, 40, 45);
 
             Assert.Equal(new[] { "Bauteil", "q", "", "kN/m", "Träger 1", "12 kN", "Träger 2", "21 kN" }, Printed(report));
+
+            // Group headers spanning more columns than there are stop the layout with an error.
+            LargeTableReport grouped = new LargeTableReport();
+            grouped.SetData(Beams, "standard", BeamColumns, new List<ColDesc> { new ColDesc(0, "Gruppe", "", 0, "", TextAlignment.MiddleCenter) { combineCells = 3 } });
+            Assert.Throws<ArgumentOutOfRangeException>(() => grouped.CreateLabelTable(40, 50, 40, 45));
         }
 
         [Fact]
@@ -65,6 +80,10 @@ namespace VLoad.Tests
             table.CreateLabelTable(header.Controls, detail.Controls);
 
             Assert.Equal(new[] { "LFK", "Fd", "", "kN/m", "00001", "68.8", "00002", "75.3" }, Printed(report));
+            // The unit row starts at the header panel's bottom (panels are 254 high), each data row at the top of its detail row.
+            List<object> bricks = ReportJobTests.Bricks(report.Pages[0]).ToList();
+            float Top(string text) { object b = bricks.First(x => (string)x.GetType().GetField("Text").GetValue(x) == text); return ((RectangleF)b.GetType().GetField("Rect").GetValue(b)).Top; }
+            Assert.Equal(new[] { 0f, 254f, 508f, 762f }, new[] { "LFK", "kN/m", "00001", "00002" }.Select(t => (float)Math.Round(Top(t) - Top("LFK"))));
         }
     }
 }
