@@ -137,12 +137,10 @@ namespace VLoad
                 this.comboBoxEditPos3d.SelectedIndex = Global.project.pos3d;
                 this.comboBoxEditPos4d.SelectedIndex = Global.project.pos4d;
                 this.comboBoxEditPos5d.SelectedIndex = Global.project.pos5d;
-                this.comboBoxEditPos1s.SelectedIndex = Global.project.pos1s;
                 this.comboBoxEditPos2n.SelectedIndex = Global.project.pos2n;
                 this.comboBoxEditPos3n.SelectedIndex = Global.project.pos3n;
-                // The spacing box is refilled after its index was set, so the items are replaced.
-                // Whether the selection survives depends on the editor. The boxes are refilled
-                // from s_list2 with fixing and from s_list without it.
+                // The spacing box is refilled from s_list2 with fixing and from s_list without it,
+                // and only then gets its index, which points into that list.
                 if (Global.project.fixing)
                 {
                     // With fixing, position 2 cannot be switched off and position 5 is shown.
@@ -168,6 +166,7 @@ namespace VLoad
                     this.labelControlPos5.Visible = false;
                     this.comboBoxEditPos5d.Visible = false;
                 }
+                this.comboBoxEditPos1s.SelectedIndex = Global.project.pos1s;
                 // Called directly so that the enabled state of position 2 follows the checkbox
                 // even when Checked did not change and no event fired.
                 this.checkEditNoPos2_CheckedChanged(null, null);

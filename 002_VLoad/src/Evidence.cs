@@ -640,11 +640,11 @@ namespace VLoad
                         // exedNr is the utilisation |M| / M_Rd(F). If M_Rd_Fd is 0, this becomes
                         // infinity or NaN, so that case is decided separately on |M| alone.
                         double exedNr = Math.Abs(lc.M) / M_Rd_Fd;
-                        // The governing combination is the one with the highest utilisation. Where
-                        // the resistance is zero, the largest moment governs instead, and the
-                        // stored utilisation becomes infinite so that no finite case can replace
-                        // it.
-                        if ((M_Rd_Fd == 0 && Math.Abs(lc.M) > M_d_max) ||
+                        // The governing combination is the one with the highest utilisation. A zero
+                        // resistance with a moment is an infinite utilisation that wins over every
+                        // finite one; among those the largest moment governs. The stored
+                        // utilisation then becomes infinite so that no finite case can replace it.
+                        if ((M_Rd_Fd == 0 && Math.Abs(lc.M) > (double.IsPositiveInfinity(M_d_exedNr_max) ? M_d_max : 0)) ||
                             (M_Rd_Fd > 0 && exedNr > M_d_exedNr_max))
                         {
                             M_d_max = Math.Abs(lc.M);
@@ -742,7 +742,7 @@ namespace VLoad
                         double exedNr = Math.Abs(lc.M) / M_Rd_fat_Fd_temp;
                         // The same governing-utilisation rule as in the ultimate check is applied,
                         // now against the fatigue-reduced interaction resistance.
-                        if ((M_Rd_fat_Fd_temp == 0 && Math.Abs(lc.M) > currValue) ||
+                        if ((M_Rd_fat_Fd_temp == 0 && Math.Abs(lc.M) > (double.IsPositiveInfinity(M_d_exedNr_max_temp) ? currValue : 0)) ||
                             (M_Rd_fat_Fd_temp > 0 && exedNr > M_d_exedNr_max_temp))
                         {
                             currValue = Math.Abs(lc.M);
@@ -1097,6 +1097,8 @@ namespace VLoad
             }
             catch (Exception e)
             {
+                Hide();
+                Global.ErrorForm(e.Message, VLoad.Properties.Common.EvidenceError_Header);
             }
         }
 

@@ -122,6 +122,9 @@ namespace VLoad
         {
             try
             {
+                // The clicked check is written to its row before the others are cleared and the
+                // grid is refreshed from the list.
+                gridViewMain.PostEditor();
                 // The row handle is used directly as a list index; sorting is disabled on every
                 // column and the group panel is hidden, so handles follow list order.
                 int focusRow = gridViewMain.FocusedRowHandle;

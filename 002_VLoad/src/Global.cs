@@ -315,8 +315,9 @@ namespace VLoad
 				double spacing = (right - left) / (double)divisions;
 				// Moves the division count one step at a time until the bar spacing lies between 5
 				// and 15. For example, right - left = 40 with 3 divisions gives 13.3, which
-				// already fits, so 4 bars are placed across.
-				while (spacing < 5.0 || spacing > 15.0)
+				// already fits, so 4 bars are placed across. It never goes below one division,
+				// which a side shorter than 5 keeps.
+				while ((spacing < 5.0 && divisions > 1) || spacing > 15.0)
 				{
 					if (spacing < 5.0)
 					{
@@ -334,7 +335,7 @@ namespace VLoad
 				// The vertical sides start from one division. Each side adds 2 * divisions to the
 				// bar count.
 				spacing = (top - bottom) / (double)divisions;
-				while (spacing < 5.0 || spacing > 15.0)
+				while ((spacing < 5.0 && divisions > 1) || spacing > 15.0)
 				{
 					if (spacing < 5.0)
 					{

@@ -709,18 +709,21 @@ namespace VLoad
 			resources.ApplyResources(this.gridColumnVariableVertPsi0, "gridColumnVariableVertPsi0");
 			this.gridColumnVariableVertPsi0.FieldName = "Psi0";
 			this.gridColumnVariableVertPsi0.Name = "gridColumnVariableVertPsi0";
+			this.gridColumnVariableVertPsi0.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
 			// 
 			// gridColumnVariableVertPsi1
 			// 
 			resources.ApplyResources(this.gridColumnVariableVertPsi1, "gridColumnVariableVertPsi1");
 			this.gridColumnVariableVertPsi1.FieldName = "Psi1";
 			this.gridColumnVariableVertPsi1.Name = "gridColumnVariableVertPsi1";
+			this.gridColumnVariableVertPsi1.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
 			// 
 			// gridColumnVariableVertPsi2
 			// 
 			resources.ApplyResources(this.gridColumnVariableVertPsi2, "gridColumnVariableVertPsi2");
 			this.gridColumnVariableVertPsi2.FieldName = "Psi2";
 			this.gridColumnVariableVertPsi2.Name = "gridColumnVariableVertPsi2";
+			this.gridColumnVariableVertPsi2.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
 			// 
 			// repositoryItemLookUpEditVariableVert
 			// 
@@ -814,18 +817,21 @@ namespace VLoad
 			resources.ApplyResources(this.gridColumnVariableHorPsi0, "gridColumnVariableHorPsi0");
 			this.gridColumnVariableHorPsi0.FieldName = "Psi0";
 			this.gridColumnVariableHorPsi0.Name = "gridColumnVariableHorPsi0";
+			this.gridColumnVariableHorPsi0.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
 			// 
 			// gridColumnVariableHorPsi1
 			// 
 			resources.ApplyResources(this.gridColumnVariableHorPsi1, "gridColumnVariableHorPsi1");
 			this.gridColumnVariableHorPsi1.FieldName = "Psi1";
 			this.gridColumnVariableHorPsi1.Name = "gridColumnVariableHorPsi1";
+			this.gridColumnVariableHorPsi1.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
 			// 
 			// gridColumnVariableHorPsi2
 			// 
 			resources.ApplyResources(this.gridColumnVariableHorPsi2, "gridColumnVariableHorPsi2");
 			this.gridColumnVariableHorPsi2.FieldName = "Psi2";
 			this.gridColumnVariableHorPsi2.Name = "gridColumnVariableHorPsi2";
+			this.gridColumnVariableHorPsi2.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
 			// 
 			// repositoryItemLookUpEditVariableHor
 			// 

@@ -550,8 +550,9 @@ namespace VLoad
                 }
                 else if (Global.project.fixing)
                 {
+                    // With fixing, position 2 cannot be left out, so its bars are always needed.
                     if (Global.project.pos1d == -1 || Global.project.pos1s == -1 ||
-                        (!Global.project.noPos2 && (Global.project.pos2d == -1 || Global.project.pos2n == -1)) ||
+                        Global.project.pos2d == -1 || Global.project.pos2n == -1 ||
                         Global.project.pos3d == -1 || Global.project.pos3n == -1 ||
                         Global.project.pos4d == -1 || Global.project.pos5d == -1)
                     {
@@ -818,7 +819,7 @@ namespace VLoad
                         error = true;
                         return;
                     }
-                    if (as_pos3 < as_Pos3_calc)
+                    if (Math.Round(as_pos3, 2) < as_Pos3_calc)
                     {
                         Global.dimensioningErrorText = String.Format(Properties.Common.DimensioningError_too_small, 3);
                         error = true;
@@ -866,12 +867,13 @@ namespace VLoad
             }
             catch (Exception)
             {
+                error = true;
             }
             finally
             {
                 // Every early return above passes through here, so dimensioningOk always reflects
                 // the last exit and the image is refreshed whichever check failed. An exception
-                // leaves error as it stood when the exception was thrown.
+                // counts as a failed check.
                 if (error == false)
                 {
                     // keine Fehler

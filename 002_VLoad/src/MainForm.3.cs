@@ -215,7 +215,7 @@ namespace VLoad
                 }
 
                 // Same profile lookup as in SetImage. If it fails, entry stays null and the width
-                // check below throws, so the method returns false without a message.
+                // check below throws, so the method returns false with the error's message.
                 List<string> Auswahlliste = new List<string>();
                 DBEdit.DbEntry entry = null;
 
@@ -347,8 +347,9 @@ namespace VLoad
 
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Global.ErrorForm(ex.Message, Properties.Common.Plausible_Header);
                 return false;
             }
         }
@@ -362,6 +363,10 @@ namespace VLoad
         {
             try
             {
+                // A click while a calculation runs (the wait form does not block the window) is
+                // ignored.
+                if (calcThread != null)
+                    return;
                 // Commits pending editor values before they are read.
                 loadControlMain.UpdateEditors();
                 common.ReportWaitForm wait = new common.ReportWaitForm(Properties.Common.WaitText_Evidence, Properties.Common.WaitText_Header);
@@ -370,7 +375,10 @@ namespace VLoad
                 Global.evidence = new Evidence(wait);
 
                 if (!CheckPlausibility())
+                {
+                    wait.Dispose();
                     return;
+                }
 
                 // The wait form is only shown once the input has passed the check.
                 wait.Show();
@@ -605,9 +613,10 @@ namespace VLoad
                        double iv2 = Global.evidence.M_Rd_fat_Fd_freq[i];
 
                     // Keeps the combination with the highest ratio |M| / capacity. A zero-capacity
-                    // row only wins if its |M| exceeds the current a. For example, (|M| 4, cap 10)
-                    // then (6, 30) keeps 4/10. A later (5, 0) then replaces it, because 5 > 4.
-                    if ((iv2 == 0 && iv > a) || ((iv2 > 0) && (iv / iv2 > r)))
+                    // row with a moment has an infinite ratio and wins over every finite one; among
+                    // such rows the larger |M| is kept. For example, (|M| 4, cap 10) then (6, 30)
+                    // keeps 4/10. A later (3, 0) then replaces it.
+                    if ((iv2 == 0 && iv > (double.IsPositiveInfinity(r) ? a : 0)) || ((iv2 > 0) && (iv / iv2 > r)))
                     {
                         r = iv / iv2;
                         a = iv;
@@ -773,8 +782,10 @@ namespace VLoad
                 reportContentControl.CreateCustomSubReports(rep);
                 rep.CreateDocument();
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                reportError = ex;
+            }
         }
 
         private void simpleButtonCreateReport_Click(object sender, EventArgs e)
@@ -789,6 +800,7 @@ namespace VLoad
                 // The markup string relies on the about form rendering size and sup tags.
                 AboutForm af = new AboutForm(Global.programName + "<size=-7><sup>®</sup></size>" + " " + Global.version);
                 af.ShowDialog();
+                af.Dispose();
             }
             catch (Exception)
             { }
@@ -809,6 +821,9 @@ namespace VLoad
                         return;
                 }
 
+            // The previous report is dropped first, so the loop below only reads the new one.
+            rep = null;
+            reportError = null;
             reportThread = new Thread(CreateReport);
             reportThread.CurrentCulture = Thread.CurrentThread.CurrentCulture;
             reportThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
@@ -826,8 +841,8 @@ namespace VLoad
                 Application.DoEvents();
                 Thread.Sleep(20);
 
-                // rep can still be null, or hold the previous report, until the worker assigns it.
-                // The cancel flag is only looked at once Pages exists.
+                // rep stays null until the worker assigns it. The cancel flag is only looked at
+                // once Pages exists.
                 if (rep != null)
                     if (rep.Pages != null)
                     {
@@ -849,13 +864,18 @@ namespace VLoad
             wait.Close();
             wait.Dispose();
 
+            // A failed build is reported instead of previewed.
+            if (reportError != null && !abort)
+                throw reportError;
             // The preview is skipped after a cancel. Otherwise it uses the rep that the worker
             // built.
             if(!abort)
                 rep.ShowPreviewDialog();
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                Global.Error(ex.Message, Properties.Common.Header_error);
+            }
         }
 
         private void barLargeButtonItemReport_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -70,7 +70,8 @@ namespace VLoad {
                         FileName = @".\help\manual.html"
                     });
                 }
-            } catch (Exception) {
+            } catch (Exception ex) {
+                Global.Error(ex.Message, Properties.Common.Header_error);
             }
         }
 

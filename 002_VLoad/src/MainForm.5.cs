@@ -121,8 +121,8 @@ namespace VLoad
 		#region ############## Druck Methoden ###################
 		/// <summary>
 		/// Every generator follows the same pattern: build the subreport, fill it, add it to br
-		/// with 0.0f, then add a page break. Any exception is swallowed, so a section that fails to
-		/// build is missing from the output and no error reaches the user.
+		/// with 0.0f, then add a page break. Any exception is passed on, so a section that fails to
+		/// build stops the report and its error reaches the user.
 		/// </summary>
 		private void GenerateProjectDataReport(reportGeneration.BaseReport br, reportGeneration.ReportGenerationSetting rgs)
 		{
@@ -135,7 +135,7 @@ namespace VLoad
 			}
 			catch (Exception ex)
 			{
-
+				throw;
 			}
 		}
 
@@ -150,7 +150,7 @@ namespace VLoad
 			}
 			catch (Exception ex)
 			{
-
+				throw;
 			}
 		}
 
@@ -179,7 +179,7 @@ namespace VLoad
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -207,7 +207,7 @@ namespace VLoad
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -222,7 +222,7 @@ namespace VLoad
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -237,7 +237,7 @@ namespace VLoad
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -252,7 +252,7 @@ namespace VLoad
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -267,7 +267,7 @@ namespace VLoad
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -282,7 +282,7 @@ namespace VLoad
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -298,7 +298,7 @@ namespace VLoad
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
         #endregion

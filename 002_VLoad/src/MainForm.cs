@@ -185,6 +185,7 @@ namespace VLoad
 		private Thread calcThread;
 		private Thread reportThread;
 		private Report rep;
+		private Exception reportError;
 		private string startFile = "";
 
 		public MainForm(string filename)
@@ -803,6 +804,7 @@ namespace VLoad
 				{
 					Global.Error(VLoad.Properties.Common.Error_DbError, VLoad.Properties.Common.Header_error);
 					Close();
+					return;
 				}
 				else
 				{

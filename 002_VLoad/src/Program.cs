@@ -123,9 +123,9 @@ namespace VLoad
                     // pass this to the pfc (important!)
                     Global.pfc.AddMemoryFont(fontMemPointer, (int)fontStream.Length);
 
-                    // clean up        
+                    // clean up; the memory stays, since the collection reads the font from it as
+                    // long as it lives
                     fontStream.Close();
-                    System.Runtime.InteropServices.Marshal.FreeCoTaskMem(fontMemPointer);
                 }
             }
             catch (Exception ex)

@@ -278,6 +278,7 @@ namespace VLoad
         {
             desc = orig.desc;
             q = orig.q;
+            qNr = orig.qNr;
             e = orig.e;
             loadType = orig.loadType;
             psi0 = orig.psi0;

@@ -205,7 +205,7 @@ namespace VLoad
                     xrLabelPos1Note.Visible = true;
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
         /// <summary>

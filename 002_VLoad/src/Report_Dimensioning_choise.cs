@@ -83,7 +83,7 @@ namespace VLoad
                 xrLabelBottom.Text = Common.ImageDesc_TopView;
                 ReportSection.Drawings(xrPictureBoxTop, DrawingType.BewehrungQuerschnitt, xrPictureBoxBottom, DrawingType.BewehrungDraufsicht, xrLabelBottom);
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
         private static bool Chosen(int d)

@@ -67,7 +67,7 @@ namespace VLoad
                     ("F{^*^}{_d_}", "Desc_F_d_stern3", ReportSection.Fatigue(ev.F_d_stern3), "f2", "kN/m"),
                     ("A{_SpL_}", "Desc_A_SpL", ev.A_SpL, "f2", "cm²"));
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
         protected override void Dispose(bool disposing)

@@ -81,7 +81,7 @@ namespace VLoad
 
                 xrLabelResult.Text = Res(ok ? "Result_ok" : "Result_failed");
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
         private List<object> Compare(string key, double design, double resistance, ref bool ok)

@@ -62,8 +62,8 @@ namespace VLoad
 
         /// <summary>
         /// Fills every label and subreport from Global.evidence, Global.project and Global.cdb, so
-        /// those must be loaded before this runs. Exceptions are swallowed, so a failure partway
-        /// leaves the page partly filled.
+        /// those must be loaded before this runs. An exception is passed on to the report's
+        /// builder, which reports it instead of printing a partly filled page.
         /// </summary>
         public void FillTable()
         {
@@ -159,7 +159,7 @@ namespace VLoad
                     // When the resistance is zero, the combination is ranked by its absolute
                     // moment and its ratio is shown as infinity. ratioClosed is set to infinity
                     // only when this branch is taken.
-                    if ((Mrd_c == 0 && Math.Abs(lc.M) > Mmax_) || (Mrd_c > 0 && ratioClosed > ratioMax))
+                    if ((Mrd_c == 0 && Math.Abs(lc.M) > (double.IsPositiveInfinity(ratioMax) ? Mmax_ : 0)) || (Mrd_c > 0 && ratioClosed > ratioMax))
                     {
                         Mmax_ = Math.Abs(lc.M);
                         if (Mrd_c > 0)
@@ -176,7 +176,7 @@ namespace VLoad
 
                     reportGeneration.LargeTableData ld = new reportGeneration.LargeTableData();
                     // desc must be at least 5 characters long, otherwise Substring throws and the
-                    // rest of the page stays unfilled.
+                    // report is not built.
                     ld.Val1 = lc.desc.Substring(0, 5);
                     ld.Val2 = lc.F.ToString("f1");
                     ld.Val3 = Math.Abs(lc.M).ToString("f1");
@@ -332,7 +332,7 @@ namespace VLoad
                         Mrd2_c = Mrd2_Kc + Mrd2_Sc;
 
                         double ratio2 = (Math.Abs(lcMFE.M) / Mrd2_c);
-                        if ((Mrd2_c == 0 && Math.Abs(lcMFE.M) > Mmax_) || (Mrd2_c > 0 && ratio2 > ratioMax))
+                        if ((Mrd2_c == 0 && Math.Abs(lcMFE.M) > (double.IsPositiveInfinity(ratioMax) ? Mmax_ : 0)) || (Mrd2_c > 0 && ratio2 > ratioMax))
                         {
                             Mmax_ = Math.Abs(lcMFE.M);
                             if (Mrd2_c > 0)
@@ -389,7 +389,7 @@ namespace VLoad
                     xrPanelErmuedung.Visible = false;
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
         #region settigs
 

@@ -39,7 +39,7 @@ namespace VLoad
         private XRSubreport xrSubreportFdFreqTable;
 
         /// <summary>
-        /// Any exception stops filling, and controls not yet set keep their designer content.
+        /// Any exception stops filling and is passed on to the report's builder.
         /// </summary>
         public void FillTable()
         {
@@ -121,7 +121,7 @@ namespace VLoad
                         
                                 List<object> objectList = new List<object>();                            
                                 // desc must have at least five characters, or Substring throws and
-                                // the table is not built.
+                                // the report is not built.
                                 objectList.Add(lcFreq.desc.Substring(0, 5));
                                 objectList.Add(lcFreq.F);
                                 objectList.Add(lcFreqNr.F);
@@ -137,8 +137,8 @@ namespace VLoad
                                 data.Val1 = (lcFreq.desc.Substring(0, 5));
                                 data.Val2 = lcFreq.F.ToString("f1");
                                 data.Val3 = lcFreqNr.F.ToString("f1");
-                                data.Val4 = m0.ToString("f1");
-                                data.Val5 = kc.ToString("f1");
+                                data.Val4 = m0.ToString("f2");
+                                data.Val5 = kc.ToString("f2");
                                 data.Val6 = Frdmf.ToString("f1");
                                 data.Val7 = (lcFreq.F / Frdmf).ToString("f2");
                                 list.Add(data);
@@ -159,6 +159,7 @@ namespace VLoad
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 

@@ -44,7 +44,7 @@ namespace VLoad
 
         /// <summary>
         /// Builds the combination table from Global.evidence and assigns it to the subreport. Any
-        /// exception leaves the subreport and legend unset, and the page prints without them.
+        /// exception is passed on to the report's builder.
         /// </summary>
         public void FillTable()
         {
@@ -164,6 +164,7 @@ namespace VLoad
             }
             catch (System.Exception ex)
             {
+                throw;
             }
         }
 

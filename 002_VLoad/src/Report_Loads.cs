@@ -57,7 +57,7 @@ namespace VLoad
 
         /// <summary>
         /// Fills every table, drawing and note from Global.project. One exception anywhere stops
-        /// all later steps silently, so the sections after it stay empty.
+        /// all later steps and is passed on to the report's builder.
         /// </summary>
         public void FillTables()
         {
@@ -295,6 +295,7 @@ namespace VLoad
             }
             catch (System.Exception ex)
             {
+                throw;
             }
         }
 

@@ -42,7 +42,7 @@ namespace VLoad
                 Table(xrPanelClient, "Head_Client", Party(p.client, p.clientAddress, p.clientPhone, p.clientFax, p.clientEmail));
                 Table(xrPanelContractor, "Head_Contractor", Party(p.contractor, p.contractorAddress, p.contractorPhone, p.contractorFax, p.contractorEmail));
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
         private List<List<object>> Party(string name, string address, string phone, string fax, string email)

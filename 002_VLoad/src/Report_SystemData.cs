@@ -79,7 +79,7 @@ namespace VLoad
                 xrLabelBottom.Text = Common.ImageDesc_TopView;
                 ReportSection.Drawings(xrPictureBoxTop, DrawingType.SystemQuerschnitt, xrPictureBoxBottom, DrawingType.SystemDraufsicht, xrLabelBottom);
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
         private string Res(string key)

@@ -213,6 +213,7 @@ namespace VLoad.Tests
                 ? new (int[] pos, double aSpQ, string key, object[] args)[]
                 {
                     (new[] { 1, 0, 1, 0, 1, 0, 0, -1, 0 }, 0, "missing", new object[0]),
+                    (new[] { 1, 0, -1, 0, 1, 0, 0, 0, 1 }, 0, "missing", new object[0]),       // Pos2 cannot be left out with fixing
                     (new[] { 1, 0, 1, 0, 1, 0, 0, 0, 0 }, 11, "pos2_2_layer", new object[0]),
                     (new[] { 1, 0, 1, 1, 1, 0, 0, 0, 0 }, 11, null, null),
                     (new[] { 1, 0, 1, 0, 0, 0, 0, 0, 0 }, 0, null, null),                 // 3 Ø10 = 2.356 rounds to 2.36
@@ -223,7 +224,7 @@ namespace VLoad.Tests
                     (new[] { 1, 3, 1, 0, 1, -1, 0, -1, 0 }, 0, "missing", new object[0]),
                     (new[] { 1, 3, 1, 0, 1, 0, 0, -1, 1 }, 12, "pos2_required", new object[0]),
                     (new[] { 1, 3, 1, 0, 3, 0, 0, -1, 0 }, 0, "durchmesser", new object[] { 3, 2 }),
-                    (new[] { 1, 3, 1, 0, 0, 0, 0, -1, 0 }, 0, "too_small", new object[] { 3 }),   // 2.356 < 2.36 unrounded
+                    (new[] { 1, 3, 1, 0, 0, 0, 0, -1, 0 }, 0, null, null),                 // 3 Ø10 = 2.356 rounds to 2.36, as with fixing
                     (new[] { 1, 3, 1, 0, 1, 7, 0, -1, 0 }, 0, "pos3_dist_small", new object[0]), // 30 cm / 9 gaps
                     (new[] { 1, 3, 1, 0, 1, 0, 0, -1, 0 }, 0, null, null),
                 };

@@ -81,6 +81,7 @@ namespace VLoad.Tests
             p.alwaysVert[0].e = 5;
             p.alwaysHor.Add(new AlwaysLoad { desc = "H1", g = 5 });
             p.expClass.Add(3); // XC4
+            p.pos1s = 1;        // with fixing an index into s_list2: TP-300's 50 cm / 4 stirrups
             string file = Saved(name);
             Assert.True(Project.Save(file, p));
             File.WriteAllText(file, File.ReadAllText(file).Replace("<fileVersion>3<", "<fileVersion>" + version + "<"));
@@ -183,15 +184,17 @@ namespace VLoad.Tests
         [Fact]
         public void OpenAsksToSaveThenLoadsTheChosenFile()
         {
-            string file = ProjectFile("open.vld", 3);
+            string first = ProjectFile("first.vld", 3), file = ProjectFile("open.vld", 3);
+            File.WriteAllText(first, File.ReadAllText(first).Replace("<profileForm>0<", "<profileForm>1<"));     // TP-400: stirrups at 10, 12, 15 cm
             Run(m =>
             {
-                Click(m, "barLargeButtonItemNew");
+                F<TextEdit>(m, "textEditProjectName").Text = "Test 2";
                 Click(m, "barLargeButtonItemOpen");
                 Assert.Equal("VLoad 3.3 (" + file + ")", m.Text);
                 Assert.Equal("T-001", F<TextEdit>(m, "textEditProjectNr").Text);
                 Assert.Equal("G1", Global.project.alwaysVert.Single().desc);
-            }, null, DialogResult.No, file);
+                Assert.Equal((object)12.5, F<ComboBoxEdit>(F<DimensioningControl>(m, "dimensioningControl1"), "comboBoxEditPos1s").SelectedItem);
+            }, first, DialogResult.No, file);
         }
 
         [Fact]
@@ -455,8 +458,17 @@ namespace VLoad.Tests
                 F<ComboBoxEdit>(m, "comboBoxEditProfileForm").SelectedIndex = 1;
                 Assert.Equal(Text("ImageDesc_TopView") + Text("No_profile_data"), bottomDesc.Text);
                 Assert.Null(bottom.Image);                                            // a profile without outline has no plan view
-                F<XtraTabControl>(m, "xtraTabControlLeftMenu").SelectedTabPage = F<XtraTabPage>(m, "xtraTabPageEvidence");
+                XtraTabControl tabs = F<XtraTabControl>(m, "xtraTabControlLeftMenu");
+                tabs.SelectedTabPage = F<XtraTabPage>(m, "xtraTabPageEvidence");
                 Assert.Equal(Text("ImageDesc_Dimensioning_no_fixing"), topDesc.Text);
+                Assert.NotNull(top.Image);
+                // Bars chosen, then the wall lowered to 30 cm: 4.3 cm between the Pos 4 rows, one division on the sides.
+                Project p = EvidenceJobTests.P1();
+                (p.pos1d, p.pos1s, p.pos2d, p.pos2n, p.pos3d, p.pos3n, p.pos4d, p.h) = (1, 3, 1, 0, 1, 0, 0, 30);
+                Global.project = p;
+                tabs.SelectedTabPage = F<XtraTabPage>(m, "xtraTabPageInput");
+                top.Image = null;
+                tabs.SelectedTabPage = F<XtraTabPage>(m, "xtraTabPageEvidence");
                 Assert.NotNull(top.Image);
             }, null);
         }
