@@ -124,7 +124,7 @@ namespace VLoad
             {
                 // The clicked check is written to its row before the others are cleared and the
                 // grid is refreshed from the list.
-                gridViewMain.PostEditor();
+                gridViewMain.CloseEditor();
                 // The row handle is used directly as a list index; sorting is disabled on every
                 // column and the group panel is hidden, so handles follow list order.
                 int focusRow = gridViewMain.FocusedRowHandle;

@@ -82,12 +82,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             Box?.FinishEdit();
         }
 
-        /// <summary>Writes a pending in-cell edit to the item (check boxes write theirs at once).</summary>
-        public void PostEditor()
-        {
-            Box?.FinishEdit();
-        }
-
         /// <summary>Sets each visible column's width to fit its caption and cell texts.</summary>
         public void BestFitColumns()
         {
