@@ -190,6 +190,12 @@ namespace VLoad
 
 		public static void ErrorForm(string msg, string caption)
 		{
+			// The evidence calculation reports from its own thread; its message is shown on the window thread.
+			if (mf != null && mf.InvokeRequired)
+			{
+				mf.Invoke(new MethodInvoker(() => ErrorForm(msg, caption)));
+				return;
+			}
 			ErrorBox errorBox = new ErrorBox(caption, msg);
 			((Form)errorBox).ShowDialog();
 		}
